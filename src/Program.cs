@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.Utility;
 using CL.BLLClient;
 using CL.DBUtility;
@@ -15,12 +16,12 @@ namespace TALVITOR.ExamClient
     static class Program
     {
         //主窗体
-        internal static object frmm = null;
+        internal static frmMain frmm = null;
         public static bool IsOnline = false;
-        public static object MachineId = string.Empty;
+        public static string MachineId = string.Empty;
         public static List<string> lstSubjectType = null;
-        public static object lstSubjectScore = null;
-        public static object SubjectFont = new System.Drawing.Font("微软雅黑", 14);
+        public static List<decimal> lstSubjectScore = null;
+        public static Font SubjectFont = new System.Drawing.Font("微软雅黑", 14);
         public static Color SubjectBackColor = Color.White;
         public static Color SubjectForeColor = Color.Black;
         public static bool SubjectCloseInvoice = false;

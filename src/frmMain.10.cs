@@ -4,13 +4,13 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
+using CL.BLLClient;
+using CL.Entity;
+using CL.Utility;
 using TALVITOR.ExamClient.Member;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Subject;
 using TALVITOR.ExamClient.SerialCode;
-using TALVITOR.Utility.TypeConvert;
 
 namespace TALVITOR.ExamClient
 {
@@ -23,9 +23,9 @@ namespace TALVITOR.ExamClient
             // Nothing is rotated until a course is selected, and nothing runs while the label
             // still shows the not-started or waiting notice.
             if (_curCourseId <= 0) return;
-            if (!this.lblSystemMsg.Text.Equals(TALVITOR.Utility.Strings.iniMessageOfNotStart))
+            if (!this.lblSystemMsg.Text.Equals(CL.Utility.Strings.iniMessageOfNotStart))
             {
-                if(this.lblSystemMsg.Text.Equals(TALVITOR.Utility.Strings.iniMessageOfWaiting))
+                if(this.lblSystemMsg.Text.Equals(CL.Utility.Strings.iniMessageOfWaiting))
                 {
                     return;
                 }
@@ -42,7 +42,7 @@ namespace TALVITOR.ExamClient
                             // may only be changed on the thread that created them.
                             this.BeginInvoke(new EventHandler(delegate
                             {
-                                this.lblSystemMsg.Text = TALVITOR.Utility.Strings.iniMessageOfWaiting;
+                                this.lblSystemMsg.Text = CL.Utility.Strings.iniMessageOfWaiting;
                             }));
                             return;
                         }
@@ -73,7 +73,7 @@ namespace TALVITOR.ExamClient
                             {
                                 this.BeginInvoke(new EventHandler(delegate
                                 {
-                                    this.lblSystemMsg.Text = TALVITOR.Utility.Strings.iniMessageOfWaiting;
+                                    this.lblSystemMsg.Text = CL.Utility.Strings.iniMessageOfWaiting;
                                 }));
                                 return;
                             }
@@ -344,7 +344,7 @@ namespace TALVITOR.ExamClient
                 CourseHelper dal = new CourseHelper();
                 string coursename = (string)dal.GetCourseName(this._curCourseId);
 
-                frmRegister f = new frmRegister(this._curCourseId, coursename);
+                SerialCode.frmRegister f = new SerialCode.frmRegister(this._curCourseId, coursename);
                 if (f.IsDisposed) return;
                 if (f.ShowDialog() == DialogResult.OK)
                 {

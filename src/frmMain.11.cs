@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.BLLClient;
 using CL.DAL;
 using CL.DBUtility;
@@ -396,7 +397,7 @@ namespace TALVITOR.ExamClient
                 return;
             }
 
-            if (DialogResult.Yes != CLMsgBox.ShowYesNo("课目正在下载，确定退出吗?", this.Text))
+            if (this.downloading && DialogResult.Yes != CLMsgBox.ShowYesNo("课目正在下载，确定退出吗?", this.Text))
             {
                 e.Cancel = true;
                 return;

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using TALVITOR.ExamClient.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.Entity;
-using TALVITOR.BLLClient;
+using CL.Entity;
+using CL.BLLClient;
 using System.Data;
 
 namespace TALVITOR.ExamClient

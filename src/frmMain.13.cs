@@ -4,15 +4,13 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLLClient;
-using TALVITOR.DAL;
-using TALVITOR.DBUtility;
-using TALVITOR.ExamClient.Commons;
+using CL.BLLClient;
+using CL.DAL;
+using CL.DBUtility;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.ExamClient.Interfaces;
-using TALVITOR.Exam;
-using TALVITOR.Utility;
+using CL.Utility;
 
 
 namespace TALVITOR.ExamClient

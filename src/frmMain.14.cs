@@ -9,10 +9,11 @@ using System.IO;
 using System.Management;
 using System.Threading;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using System.Windows.Forms.Layout;
-using TALVITOR.BLLClient;
+using CL.BLLClient;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.Utility;
+using CL.Utility;
 using TALVITOR.ExamClient.Properties;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -585,11 +586,6 @@ namespace TALVITOR.ExamClient
         internal static void CloseForm(Form form)
         {
             form.Close();
-        }
-
-        internal static void DisposeComponent(Component component)
-        {
-            component.Dispose();
         }
 
         internal static bool IsDisposedControl(Control control)

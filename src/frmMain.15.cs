@@ -1,7 +1,5 @@
-using TALVITOR.BLLClient;
-using TALVITOR.BLLClient.Common;
-using TALVITOR.BLLClient.ZhanChang;
-using TALVITOR.DAL;
+using CL.BLLClient;
+using CL.DAL;
 using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Collections.Generic;
@@ -13,8 +11,9 @@ using System.Text;
 using System.Threading;
 
 using System.Windows.Forms;
-using TALVITOR.DBUtility;
-using TALVITOR.Utility;
+using Control = System.Windows.Forms.Control;
+using CL.DBUtility;
+using CL.Utility;
 using System.Diagnostics;
 using TALVITOR.ExamClient.Common;
 using System.Collections;
@@ -525,7 +524,7 @@ namespace TALVITOR.ExamClient
 
         internal static void OpenFile(string fileName)
         {
-            TALVITOR.Utility.FileHelper.OpenFile(fileName);
+            CL.Utility.FileHelper.OpenFile(fileName);
         }
 
         internal static bool CreateWaitDialog(string message)

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using System.Data;
 using CL.BLLClient;
 using TALVITOR.ExamClient.Forms;
-using CL.References;
 using Newtonsoft.Json;
 using CL.DAL;
-using CL.DAL.Dao;
-using CL.DAL.Common;
 using CL.Utility;
 using ComponentFactory.Krypton.Toolkit;
 

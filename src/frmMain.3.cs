@@ -1,7 +1,7 @@
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
+using CL.BLLClient;
+using CL.Entity;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.Utility;
+using CL.Utility;
 using ComponentFactory.Krypton.Toolkit;
 using Newtonsoft.Json.Linq;
 using System;
@@ -10,6 +10,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 
 namespace TALVITOR.ExamClient
 {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.DBUtility;
 using TALVITOR.ExamClient.Forms;
 using CL.BLLClient;
@@ -60,9 +61,9 @@ namespace TALVITOR.ExamClient
             //显示相关按钮
             for (int i = 0; i <= 9; i++)
             {
-                // Buttons are looked up by the names btnMenu0 to btnMenu9. A name with no matching
+                // Buttons are looked up by the names chk0 to chk9. A name with no matching
                 // control is skipped.
-                var ctrl = this.Controls["btnMenu" + i.ToString()];
+                var ctrl = this.Controls["chk" + i.ToString()];
                 if (ctrl == null)
                 {
                     continue;
@@ -223,25 +224,22 @@ namespace TALVITOR.ExamClient
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnHome_Click(object sender, EventArgs e)
         {
-            // The button text doubles as a mode flag. Once a course page is open, "重选课程" makes
-            // this button open the home page link instead of returning home.
+            // The button text doubles as a mode flag. Once a course page is open, "重选课程" takes
+            // the user back to the course list; on the home page the button opens the home page link.
             if (this.btnHome.Text == "重选课程")
             {
-                if (this.lnkHomePage.Text.Length > 0)
-                {
-                    try
-                    {
-                        // A failure to open the link is ignored on purpose, so a bad link never
-                        // closes the form.
-                        Process.Start(this.lnkHomePage.Text);
-                    }
-                    catch
-                    { }
-                }
-            }
-            else
-            {
                 ShowHomePage();
+            }
+            else if (this.lnkHomePage.Text.Length > 0)
+            {
+                try
+                {
+                    // A failure to open the link is ignored on purpose, so a bad link never
+                    // closes the form.
+                    Process.Start(this.lnkHomePage.Text);
+                }
+                catch
+                { }
             }
         }
 

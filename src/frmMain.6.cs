@@ -7,15 +7,12 @@ using System.Threading;
 using System.Windows.Forms;
 
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.ExamClient.Utils;
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
-using TALVITOR.Utility;
-using TALVITOR.DAL;
+using CL.BLLClient;
+using CL.Entity;
+using CL.Utility;
 using System.Data;
 using HtmlRenderer;
-using TALVITOR.DBUtility;
-using TALVITOR.ExamClient.FormExtensions;
+using CL.DBUtility;
 
 namespace TALVITOR.ExamClient
 {
@@ -48,7 +45,7 @@ namespace TALVITOR.ExamClient
         {
             try
             {
-                TALVITOR.BLLClient.SerialCodeRHelper serialCodeHelper = new TALVITOR.BLLClient.SerialCodeRHelper();
+                CL.BLLClient.SerialCodeRHelper serialCodeHelper = new CL.BLLClient.SerialCodeRHelper();
                 DateTime curNetTime =serialCodeHelper.getCurrentDateTime();
                 DateTime curTime = curNetTime;
                 // A year of 1900 or earlier is treated as a failed time lookup, and the release
@@ -57,7 +54,7 @@ namespace TALVITOR.ExamClient
                 {
                     if (File.Exists(Program._downloadcfgpath))
                     {
-                        TALVITOR.Utility.XMLHelper xmlHelper = new TALVITOR.Utility.XMLHelper();
+                        CL.Utility.XMLHelper xmlHelper = new CL.Utility.XMLHelper();
                         DataSet ds = (DataSet)xmlHelper.ReadFromXml(Program._downloadcfgpath);
                         if (ds != null && ds.Tables.Count > 0)
                         {

@@ -5,9 +5,9 @@ using System.Management;
 using System.Threading;
 using System.Windows.Forms;
 
-using TALVITOR.Entity;
-using TALVITOR.DBUtility;
-using TALVITOR.BLLClient;
+using CL.Entity;
+using CL.DBUtility;
+using CL.BLLClient;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Common;
 using TALVITOR.ExamClient.Subject;

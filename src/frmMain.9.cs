@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.BLLClient;
 using CL.DAL;
 using CL.Entity;

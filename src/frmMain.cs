@@ -4,17 +4,10 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using CL.BLLClient;
-using CL.BLLClient.Common;
-using CL.ClientEntity;
 using CL.DBUtility;
 using TALVITOR.ExamClient.Common;
-using TALVITOR.ExamClient.Config;
 using TALVITOR.ExamClient.Forms;
 using CL.Utility;
-using CL.Utility.Config;
-using CL.Utility.Helpers;
-using CL.Utility.CommonParas;
-using CL.Utility.Notification;
 using ComponentFactory.Krypton.Toolkit;
 using Newtonsoft.Json;
 
@@ -225,6 +218,11 @@ namespace TALVITOR.ExamClient
         #region 鼠标拖动置顶窗体
 
         private bool bmousedown = false;
+
+        public frmMain()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Disposes designer components only for an explicit dispose, not from the finalizer, then

@@ -9,7 +9,6 @@ using CL.Entity;
 using CL.DAL;
 using CL.DBUtility;
 using CL.Utility;
-using TALVITOR.ExamClient.CommonLib;
 using TALVITOR.ExamClient.Forms;
 using System.Data.Common;
 using SysBaseImpl = CL.BLLClient.BLLReporting<CL.DAL.SQLiteHelper>;

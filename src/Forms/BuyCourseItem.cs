@@ -4,6 +4,7 @@ namespace TALVITOR.ExamClient.Forms
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Control = System.Windows.Forms.Control;
     using ComponentFactory.Krypton.Toolkit;
     using CL.BLLClient;
 

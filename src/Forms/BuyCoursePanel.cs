@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using System.Data;
 using CL.Utility;
 using CL.BLLClient;

@@ -118,8 +118,8 @@ namespace TALVITOR.ExamClient.Forms
                     {
                         // The code, or the name when no code field is given, drives nesting.
                         // Without a code field, nesting by prefix works on names.
-                        nextName = Utility.TypeConvert.ToString(row[codeField.Length > 0 ? codeField : nameField]);
-                        string itemAddCaption = Convert.ToString(itemFormat_Is_CodeAndName ? ("[" + Utility.TypeConvert.ToString(row[codeField]) + "]:" + Utility.TypeConvert.ToString(row[nameField])) : Utility.TypeConvert.ToString(row[nameField]));
+                        nextName = CL.Utility.TypeConvert.ToString(row[codeField.Length > 0 ? codeField : nameField]);
+                        string itemAddCaption = Convert.ToString(itemFormat_Is_CodeAndName ? ("[" + CL.Utility.TypeConvert.ToString(row[codeField]) + "]:" + CL.Utility.TypeConvert.ToString(row[nameField])) : CL.Utility.TypeConvert.ToString(row[nameField]));
 
                         if (multiGrade)
                         {
@@ -171,12 +171,12 @@ namespace TALVITOR.ExamClient.Forms
                         {
                             parentitemNode.Tag = nextName;
                         }
-                        if (hasChildField && Utility.TypeConvert.ToBool(row["有无子节点"]))
+                        if (hasChildField && CL.Utility.TypeConvert.ToBool(row["有无子节点"]))
                         {
                             // Image 3 marks a parent entry that is not free, but only for course
                             // type 0 and only when the table has an IsFree column. Otherwise a
                             // parent gets image 2 and a leaf gets image 0.
-                            if (this._courseType == 0 && hasFreeField != false && Utility.TypeConvert.ToBool(row["IsFree"]) == false)
+                            if (this._courseType == 0 && hasFreeField != false && CL.Utility.TypeConvert.ToBool(row["IsFree"]) == false)
                             {
                                 parentitemNode.ImageIndex = 3;
                                 parentitemNode.SelectedImageIndex = 3;
@@ -230,14 +230,14 @@ namespace TALVITOR.ExamClient.Forms
                 // The search goes into a node only when it has children. A leaf is just compared.
                 if (node.Nodes.Count > 0)
                 {
-                    if (Utility.TypeConvert.ToString(node.Tag) == idValue)
+                    if (CL.Utility.TypeConvert.ToString(node.Tag) == idValue)
                     {
                         findnode = node;
                         break;
                     }
                     findnode = FindTreeNode(node, idValue);
                 }
-                else if (Utility.TypeConvert.ToString(node.Tag) == idValue)
+                else if (CL.Utility.TypeConvert.ToString(node.Tag) == idValue)
                 {
                     findnode = node;
                 }
@@ -257,7 +257,7 @@ namespace TALVITOR.ExamClient.Forms
 
                 if (node.Nodes.Count > 0)
                 {
-                    if (Utility.TypeConvert.ToString(node.Tag) == idValue)
+                    if (CL.Utility.TypeConvert.ToString(node.Tag) == idValue)
                     {
                         findnode = node;
                         break;
@@ -265,7 +265,7 @@ namespace TALVITOR.ExamClient.Forms
 
                     findnode = FindTreeNode(node, idValue);
                 }
-                else if (Utility.TypeConvert.ToString(node.Tag) == idValue)
+                else if (CL.Utility.TypeConvert.ToString(node.Tag) == idValue)
                 {
                     findnode = node;
                 }

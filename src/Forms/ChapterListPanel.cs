@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.Utility;
+using CL.Utility;
 using System.Drawing;
-using TALVITOR.Entity;
+using CL.Entity;
 using System.Data;
 
 namespace TALVITOR.ExamClient.Forms

@@ -2,14 +2,12 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using TALVITOR.Utility;
+using CL.Utility;
 using System.Diagnostics;
-using TALVITOR.Entity;
+using CL.Entity;
 using TALVITOR.ExamClient.Subject;
-using TALVITOR.Entity.School;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.BLLClient;
-using TALVITOR.ExamClient.Tools;
+using CL.BLLClient;
 
 namespace TALVITOR.ExamClient.Forms
 {

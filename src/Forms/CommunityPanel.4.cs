@@ -401,6 +401,12 @@ namespace TALVITOR.ExamClient.Forms
 			LOES243EbYKmKmg9PG.GnrIWmdSCJyrvlrpKd.hTql1TWzAhh9S();
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string GetText(int id)
+		{
+			return (string)PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(id);
+		}
+
 		/// <summary>
 		/// The check lets a caller test for a column before issuing SQL that depends on it.
 		/// </summary>

@@ -68,7 +68,7 @@ namespace TALVITOR.ExamClient.Forms {
         private System.Windows.Forms.DataGridViewTextBoxColumn isubjectid;
         private System.Windows.Forms.DataGridViewTextBoxColumn gcchapterid;
 
-        private TALVITOR.BLLClient.CourseHelper dalHelper;
+        private CL.BLLClient.CourseHelper dalHelper;
         private System.Data.DataTable tblChapter;
         private int showpanel;
         private int _selectType;

@@ -3,8 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
+using CL.BLLClient;
+using CL.Entity;
 
 namespace TALVITOR.ExamClient.Forms
 {

@@ -7,6 +7,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.Utility;
 
 namespace TALVITOR.ExamClient.Forms

@@ -10,7 +10,6 @@ using CL.Utility;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.ExamClient.Subject;
 using TALVITOR.ExamClient.Properties;
-using CL.Main.Forms;
 
 namespace TALVITOR.ExamClient.Forms
 {

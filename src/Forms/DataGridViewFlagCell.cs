@@ -42,7 +42,7 @@ namespace TALVITOR.ExamClient.Forms
         {
             // The value converts to a flag: true shows the page image, false shows the locked
             // page.
-            if (TALVITOR.Utility.TypeConvert.ToBool(value))
+            if (CL.Utility.TypeConvert.ToBool(value))
                 return allowTestImage;
             else
                 return notAllowTestImage;
@@ -61,7 +61,7 @@ namespace TALVITOR.ExamClient.Forms
             DataGridViewPaintParts paintParts)
         {
 
-            bool canplay =TALVITOR.Utility.TypeConvert.ToBool(value);
+            bool canplay =CL.Utility.TypeConvert.ToBool(value);
 
             // Focus is left out so no focus rectangle is drawn over the icon.
             base.Paint(g, clipBounds, cellBounds, rowIndex,

@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLLClient;
-using TALVITOR.Utility;
+using CL.BLLClient;
+using CL.Utility;
 using TALVITOR.ExamClient.Properties;
 
 namespace TALVITOR.ExamClient.Forms {

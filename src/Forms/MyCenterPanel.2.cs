@@ -3,18 +3,15 @@ using System.Data;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
-using TALVITOR.ExamClient.DBAccess;
-using TALVITOR.ExamClient.BaseClass;
 using TALVITOR.ExamClient.Common;
 using System.Drawing;
-using TALVITOR.ExamClient.DBAccess.DomBase;
-using TALVITOR.Entity;
-using TALVITOR.Utility;
+using CL.Entity;
+using CL.Utility;
+using CL.BLLClient;
+using TALVITOR.ExamClient.Properties;
 using Newtonsoft.Json;
 using TALVITOR.ExamClient.Subject;
 using System.Data.SqlClient;
-using TALVITOR.ExamClient.BaseSubject;
-using TALVITOR.ExamClient.Download;
 using System.Net.NetworkInformation;
 
 namespace TALVITOR.ExamClient.Forms

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.BLLClient;
 using CL.Utility;
 using ComponentFactory.Krypton.Toolkit;
@@ -534,7 +535,7 @@ namespace TALVITOR.ExamClient.Forms
         /// </summary>
         internal static void DisposeContainer(object container, bool disposing)
         {
-            ((ContainerControl)container).Dispose(disposing);
+            ((MyCenterPanel)container).Dispose(disposing);
         }
 
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)

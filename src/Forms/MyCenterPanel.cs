@@ -5,9 +5,9 @@ using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.ExamClient.Common;
 using TALVITOR.ExamClient.Subject;
 using TALVITOR.ExamClient.SerialCode;
-using TALVITOR.BLLClient;
+using CL.BLLClient;
+using CL.Utility;
 using TALVITOR.ExamClient.Paper;
-using TALVITOR.Utility.Tools;
 namespace TALVITOR.ExamClient.Forms
 {
     public partial class MyCenterPanel : UserControl
@@ -105,7 +105,7 @@ namespace TALVITOR.ExamClient.Forms
             InitializeComponent();
             try
             {
-                dalHelper = new TALVITOR.BLLClient.CourseHelper();
+                dalHelper = new CL.BLLClient.CourseHelper();
                 panTest.BackButtonClick += new EventHandler(panTest_BackButtonClick);
                 // Replaces the flag column's cell template so the allow-test value is drawn by
                 // DataGridViewFlagCell. Setup failures in the constructor are swallowed, so a

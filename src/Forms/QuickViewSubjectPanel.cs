@@ -6,8 +6,9 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using TALVITOR.BLLClient;
-using TALVITOR.Utility;
+using Control = System.Windows.Forms.Control;
+using CL.BLLClient;
+using CL.Utility;
 
 namespace TALVITOR.ExamClient.Forms
 {
@@ -235,9 +236,9 @@ namespace TALVITOR.ExamClient.Forms
             // as its title followed by the decrypted answer.
             if (_subjectType == 0 || _subjectType == 1 || _subjectType == 6)
             {
-                _question = RepairHTML(TALVITOR.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(974)]));
-                title = RepairHTML(TALVITOR.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(958)]));
-                _answer = TALVITOR.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(12862)]);
+                _question = RepairHTML(CL.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(974)]));
+                title = RepairHTML(CL.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(958)]));
+                _answer = CL.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(12862)]);
                 if (_question.Length == 0)
                 {
                     // When no separate option text is stored, the options are cut out of the title
@@ -280,9 +281,9 @@ namespace TALVITOR.ExamClient.Forms
             }
             else
             {
-                sbhtml.Append(GetString(25890) + index.ToString() + GetString(25930) + RepairHTML(TALVITOR.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(958)])));
+                sbhtml.Append(GetString(25890) + index.ToString() + GetString(25930) + RepairHTML(CL.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(958)])));
                 sbhtml.Append(GetString(12140));
-                sbhtml.Append(GetString(25950) + TALVITOR.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(12862)]));
+                sbhtml.Append(GetString(25950) + CL.DBUtility.VariableHelper.DecryptToString(drSubject[GetString(12862)]));
             }
             sbhtml.Append(GetString(26126));
         }
@@ -298,7 +299,7 @@ namespace TALVITOR.ExamClient.Forms
             if (html.IndexOf(GetString(12134)) != -1)
                 html = html.Replace(GetString(12134), GetString(12140));
             if (html.IndexOf(GetString(26150)) != -1)
-                html = html.Replace(GetString(26162), GetString(26184) + Path.Combine(TALVITOR.Utility.FileHelper.GetCurrentDirectory(), GetString(26198)).Replace(GetString(22852), GetString(23758)));
+                html = html.Replace(GetString(26162), GetString(26184) + Path.Combine(CL.Utility.FileHelper.GetCurrentDirectory(), GetString(26198)).Replace(GetString(22852), GetString(23758)));
             return html;
         }
         /// <summary>
@@ -639,7 +640,7 @@ namespace TALVITOR.ExamClient.Forms
                 // The next or previous entry is found by taking an aggregate over the order
                 // column, restricted to rows after or before the current order value. Course type
                 // 0 adds an extra filter when LoginUserId is zero or less.
-                string condition = TypeConvert.ToString(tblSubject.Compute((next ? GetString(26248) : GetString(26238)) + GetString(26258), string.Concat(new string[] { GetString(26210), next ? GetString(12228) : GetString(26290), GetString(1094), orderValue, GetString(26296), _coursetype == 0 && TALVITOR.DBUtility.LoginInformation.LoginUserId <= 0 ? GetString(26334) : string.Empty })));
+                string condition = TypeConvert.ToString(tblSubject.Compute((next ? GetString(26248) : GetString(26238)) + GetString(26258), string.Concat(new string[] { GetString(26210), next ? GetString(12228) : GetString(26290), GetString(1094), orderValue, GetString(26296), _coursetype == 0 && CL.DBUtility.LoginInformation.LoginUserId <= 0 ? GetString(26334) : string.Empty })));
                 if (condition.Length <= 0) return;
                 drs = tblSubject.Select(GetString(26372) + condition + GetString(1094));
                 if (drs == null || drs.Length <= 0) return;

@@ -1,5 +1,5 @@
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
+using CL.BLLClient;
+using CL.Entity;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using TALVITOR.DAL;
 
 namespace TALVITOR.ExamClient.Forms
 {
@@ -939,7 +938,7 @@ namespace TALVITOR.ExamClient.Forms
             this.subjectShowPanel1.Location = new System.Drawing.Point(0, 41);
             this.subjectShowPanel1.Name = "subjectShowPanel1";
             this.subjectShowPanel1.Size = new System.Drawing.Size(684, 495);
-            this.subjectShowPanel1.SubjectShowTime = TALVITOR.Entity.SubjectShowTime.AfterSubmit;
+            this.subjectShowPanel1.SubjectShowTime = CL.Entity.SubjectShowTime.AfterSubmit;
             this.subjectShowPanel1.TabIndex = 7;
             // 
             // tlChapterList

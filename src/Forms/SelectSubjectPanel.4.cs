@@ -4,7 +4,6 @@ using ComponentFactory.Krypton.Toolkit;
 using System.Data;
 using System.Text;
 using CL.BLLClient;
-using TALVITOR.ExamClient.Chapter;
 using TALVITOR.ExamClient.Subject;
 using CL.Utility;
 using System.Linq;

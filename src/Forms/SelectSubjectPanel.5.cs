@@ -1,10 +1,11 @@
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLLClient;
+using CL.BLLClient;
 using TALVITOR.ExamClient.Subject;
-using TALVITOR.Utility;
+using CL.Utility;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 
 namespace TALVITOR.ExamClient.Forms
 {

@@ -1,10 +1,9 @@
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
+using CL.BLLClient;
+using CL.Entity;
 using ComponentFactory.Krypton.Toolkit;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TALVITOR.Entity.Common;
 
 namespace TALVITOR.ExamClient.Forms
 {

@@ -1,5 +1,6 @@
 #pragma warning disable
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.BLLClient;
 using CL.Entity;
 using TALVITOR.ExamClient.Forms;

@@ -2,7 +2,7 @@ using ComponentFactory.Krypton.Toolkit;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using TALVITOR.BLLClient;
+using CL.BLLClient;
 using TALVITOR.ExamClient.Subject;
 using TALVITOR.ExamClient.SerialCode;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using TALVITOR.ComponentUtility;
 
 namespace TALVITOR.ExamClient.Forms
 {

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using TALVITOR.ExamClient.Utility;
 using CL.Utility;
 using System.Drawing;
 using CL.Entity;
 using CL.BLLClient;
-using CL.Entity.ClientModels;
-using TALVITOR.ExamClient.Entrance;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace TALVITOR.ExamClient.Forms

@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using System.Drawing;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
-using TALVITOR.DBUtility;
+using CL.BLLClient;
+using CL.Entity;
+using CL.DBUtility;
 
 namespace TALVITOR.ExamClient.Forms
 {
@@ -370,25 +371,25 @@ namespace TALVITOR.ExamClient.Forms
 
             subjectItem.SubjectId = subjectId;
             subjectItem.MyAnswer = string.Empty;
-            subjectItem.Answer = VariableHelper.DecryptToString(TALVITOR.Utility.TypeConvert.ToString(dr["Answer"]));
-            subjectItem.AnswerCount = TALVITOR.Utility.TypeConvert.ToInt(dr["SelectCount"]);
-            subjectItem.Question = VariableHelper.DecryptToString(TALVITOR.Utility.TypeConvert.ToString(dr["Question"]));
+            subjectItem.Answer = VariableHelper.DecryptToString(CL.Utility.TypeConvert.ToString(dr["Answer"]));
+            subjectItem.AnswerCount = CL.Utility.TypeConvert.ToInt(dr["SelectCount"]);
+            subjectItem.Question = VariableHelper.DecryptToString(CL.Utility.TypeConvert.ToString(dr["Question"]));
             subjectItem.ShowAnswer = _showanswer;
             subjectItem.ShowTime = _showtime;
             // Remember and collect flags are read only in these two display modes. In other modes
             // the item keeps any earlier values.
             if (this._showtime == SubjectShowTime.NoShowAnalysis || this._showtime == SubjectShowTime.AfterIfRight)
             {
-                subjectItem.RememberSubject = TALVITOR.Utility.TypeConvert.ToBool(dr["RememberSubject"]);
-                subjectItem.CollectSubject = TALVITOR.Utility.TypeConvert.ToBool(dr["CollectSubject"]);
+                subjectItem.RememberSubject = CL.Utility.TypeConvert.ToBool(dr["RememberSubject"]);
+                subjectItem.CollectSubject = CL.Utility.TypeConvert.ToBool(dr["CollectSubject"]);
             }
-            subjectItem.Description = VariableHelper.DecryptToString(TALVITOR.Utility.TypeConvert.ToString(dr["Description"]));
+            subjectItem.Description = VariableHelper.DecryptToString(CL.Utility.TypeConvert.ToString(dr["Description"]));
             subjectItem.MyNoteText = dalHelper.GetSubjectMyNotetext(subjectId);
-            subjectItem.SubjectType = (SubjectType)TALVITOR.Utility.TypeConvert.ToInt(dr["STID"]);
-            subjectItem.Title = VariableHelper.DecryptToString(TALVITOR.Utility.TypeConvert.ToString(dr["Stitle"]));
+            subjectItem.SubjectType = (SubjectType)CL.Utility.TypeConvert.ToInt(dr["STID"]);
+            subjectItem.Title = VariableHelper.DecryptToString(CL.Utility.TypeConvert.ToString(dr["Stitle"]));
             // This raw Answer column value is used without decryption. An empty value falls back
             // to the type's default name.
-            string answerTemp = (string)TALVITOR.Utility.TypeConvert.ToString(dr["Answer"]);
+            string answerTemp = (string)CL.Utility.TypeConvert.ToString(dr["Answer"]);
             if (answerTemp.Length <= 0)
             {
                 subjectItem.SubjectTypeTitle = AppFun.GetSubjectTypeName(subjectItem.SubjectType);
@@ -397,7 +398,7 @@ namespace TALVITOR.ExamClient.Forms
             {
                 subjectItem.SubjectTypeTitle = answerTemp;
             }
-            subjectItem.SubjectScore = TALVITOR.Utility.TypeConvert.ToDecimal(dr["FScore"]);
+            subjectItem.SubjectScore = CL.Utility.TypeConvert.ToDecimal(dr["FScore"]);
             // A score of zero means none is stored, and the type's default score is used in its
             // place.
             if (subjectItem.SubjectScore == 0)

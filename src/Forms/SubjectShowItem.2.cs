@@ -9,9 +9,8 @@ using System.Windows.Forms;
 using HtmlRenderer;
 using HtmlRenderer.Entities;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.Entity;
-using TALVITOR.Utility;
-using TALVITOR.CLStyle2010;
+using CL.Entity;
+using CL.Utility;
 
 namespace TALVITOR.ExamClient.Forms
 {
@@ -147,7 +146,7 @@ namespace TALVITOR.ExamClient.Forms
             this.MouseDown += new MouseEventHandler(this.SubjectShowItem_Html_MouseClick);
 
             #region 数据属性
-            this._subjectType       = Entity.SubjectType.nosubjecttype;
+            this._subjectType       = CL.Entity.SubjectType.nosubjecttype;
             this._subjectTypeTitle  = "";
             //
             this._title             = "";
@@ -157,7 +156,7 @@ namespace TALVITOR.ExamClient.Forms
             this._mynote            = "";
             this._myanswer          = "";
             #endregion 数据属性S
-            this._subjectBackColor  = TALVITOR.CLStyle2010.ColorTable.TitleColor;
+            this._subjectBackColor  = CL.Utility.ColorTable.TitleColor;
             // _redraw starts as true, so AnswerCount changes rebuild the controls right away.
             this._redraw            = true;
         }

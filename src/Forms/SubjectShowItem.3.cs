@@ -4,8 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using TALVITOR.Entity;
-using TALVITOR.Utility;
+using CL.Entity;
+using CL.Utility;
 
 using ComponentFactory.Krypton.Toolkit;
 
@@ -326,7 +326,7 @@ namespace TALVITOR.ExamClient.Forms
             {
                 // The sound file is the startup path plus the type name plus ".wav". A missing
                 // file is silently skipped.
-                string fileName = (TALVITOR.BLLClient.Globle.GlobleApplicationStartupPath + typename) + ".wav";
+                string fileName = (CL.BLLClient.Globle.GlobleApplicationStartupPath + typename) + ".wav";
                 if (File.Exists(fileName))
                 {
                     WavFilePlayer player = new WavFilePlayer();

@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CL.Utility.Webclient;
-using CL.Utility.Extensions;
 using ComponentFactory.Krypton.Toolkit;
 using HtmlRenderer;
 using System.Timers;

@@ -6,9 +6,8 @@ using System.Windows.Forms;
 
 
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.Entity;
+using CL.Entity;
 
-using TALVITOR.ExamClient.UserManage;
 using HtmlRenderer;
 
 namespace TALVITOR.ExamClient.Forms

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using ComponentFactory.Krypton.Toolkit;
 using CL.Entity;
 using CL.BLLClient;

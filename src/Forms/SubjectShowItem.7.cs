@@ -1,14 +1,12 @@
-using TALVITOR.BLLClient;
-using TALVITOR.BLLClient.Paper;
-using TALVITOR.Entity;
-using TALVITOR.Entity.Exams;
-using TALVITOR.Entity.PaperPreviewModel;
+using CL.BLLClient;
+using CL.Entity;
 using ComponentFactory.Krypton.Toolkit;
 using HtmlRenderer;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 
 namespace TALVITOR.ExamClient.Forms
 {
@@ -37,6 +35,12 @@ namespace TALVITOR.ExamClient.Forms
 		internal static void SetContextMenuEnabled(object c, bool e)
 		{
 			((HtmlLabel)c).IsContextMenuEnabled = e;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string EVwLKLvK4S5PAZNUu4B(int id)
+		{
+			return (string)PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,12 +1,13 @@
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
-using TALVITOR.Utility;
+using CL.BLLClient;
+using CL.Entity;
+using CL.Utility;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 
 namespace TALVITOR.ExamClient.Forms
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using TALVITOR.BLL;
-using TALVITOR.DAL;
-using TALVITOR.Entity;
+using CL.Entity;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.Utility;
+using CL.Utility;
 using System.Drawing.Printing;
 using System.Management;
 using Newtonsoft.Json;

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using TALVITOR.Entity;
-using TALVITOR.BLLClient;
+using CL.Entity;
+using CL.BLLClient;
 
 namespace TALVITOR.ExamClient.Forms
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using CL.Entity;
 using CL.BLLClient;
-using CL.Utility.COMMON;
 
 
 namespace TALVITOR.ExamClient.Forms

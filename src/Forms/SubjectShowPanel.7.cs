@@ -4,14 +4,15 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 
 using ComponentFactory.Krypton.Toolkit;
 
-using TALVITOR.BLLClient;
-using TALVITOR.DAL;
-using TALVITOR.DBUtility;
-using TALVITOR.Entity;
-using TALVITOR.Utility;
+using CL.BLLClient;
+using CL.DAL;
+using CL.DBUtility;
+using CL.Entity;
+using CL.Utility;
 
 namespace TALVITOR.ExamClient.Forms
 {

@@ -1,10 +1,10 @@
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.Utility;
 using System.IO;
 using CL.BLLClient;
-using TALVITOR.ExamClient.BLLClient;
 
 namespace TALVITOR.ExamClient.Forms
 {

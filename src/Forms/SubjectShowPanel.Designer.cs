@@ -13,13 +13,13 @@ namespace TALVITOR.ExamClient.Forms
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnMovePre;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnMoveFirst;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel lblPageCount;
-        private TALVITOR.BLLClient.CourseHelper dalHelper;
+        private CL.BLLClient.CourseHelper dalHelper;
         private System.Data.DataTable tblList;
         private System.Data.DataView dvList;
-        private System.Collections.Generic.List<TALVITOR.Entity.SubjectType> lstType;
+        private System.Collections.Generic.List<CL.Entity.SubjectType> lstType;
         private bool _showAnswer;
-        private TALVITOR.Entity.SubjectShowTime _showtime;
-        private System.Collections.Generic.List<TALVITOR.Entity.SubjectType> _lstSelectedSubjectType;
+        private CL.Entity.SubjectShowTime _showtime;
+        private System.Collections.Generic.List<CL.Entity.SubjectType> _lstSelectedSubjectType;
         private int _subjectFilterRange;
         private int _tmpPageSize;
         private int _pageSize;

@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TALVITOR.BLLClient;
+using CL.BLLClient;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.Entity;
-using TALVITOR.BLLClient.ExamModel;
-using TALVITOR.Utility;
+using CL.Entity;
+using CL.Utility;
 
 namespace TALVITOR.ExamClient.Forms
 {

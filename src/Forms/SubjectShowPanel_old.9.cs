@@ -94,11 +94,6 @@ namespace TALVITOR.ExamClient.Forms
             return ((Control)control).Left;
         }
 
-        internal static int GetControlHeight(object control)
-        {
-            return ((Control)control).Height;
-        }
-
         /// <summary>
         /// StateCommon sets values shared by every grid state, while StateNormal and StateSelected
         /// override them for their own state only.
@@ -206,16 +201,6 @@ namespace TALVITOR.ExamClient.Forms
         internal static object GetColumns(object grid)
         {
             return ((DataGridView)grid).Columns;
-        }
-
-        /// <summary>
-        /// The argument must derive from BaseCollection; a DataGridView column or row collection
-        /// does derive from it, while a List or DataRowCollection passed here would only work if it
-        /// also does.
-        /// </summary>
-        internal static int GetCollectionCount(object collection)
-        {
-            return ((BaseCollection)collection).Count;
         }
 
         internal static int GetRowHeight(object row)

@@ -91,15 +91,6 @@ namespace TALVITOR.ExamClient.Forms
         #region 属性
 
         /// <summary>
-        /// 获取或设置是否显示答案
-        /// </summary>
-        public bool ShowAnswer
-        {
-            get { return this._showAnswer; }
-            set { this._showAnswer = value; }
-        }
-
-        /// <summary>
         /// 显示答案的时间，默认为；Answer
         /// </summary>
         public SubjectShowTime ShowAnswerTime
@@ -133,15 +124,6 @@ namespace TALVITOR.ExamClient.Forms
         {
             get { return this._subjectFilterRange; }
             set { this._subjectFilterRange = value; }
-        }
-
-        /// <summary>
-        /// 获取或设置每页大小
-        /// </summary>
-        public int PageSize
-        {
-            get { return this._pageSize; }
-            set { this._pageSize = value; }
         }
 
         /// <summary>
@@ -345,52 +327,6 @@ namespace TALVITOR.ExamClient.Forms
 
 
         #region 分页相关
-        private void btnGO_Click(object sender, EventArgs e)
-        {
-            // Every navigation path ends here, so the combo box selection, not the value set by
-            // the caller, decides which question is loaded.
-            this._curSubjectIndex = this.cmbPage.SelectedIndex;
-            this.LoadPager();
-        }
-
-        private void btnMoveFirst_Click(object sender, EventArgs e)
-        {
-            this._curSubjectIndex = 0;
-            this.cmbPage.SelectedIndex = 0;
-            this.LoadPager();
-        }
-
-        private void btnMovePre_Click(object sender, EventArgs e)
-        {
-            // Steps back ten questions and stops at the first one, so index 4 becomes 0.
-            this._curSubjectIndex -= 10;
-            if (this._curSubjectIndex < 0)
-            {
-                this._curSubjectIndex = 0;
-            }
-            this.cmbPage.SelectedIndex = this._curSubjectIndex;
-            this.LoadPager();
-        }
-
-        private void btnMoveNext_Click(object sender, EventArgs e)
-        {
-            this._curSubjectIndex += 10;
-            // Steps forward ten. Only a result past _tmpPageSize is clamped: with 25 entries, 20
-            // becomes 30 and is clamped to 24.
-            if (this._curSubjectIndex > this._tmpPageSize)
-            {
-                this._curSubjectIndex = this._tmpPageSize - 1;
-            }
-            this.cmbPage.SelectedIndex = this._curSubjectIndex;
-            this.LoadPager();
-        }
-
-        private void btnMoveLast_Click(object sender, EventArgs e)
-        {
-            this._curSubjectIndex = this._tmpPageSize - 1;
-            this.cmbPage.SelectedIndex = this._curSubjectIndex;
-            this.LoadPager();
-        }
 
 
 
@@ -405,33 +341,6 @@ namespace TALVITOR.ExamClient.Forms
         public bool IsSingleModle
         {
             get { return _isSingleModle; }
-        }
-
-        internal void btnMoveNextSubject_Click(object sender, EventArgs e)
-        {
-
-            this._curSubjectIndex += 1;
-            // Wraps on _pageSize, not on the entry count. With _pageSize 10, index 9 goes to 10
-            // and wraps to 0.
-            if (this._curSubjectIndex == this._pageSize)
-            {
-                this._curSubjectIndex = 0;
-            }
-            // btnGO_Click overwrites _curSubjectIndex with cmbPage.SelectedIndex, so the combo box
-            // must already follow this index.
-            btnGO_Click(btnGO, e);
-        }
-
-        internal void btnMovePreSubject_Click(object sender, EventArgs e)
-        {
-            this._curSubjectIndex -= 1;
-            // Stepping back from the first question wraps to _pageSize - 1, for example 9 when
-            // _pageSize is 10.
-            if (this._curSubjectIndex == -1)
-            {
-                this._curSubjectIndex = this._pageSize - 1;
-            }
-            btnGO_Click(btnGO, e);
         }
 
         private void grid_Click(object sender, EventArgs e)

@@ -2,7 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using CL.BLLClient;
 using CL.DAL;
 using CL.Entity;
-using TALVITOR.ExamClient.Pages;
 using TALVITOR.ExamClient.SerialCode;
 using TALVITOR.ExamClient.Subject;
 using CL.Utility;
@@ -90,7 +89,7 @@ namespace TALVITOR.ExamClient.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lnkCalc_LinkClicked(object sender, EventArgs e)
         {
-            Common.NewProcess("calc.exe");
+            System.Diagnostics.Process.Start("calc.exe");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,12 +7,11 @@ using System.Threading;
 using System.Runtime.CompilerServices;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.ExamClient.Paper;
-using TALVITOR.Entity;
-using TALVITOR.DAL;
+using CL.Entity;
 using TALVITOR.ExamClient.Common;
 using TALVITOR.ExamClient.Subject;
-using TALVITOR.BLLClient;
-using TALVITOR.ExamClient.Report;
+using TALVITOR.ExamClient.Entity;
+using CL.BLLClient;
 
 namespace TALVITOR.ExamClient.Forms
 {

@@ -8,6 +8,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 
 namespace TALVITOR.ExamClient.Forms
 {
@@ -36,11 +37,6 @@ namespace TALVITOR.ExamClient.Forms
         internal static object GetGridStateNormal(object c)
         {
             return (object)((KryptonDataGridView)c).StateNormal;
-        }
-
-        internal static object GetDataCell(object c)
-        {
-            return (object)((PaletteDataGridViewCells)c).DataCell;
         }
 
         internal static object GetStatesContent(object c)
@@ -141,11 +137,6 @@ namespace TALVITOR.ExamClient.Forms
             return TypeConvert.ToInt(c);
         }
 
-        internal static int GetCollectionCount(object c)
-        {
-            return ((BaseCollection)c).Count;
-        }
-
         internal static int GetRowIndexInCollection(object c, object e)
         {
             // IndexOf returns -1 when the row is not in this collection, such as a row from
@@ -177,11 +168,6 @@ namespace TALVITOR.ExamClient.Forms
         internal static void SetVisitedLinkColor(object c, Color e)
         {
             ((DataGridViewLinkCell)c).VisitedLinkColor = e;
-        }
-
-        internal static void SetLinkColor(object c, Color e)
-        {
-            ((DataGridViewLinkCell)c).LinkColor = e;
         }
 
         internal static Color GetDeepSkyBlueColor()

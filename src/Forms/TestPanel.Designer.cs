@@ -3,7 +3,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TALVITOR.Utility;
+using CL.Utility;
 using System.Resources;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -48,6 +48,8 @@ namespace TALVITOR.ExamClient.Forms
         private ComponentFactory.Krypton.Toolkit.KryptonPanel panDistrict;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabel1;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel lblDistrict;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblDistrictCaption;
+        private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge kryptonBorderEdge7;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lnkChangeDistrict;
         private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge kryptonBorderEdge9;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel3;
@@ -120,7 +122,7 @@ namespace TALVITOR.ExamClient.Forms
         {
             if (dalHelper == null)
             {
-                dalHelper = new TALVITOR.BLLClient.CourseHelper();
+                dalHelper = new CL.BLLClient.CourseHelper();
                 subjectShowPanel1.SetBottomInfo(string.Format("课程简介：{0}", EnCourseList.GetCourseInfoByCourseId(8250, 10)));
             }
             _courseid = courseId;
@@ -197,7 +199,7 @@ namespace TALVITOR.ExamClient.Forms
 
 		#region Fields 
 
-		private BLLClient.CourseHelper dalHelper;
+		private CL.BLLClient.CourseHelper dalHelper;
 		private System.Data.DataTable tblChapter;
 		private System.Data.DataTable tblsubjects;
 

@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using CL.BLLClient;
-using CL.DAL.SQLSERVER.Forms;
 using System.Data;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 
-using CL.Utility.Tools;
 
 using ComponentFactory.Krypton.Toolkit;
 using CL.Entity;

@@ -1,7 +1,7 @@
 using ComponentFactory.Krypton.Toolkit;
 namespace TALVITOR.ExamClient.Forms
 {
-    public partial class TestPanel_old : System.Windows.Forms.UserControl
+    public partial class TestPanel : System.Windows.Forms.UserControl
     {
         #region 组件设计器生成的代码
 
@@ -14,7 +14,7 @@ namespace TALVITOR.ExamClient.Forms
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("单题库");
             System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("多题库");
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TestPanel_old));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TestPanel));
             this.panLeft = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.kryptonBorderEdge6 = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
             this.panDistrict = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
@@ -715,7 +715,7 @@ namespace TALVITOR.ExamClient.Forms
             this.Controls.Add(this.panLeft);
             this.Name = "Form3";
             this.Size = new System.Drawing.Size(1011, 536);
-            this.Load += new System.EventHandler(this.TestPanel_old_Load);
+            this.Load += new System.EventHandler(this.TestPanel_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panLeft)).EndInit();
             this.panLeft.ResumeLayout(false);
             this.panLeft.PerformLayout();

@@ -21,6 +21,10 @@ namespace LOES243EbYKmKmg9PG
         {
             Lt7Bi42ofc89846pJpeq(this);
         }
+
+        private static void Lt7Bi42ofc89846pJpeq(StartupHelper helper)
+        {
+        }
     }
 
 }

@@ -5,9 +5,9 @@ using ComponentFactory.Krypton.Toolkit;
 
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Subject;
-using TALVITOR.Utility;
-using TALVITOR.DBUtility;
-using TALVITOR.BLLClient;
+using CL.Utility;
+using CL.DBUtility;
+using CL.BLLClient;
 using TALVITOR.ExamClient.Member;
 
 namespace TALVITOR.ExamClient.Member
@@ -76,7 +76,7 @@ namespace TALVITOR.ExamClient.Member
             string tel = txtTelphone.Text.Trim();
             if (tel.Length > 0)
             {
-                if (TALVITOR.Utility.StringHelper.IsMobilePhone(tel) == false)
+                if (CL.Utility.StringHelper.IsMobilePhone(tel) == false)
                 {
                     AppFun.ShowErrorMessage(TALVITOR.ExamClient.Member.MemberResource.Msg_InputError("电话"), TALVITOR.ExamClient.Properties.Resources.msgTitle1);
                     txtTelphone.Edit.Focus(); 
@@ -86,7 +86,7 @@ namespace TALVITOR.ExamClient.Member
             string email = txtEMail.Text.Trim();
             if (email.Length > 0)
             {
-                if (TALVITOR.Utility.StringHelper.IsEmail(email) == false)
+                if (CL.Utility.StringHelper.IsEmail(email) == false)
                 {
                     AppFun.ShowErrorMessage(TALVITOR.ExamClient.Member.MemberResource.Msg_InputError("邮箱"), TALVITOR.ExamClient.Properties.Resources.msgTitle1);
                     txtEMail.Edit.Focus();
@@ -259,7 +259,7 @@ namespace TALVITOR.ExamClient.Member
         //注销按钮
         private void lblLoginOff_LinkClicked(object sender, EventArgs e)
         {
-            if (AppFun.ShowQuestionMessage("确定要退出" + TALVITOR.DBUtility.LoginInformation.LoginUserShowName + "？",
+            if (AppFun.ShowQuestionMessage("确定要退出" + CL.DBUtility.LoginInformation.LoginUserShowName + "？",
                 TALVITOR.ExamClient.Properties.Resources.msgTitle1) == DialogResult.Yes)
             {
                 // Clears the remembered login code and name so the next start does not sign in as
@@ -267,8 +267,8 @@ namespace TALVITOR.ExamClient.Member
                 this.dalSet.SetValue(SettingPubConst.Key_LoginUserCode, string.Empty);//清除以前保存的用户名称
                 this.dalSet.SetValue(SettingPubConst.Key_ExamClientLoginUserName, string.Empty);
                 // Resets the shared login state to no user; an id of 0 stands for signed out.
-                TALVITOR.DBUtility.LoginInformation.LoginUserId = 0;
-                TALVITOR.DBUtility.LoginInformation.LoginUserCode = LoginInformation.LoginUserShowName = string.Empty;
+                CL.DBUtility.LoginInformation.LoginUserId = 0;
+                CL.DBUtility.LoginInformation.LoginUserCode = LoginInformation.LoginUserShowName = string.Empty;
                 // Retry, not OK or Cancel, tells the caller to log in again.
                 this.DialogResult = DialogResult.Retry;
                 this.Close(); 

@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TALVITOR.Utility;
-using TALVITOR.BLLClient;
-using TALVITOR.DBUtility;
-using TALVITOR.Entity;
-using TALVITOR.DAL;
+using CL.Utility;
+using CL.BLLClient;
+using CL.DBUtility;
+using CL.Entity;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Subject;
 
@@ -26,6 +25,13 @@ namespace TALVITOR.ExamClient.Member
         public frmRegister()
         {
             InitializeComponent();
+            initEvents();
+        }
+
+        public frmRegister(int courseType)
+            : this()
+        {
+            _courseType = courseType;
         }
 
         #region Private Method

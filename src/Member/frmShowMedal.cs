@@ -33,7 +33,7 @@ namespace TALVITOR.ExamClient.Member
 
                 int total = 0, correctNum = 0;
                 decimal correctRate = 0;
-                sv.GetDoSubjectCorrectRate(_courseId, _courseType, ref total, ref correctNum);
+                sv.GetDoSubjectCorrectRate(_courseId, _courseType, out total, out correctNum);
 
                 // Zero attempts would divide by zero, so the rate stays 0 and the no-medal branch
                 // runs.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using ComponentFactory.Krypton.Toolkit;
 using CL.Entity;
 using CL.Utility;

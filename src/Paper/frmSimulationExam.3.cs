@@ -306,11 +306,6 @@ namespace TALVITOR.ExamClient.Paper
             }
         }
 
-        private void lnkCalc_LinkClicked(object sender, EventArgs e)
-        {
-            System.Diagnostics.Process.Start("Calc");
-        }
-
         private void btnFilterSubject_Click(object sender, EventArgs e)
         {
 

@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLLClient;
-using TALVITOR.DAL;
-using TALVITOR.Entity;
-using TALVITOR.ExamClient.Contract;
+using CL.BLLClient;
+using CL.Entity;
 using TALVITOR.ExamClient.Common;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.BLLClient.Cache;
 using System.Drawing.Imaging;
 
 namespace TALVITOR.ExamClient.Paper {
@@ -99,13 +96,6 @@ namespace TALVITOR.ExamClient.Paper {
                 this.subjectShowPanel1.Print(lblPaperName.Text);
             }
             catch { }
-        }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
     }

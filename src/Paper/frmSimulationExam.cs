@@ -3,30 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using TALVITOR.DAL;
-using TALVITOR.Utility;
-using TALVITOR.Entity;
-using TALVITOR.BLLClient;
+using CL.Utility;
+using CL.Entity;
+using CL.BLLClient;
 using TALVITOR.ExamClient.Paper;
 using System.Threading;
-using TALVITOR.ManageClient;
-using TALVITOR.Utility.Users;
-using TALVITOR.Entity.Train;
-using TALVITOR.Entity.Base;
-using TALVITOR.Entity.Paper;
-using TALVITOR.BLLClient.Train;
-using TALVITOR.BLLClient.Exam;
-using TALVITOR.BLLClient.TItem;
-using TALVITOR.BLL.API.ExamClient.Result;
-using TALVITOR.BLLClient.Paper;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.Entity.Exam;
-using TALVITOR.Entity.TItem;
 using HtmlRenderer;
-using TALVITOR.BLL.API.ExamClient.ParseTest;
-using TALVITOR.BLLClient;
-using TALVITOR.Entity.Train.VO;
-using TALVITOR.ExamClient.View.Result;
 using System.Linq;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -266,13 +249,6 @@ namespace TALVITOR.ExamClient.Paper
 
         #region 窗体通用
 
-        private void frmSimulationExam_Load(object sender, EventArgs e)
-        {
-            SetSubjectsText();
-            BindPaperInfo();
-            BuildSubjectsPanel();
-        }
-
         private void frmSimulationExam_Shown(object sender, EventArgs e)
         {
             // dalHelper stays null until the form has been shown.
@@ -292,11 +268,6 @@ namespace TALVITOR.ExamClient.Paper
         private Color Rgb(int r, int g, int b)
         {
             return Color.FromArgb(r, g, b);
-        }
-
-        public void timer_Tick(object sender, EventArgs e)
-        {
-           
         }
 
         private void frmSimulationExam_FormClosing(object sender, FormClosingEventArgs e)
@@ -377,13 +348,6 @@ namespace TALVITOR.ExamClient.Paper
             // undone to done keeps their sum fixed: 17/17 becomes 18/16.
             lblFinishCount.Text = (int.Parse(lblFinishCount.Text) + 1).ToString();
             lblUndoCount.Text = (int.Parse(lblUndoCount.Text) - 1).ToString();
-        }
-
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            // The exit button reuses the link handler with null arguments, which that handler does
-            // not read.
-            lnkZoomin_LinkClicked(null, null);
         }
         #endregion
 

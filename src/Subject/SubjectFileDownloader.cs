@@ -8,6 +8,7 @@ using CL.Utility;
 using CL.DBUtility;
 using CL.Entity;
 using CL.BLLClient;
+using TALVITOR.ExamClient.Forms;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using ICSharpCode.SharpZipLib.Zip;

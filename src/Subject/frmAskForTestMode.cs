@@ -3,10 +3,8 @@ using System.Windows.Forms;
 
 using ComponentFactory.Krypton.Toolkit;
 
-using TALVITOR.Entity;
-using TALVITOR.Utility.Notify;
-using TALVITOR.BLLClient;
-using TALVITOR.Utility.Serialization;
+using CL.Entity;
+using CL.BLLClient;
 using TALVITOR.ExamClient.Forms;
 
 namespace TALVITOR.ExamClient.Subject

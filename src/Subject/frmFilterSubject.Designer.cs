@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
+using CL.BLLClient;
+using CL.Entity;
 namespace TALVITOR.ExamClient.Subject
 {
     partial class frmFilterSubject

@@ -3,9 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.BLLClient;
-using TALVITOR.Entity;
+using CL.BLLClient;
+using CL.Entity;
 
 namespace TALVITOR.ExamClient.Subject
 {

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Data;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.ExamClient.Forms;
-using TALVITOR.BLLClient;
-using TALVITOR.Utility;
+using CL.BLLClient;
+using CL.Utility;
 
 namespace TALVITOR.ExamClient.Subject
 {

@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Text;
-using TALVITOR.Utility;
-using TALVITOR.BLLClient;
+using CL.Utility;
+using CL.BLLClient;
 
 namespace TALVITOR.ExamClient.Subject
 {
@@ -37,7 +37,7 @@ namespace TALVITOR.ExamClient.Subject
         {
             try
             {
-                TALVITOR.BLLClient.CusSettingHelper cush = new CusSettingHelper();
+                CL.BLLClient.CusSettingHelper cush = new CusSettingHelper();
                 // 2 is the fallback when neither of the first two radio buttons is checked, which
                 // means the third option is selected.
                 int imovenextsubjecttype = 2;

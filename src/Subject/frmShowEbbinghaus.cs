@@ -4,9 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Control = System.Windows.Forms.Control;
 using ComponentFactory.Krypton.Toolkit;
-using TALVITOR.BLLClient;
-using TALVITOR.Utility;
+using CL.BLLClient;
+using CL.Utility;
 
 namespace TALVITOR.ExamClient.Subject
 {

@@ -7,6 +7,7 @@ namespace TALVITOR.ExamClient.Subject
     using System.Windows.Forms;
     using CL.BLLClient;
     using TALVITOR.ExamClient;
+    using AppFun = TALVITOR.ExamClient.AppFun;
     using TALVITOR.ExamClient.Forms;
     using CL.Utility;
     using TALVITOR.ExamClient.Properties;

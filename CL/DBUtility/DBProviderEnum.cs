@@ -1,0 +1,8 @@
+namespace CL.DBUtility
+{
+    public enum DBProviderEnum
+    {
+        ADO,
+        SQLite
+    }
+}

@@ -1,0 +1,8 @@
+namespace CL.Entity
+{
+    public enum EditState
+    {
+        Edit,
+        ReadOnly
+    }
+}

@@ -1,0 +1,10 @@
+namespace CL.Utility
+{
+    public static class MathEx
+    {
+        public static int ParseInt(object value)
+        {
+            return TypeConvert.ToInt(value);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace TALVITOR.ExamClient.Entity
+{
+    /// <summary>
+    /// 章节树节点的 Tag
+    /// </summary>
+    public class ChapterInfo
+    {
+        public int ID { get; set; }
+    }
+}
