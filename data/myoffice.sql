@@ -28,6 +28,7 @@ CREATE TABLE course_subject_type (CourseId INTEGER NOT NULL, TypeId INTEGER NOT 
 CREATE TABLE course_sync (CourseId INTEGER NOT NULL, Item TEXT NOT NULL, ChangeDate TEXT NOT NULL DEFAULT '',
   PRIMARY KEY (CourseId, Item));
 CREATE TABLE sync_table_version (Global_Id TEXT PRIMARY KEY, tabalias TEXT NOT NULL, tableversion TEXT NOT NULL DEFAULT '');
+INSERT INTO sync_table_version (Global_Id, tabalias) VALUES ('course_class', 'CourseClass'), ('course', 'Course');
 
 -- District为NULL表示适用所有地区；SimScope为模拟考试范围 ',d1,d2,'
 CREATE TABLE chapter (ChapterId INTEGER PRIMARY KEY, CourseId INTEGER NOT NULL, ParentId INTEGER NOT NULL DEFAULT 0,

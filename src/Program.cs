@@ -34,6 +34,12 @@ namespace TALVITOR.ExamClient
         /// </summary>
         public static decimal MultiGuessDeductPoints = 0.5m;
         /// <summary>
+        /// 下载服务器的数据库类型
+        /// </summary>
+        public static DatabaseType DatabaseType = DatabaseType.MySql;
+        internal static string _platformPath = Application.StartupPath;
+        internal static string _downloadcfgpath = System.IO.Path.Combine(_platformPath, "downloadcfg.xml");
+        /// <summary>
         /// 应用程序的主入口点。
         /// </summary>
         /// 
@@ -80,6 +86,17 @@ namespace TALVITOR.ExamClient
                 }
                 MessageBox.Show(ex.Message, "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// 本机标识：读不到CPU序列号时（非 Windows）用系统的 machine-id
+        /// </summary>
+        public static string GetCPUCode()
+        {
+            string code = AppFun.GetCpuID();
+            if (code.Length == 0 && System.IO.File.Exists("/etc/machine-id"))
+                code = System.IO.File.ReadAllText("/etc/machine-id").Trim();
+            return code;
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace TALVITOR.ExamClient
                 }
                 else
                 {
-                    this.buyCoursePanel.CreateCourseInfo(null);
+                    this.buyCoursePanel.RefreshCourseList();
                 }
             }
         }
@@ -113,7 +113,7 @@ namespace TALVITOR.ExamClient
             {
                 CourseHelper helper = new CourseHelper();
                 DataTable dt = helper.SearchCourseInfoByName(this.txtSearchChar.Text);
-                this.buyCoursePanel.CreateCourseInfo(dt, false);
+                this.buyCoursePanel.LoadCourseList(dt, false);
             }
             catch
             {
@@ -218,7 +218,15 @@ namespace TALVITOR.ExamClient
 
         private void SubClass_ItemClick(object sender, EventArgs e)
         {
-            this.CreateCourseClass();
+            // The class list query fails while its text stays hidden; the all-courses button is
+            // built before it, so the home page still works from that button.
+            try
+            {
+                this.CreateCourseClass();
+            }
+            catch
+            {
+            }
         }
 
         private void hideAllSubClassClick(object sender, EventArgs e)

@@ -26,7 +26,7 @@ namespace TALVITOR.ExamClient
             {
                 //重新绘制课程列表
                 var dtNormal = _courseHelper.GetCourseByClass();
-                buyCoursePanel.BindData(dtNormal, true);
+                buyCoursePanel.LoadCourseList(dtNormal, true);
                 buyCoursePanel.Visible = true;
                 panSearchTools.Visible = true;
                 panSubClassBig.Visible = true;
@@ -174,7 +174,7 @@ namespace TALVITOR.ExamClient
                 var dtSubClassCourse = _courseHelper.GetCourseByClass(_curParentClassId, _curSubClsssId);
 
                 //重新绘制课程列表
-                buyCoursePanel.BindData(dtSubClassCourse, false);
+                buyCoursePanel.LoadCourseList(dtSubClassCourse, false);
             }
             catch { }
         }

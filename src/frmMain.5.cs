@@ -143,7 +143,7 @@ namespace TALVITOR.ExamClient
                         panSimulationList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     }
                     c = panSimulationList;
-                    panSimulationList.InitPanel(_curCourseId, _curCourseType);
+                    panSimulationList.LoadChapter(_curCourseId, _curCourseType);
                     break;
                 case 3:
                     if (panOutline == null)
@@ -153,7 +153,7 @@ namespace TALVITOR.ExamClient
                         panOutline.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     }
                     c = panOutline;
-                    panOutline.InitPanel(_curCourseId, _curCourseType);
+                    panOutline.LoadOutlineList(_curCourseId, _curCourseType);
                     break;
                 case 4:
                     if (panWrongList == null)
@@ -163,7 +163,7 @@ namespace TALVITOR.ExamClient
                         panWrongList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     }
                     c = panWrongList;
-                    panWrongList.InitPanel(_curCourseId, _curCourseType);
+                    panWrongList.RefreshData(_curCourseId, _curCourseType);
                     break;
                 case 5:
                     ShowEbbinghaus();
@@ -176,7 +176,7 @@ namespace TALVITOR.ExamClient
                         panCollectList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     }
                     c = panCollectList;
-                    panCollectList.InitPanel(_curCourseId, _curCourseType);
+                    panCollectList.RefreshData(_curCourseId, _curCourseType);
                     break;
                 case 7:
                     if (panVedio == null)
@@ -186,7 +186,7 @@ namespace TALVITOR.ExamClient
                         panVedio.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     }
                     c = panVedio;
-                    panVedio.InitPanel(_curCourseId, _curCourseType);
+                    panVedio.LoadVedioList(_curCourseId, _curCourseType);
                     break;
                 case 8:
                     if (panExchange == null)
@@ -196,7 +196,7 @@ namespace TALVITOR.ExamClient
                         panExchange.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     }
                     c = panExchange;
-                    panExchange.InitPanel(_curCourseId, _curCourseType);
+                    panExchange.LoadPanel(_curCourseId, _curCourseType);
                     break;
                 case 9:
                     SetSubjectFont();
@@ -371,6 +371,15 @@ namespace TALVITOR.ExamClient
         /// </summary>
         /// <param name="courseId"></param>
         /// <returns>true：能登录系统，注册成功；false：无法登录系统</returns>
+        /// <summary>
+        /// 硬盘序列号；读不到时（非 Windows）用本机的 CPU 标识
+        /// </summary>
+        private string GetHDID()
+        {
+            string id = AppFun.GetDiskSerialNumber();
+            return id.Length > 0 ? id : Program.GetCPUCode();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool TryRegister(int courseId)
         {

@@ -193,7 +193,7 @@ namespace TALVITOR.ExamClient
                 {
                     if (clsdown == null)
                     {
-                        clsdown = new ClientDataExchange((DatabaseType)Program.WorkType, Program.MachineId);
+                        clsdown = new ClientDataExchange(Program.DatabaseType, Program.MachineId);
                     }
 
                     // If the connection fails, the method returns here. The outer finally still
@@ -297,11 +297,26 @@ namespace TALVITOR.ExamClient
             try
             {
                 DataTable dtCourse = (DataTable)_courseHelper.LoadSQLiteCourses(_curParentClassId, _curSubClsssId);
-                buyCoursePanel.InitDataTable(dtCourse, false);
+                buyCoursePanel.LoadCourseList(dtCourse, false);
             }
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// 同步到新的程序版本后，按版本配置提示用户更新
+        /// </summary>
+        private void UpdateApplication(object sender, EventArgs e)
+        {
+            CheckAppVersion(false);
+        }
+
+        private void ShowButtonPressedState(string buttonName, int index)
+        {
+            _isCheckAuto = true;
+            kryptonCheckSet1.CheckButtons[index].Checked = true;
+            _isCheckAuto = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -363,23 +378,23 @@ namespace TALVITOR.ExamClient
                 }
                 if (panSimulationList != null)
                 {
-                    panSimulationList.ReloadPanelChanpter(_curCourseId, _curCourseType);
+                    panSimulationList.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panWrongList != null)
                 {
-                    panWrongList.ReloadPanelChanpter(_curCourseId, _curCourseType);
+                    panWrongList.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panCollectList != null)
                 {
-                    panCollectList.ReloadPanelChanpter(_curCourseId, _curCourseType);
+                    panCollectList.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panRemember != null)
                 {
-                    panRemember.ReloadPanelChanpter(_curCourseId, _curCourseType);
+                    panRemember.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panOutline != null)
                 {
-                    panOutline.ReloadPanelChanpter(_curCourseId, _curCourseType);
+                    panOutline.LoadOutlineList(_curCourseId, _curCourseType);
                 }
             }
             catch

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using CL.Entity;
 using CL.DBUtility;
 using CL.BLLClient;
+using CL.Utility;
 using TALVITOR.ExamClient.Forms;
 using TALVITOR.ExamClient.Common;
 using TALVITOR.ExamClient.Subject;
@@ -43,7 +44,7 @@ namespace TALVITOR.ExamClient
                 {
                     // Only this course type needs a province. An empty value or one containing
                     // "--" counts as unset, so the user is asked to pick a district.
-                    province = GetProvinceSetting();
+                    province = CusSettingHelper.GetSettingValue("District");
                     if (province.Length == 0 || province.Contains("--"))
                     {
                         frmSelectDistrict f = new frmSelectDistrict(false);
@@ -76,7 +77,7 @@ namespace TALVITOR.ExamClient
                         // On success this returns while the wait dialog is still open.
                         // fileDownloader_DownloaderStatusChanged closes it once the status reaches
                         // the unzip stage.
-                        if (fileDownloader.Download(courseId, courseType, province))
+                        if (fileDownloader.DownloadCourseFile(courseId, courseType, province))
                         {
                             return 1;
                         }
@@ -349,8 +350,8 @@ namespace TALVITOR.ExamClient
                 }
                 catch (Exception ex)
                 {
-                    WriteLog("下载更新错误" + ex.ToString());
-                    ShowMessageBox("下载更新内容出现错误。请重新下载，如果不能解决再请与我们联系。"
+                    SystemLog.Log(SystemLog.eLOGLEVEL.ERROR, "下载更新错误" + ex.ToString());
+                    MessageBox.Show("下载更新内容出现错误。请重新下载，如果不能解决再请与我们联系。"
                         , "下载更新失败");
                 }
                 finally
@@ -562,13 +563,35 @@ namespace TALVITOR.ExamClient
                     // The wait dialog is stopped before the message box so the error is not hidden
                     // behind it.
                     StopProcessWaitDialog();
-                    ShowMessageBox("下载更新科目内容出现错误。请重新下载，如果不能解决再请与我们联系。"
+                    MessageBox.Show("下载更新科目内容出现错误。请重新下载，如果不能解决再请与我们联系。"
                         , "下载更新失败");
                 }
                 finally
                 {
                     StopProcessWaitDialog();
                 }
+            }
+        }
+
+        /// <summary>
+        /// 课程内容更新前，结束正在进行的模拟考试；返回是否有考试需要关闭
+        /// </summary>
+        private bool ExitCurrentExamSubject(CLConnection conn, bool ask)
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f is Paper.frmSimulationExam)
+                    return true;
+            }
+            return false;
+        }
+
+        private void CloseExamPanel()
+        {
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+            {
+                if (Application.OpenForms[i] is Paper.frmSimulationExam)
+                    Application.OpenForms[i].Close();
             }
         }
     }

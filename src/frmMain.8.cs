@@ -150,7 +150,7 @@ namespace TALVITOR.ExamClient
             {
                 while (true)
                 {
-                    DataRow[] drs = tblSubjectFullInfo.Select("IsUpdateLocal='No'");
+                    DataRow[] drs = tblSubjectFullInfo.Select("IsUpdateLocal='Init'");
                     if (drs.Length == 0)
                     {
                         if (!downloadingFullInfo)
@@ -169,7 +169,7 @@ namespace TALVITOR.ExamClient
                         dalupdatesubject.DownloadCourseSubject(dr, ref cmds, true);
                         dalupdatesubject.UpdatedLocal(cmds);
                         GarbageCollector.CollectObjects(cmds);
-                        // Clearing the flag takes the row out of the 'No' filter, so it is not
+                        // Clearing the flag takes the row out of the 'Init' filter, so it is not
                         // written twice.
                         dr["IsUpdateLocal"] = string.Empty;
                         // The empty Invoke blocks until the UI thread handles it, which ties each
@@ -507,13 +507,23 @@ namespace TALVITOR.ExamClient
                 }
                 else if (((string)menu.Tag).Length > 0)
                 {
-                    DoShowURL(((string)menu.Tag));
+                    System.Diagnostics.Process.Start((string)menu.Tag);
                     return;
                 }
             }
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// 清除设置后，会员回到未登录状态
+        /// </summary>
+        private void SetLoginInfo(string message, string caption)
+        {
+            LoginInformation.LoginUserId = 0;
+            LoginInformation.LoginUserCode = LoginInformation.LoginUserShowName = string.Empty;
+            MessageBox.Show(message, caption);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

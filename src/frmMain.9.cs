@@ -21,6 +21,8 @@ namespace TALVITOR.ExamClient
     {
         #region
         #region
+        private const string PromptInformation = "提示信息";
+
         private void CourseMenuItem_Click(object sender, EventArgs e)
         {
             try
@@ -77,7 +79,7 @@ namespace TALVITOR.ExamClient
                             // A return of 1 means the download succeeded. Only then are the list
                             // panels reloaded, and only the ones that are visible; hidden panels
                             // load their data later.
-                            if (DownloadCourseChapterAndSubject(_curCourseId, _curCourseType) == 1)
+                            if (DownloadCourseChapterAndSubject(_curCourseId, _curCourseType, true, false) == 1)
                             {
                                 if (this.panTest != null && this.panTest.Visible)
                                 {
@@ -135,6 +137,7 @@ namespace TALVITOR.ExamClient
             // MessageHelper, so the default of 20 set above is always overwritten.
             t_checkmessage = new System.Threading.Timer(new TimerCallback(ShowNextMessgae), null, 1000, interval * 1000);
             t_checkphonead = new System.Threading.Timer(new TimerCallback(ShowNextPhotoAD), null, 0, interval2 * 1000);
+            t_checksimulationlog = new System.Threading.Timer(new TimerCallback(ShowNextSimulationlog), null, 1000, interval * 1000);
         }
         //循环显示消息
         private void ShowNextMessgae(Object state)

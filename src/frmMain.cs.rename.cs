@@ -21,6 +21,29 @@ namespace TALVITOR.ExamClient
         private delegate void SubjectReloadEventsHandler(object sender, SubjectReloadEvents e);
 
         /// <summary>
+        /// 会员积分设置（每个金币对应的积分），取自本地设置
+        /// </summary>
+        private readonly PointSettings _ps = new PointSettings();
+
+        private class PointSettings
+        {
+            public readonly CourseSettings CourseData = new CourseSettings();
+        }
+
+        private class CourseSettings
+        {
+            public readonly SysSettings SysConfig = new SysSettings();
+        }
+
+        private class SysSettings
+        {
+            public string vipPointPerCoin
+            {
+                get { return CusSettingHelper.GetSettingValue("vipPointPerCoin"); }
+            }
+        }
+
+        /// <summary>
         /// 公共提示信息刷新委托
         /// </summary>
         public void PublicMessageEventsHandler(object sender, PublicMessageEvents e)

@@ -31,19 +31,9 @@ namespace CL.BLLClient
             ExecuteNonQuery("DELETE FROM subject_mark WHERE UserId = @p0 AND SubjectId = @p1 AND Kind = @p2", UserId, subjectId, kind);
         }
 
-        public void DoCollectSubject(int subjectId)
-        {
-            AddMark(subjectId, MarkCollect);
-        }
-
         public void CollectionMyDayCourse(int subjectId)
         {
             AddMark(subjectId, MarkCollect);
-        }
-
-        public void DoDeleteCollectSubject(int subjectId)
-        {
-            DeleteMark(subjectId, MarkCollect);
         }
 
         public void RemoveCollectMyDayCourse(int subjectId)
@@ -61,19 +51,9 @@ namespace CL.BLLClient
             DeleteMark(subjectId, MarkCollect);
         }
 
-        public void DoRememberSubject(int subjectId)
-        {
-            AddMark(subjectId, MarkRemember);
-        }
-
         public void RememberMyDayCourse(int subjectId)
         {
             AddMark(subjectId, MarkRemember);
-        }
-
-        public void DoCancelRememberSubject(int subjectId)
-        {
-            DeleteMark(subjectId, MarkRemember);
         }
 
         public void CancelRememberMyDayCourse(int subjectId)
@@ -142,6 +122,15 @@ namespace CL.BLLClient
         public void DeleteNoteSubject(int subjectId)
         {
             ExecuteNonQuery("DELETE FROM subject_note WHERE UserId = @p0 AND SubjectId = @p1", UserId, subjectId);
+        }
+
+        /// <summary>
+        /// 保存学员对该题的笔记（type为笔记窗口的打开方式，不影响保存）。
+        /// </summary>
+        public void WriteSubjectNote(int subjectId, int type, string text)
+        {
+            ExecuteNonQuery("INSERT INTO subject_note (UserId, SubjectId, CourseId, NoteText, NoteDate) SELECT @p0, SubjectId, CourseId, @p2, datetime('now', 'localtime') FROM subject WHERE SubjectId = @p1 "
+                + "ON CONFLICT (UserId, SubjectId) DO UPDATE SET NoteText = excluded.NoteText, NoteDate = excluded.NoteDate, Uploaded = 0", UserId, subjectId, text);
         }
 
         public string GetSubjectMyNotetext(int subjectId)

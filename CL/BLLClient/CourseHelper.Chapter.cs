@@ -64,9 +64,9 @@ namespace CL.BLLClient
 
         /// <summary>
         /// 章节树：章节为编码，ChapterId列为名称，ParentId列为章节id（组卷窗口按此建树）。
-        /// arg为"4:地区编码:"时只取该地区和不分地区的章节，其他非空值按表达式筛选。
+        /// arg为"4:地区编码:"时只取该地区和不分地区的章节，其他非空值按表达式筛选；option（调用方传入的布尔或整数）不影响结果。
         /// </summary>
-        public DataTable LoadCourseChapter(int courseId, int chapterType, bool withCount, string arg)
+        public DataTable LoadCourseChapter(int courseId, int chapterType, object option, string arg)
         {
             string district = null;
             if (arg.StartsWith("4:"))

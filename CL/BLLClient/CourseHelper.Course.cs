@@ -230,6 +230,11 @@ namespace CL.BLLClient
             return GetCourseState(courseId, "DailyGoal");
         }
 
+        public void SetTodayOfTestCount(int courseId, int count)
+        {
+            SetCourseState(courseId, "DailyGoal", count);
+        }
+
         /// <summary>
         /// 指定日期（yyyy-MM-dd）做过的题数。
         /// </summary>

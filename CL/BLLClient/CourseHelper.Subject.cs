@@ -1,5 +1,4 @@
 using System.Data;
-using CL.DAL;
 
 namespace CL.BLLClient
 {

@@ -49,6 +49,10 @@ namespace TALVITOR.ExamClient.Forms
         /// </summary>
         /// <param name="tblchapter"></param>
         public void FillChapterList(DataTable tblchapter) {
+            FillChapterList(tblchapter, "chaptername", "chapterid");
+        }
+
+        public void FillChapterList(DataTable tblchapter, string nameColumn, string idColumn) {
             int index = 0;
             int yPos = 0;
             // The check set is cleared along with the panel's controls, so Count and SelectedIndex
@@ -58,7 +62,7 @@ namespace TALVITOR.ExamClient.Forms
 
             foreach (DataRow dr in tblchapter.Rows)
             {
-                this.BuildTitleButton(index, yPos, TypeConvert.ToString(dr["chaptername"]), TypeConvert.ToInt(dr["chapterid"]));
+                this.BuildTitleButton(index, yPos, TypeConvert.ToString(dr[nameColumn]), TypeConvert.ToInt(dr[idColumn]));
                 index++;
             }//end: foreach(DataRow dr in tblchapter.Rows)	 
 
@@ -68,6 +72,44 @@ namespace TALVITOR.ExamClient.Forms
                 // non-empty list raises SelectedIndexChanged for index 0. An empty table leaves
                 // nothing checked, and no event is raised.
                 this.chkSet.CheckedIndex = 0;
+            }
+        }
+
+        public void BindChapter(DataTable tblChapter)
+        {
+            FillChapterList(tblChapter, "ctitle", "iid");
+        }
+
+        public DataTable DataSource
+        {
+            set { FillChapterList(value); }
+        }
+
+        public int ChapterCount
+        {
+            get { return Count; }
+        }
+
+        public int HoverIndex { get; set; }
+
+        public int ImageIndex { get; set; }
+
+        public int vScroll1
+        {
+            set { this.AutoScrollPosition = new Point(0, value); }
+        }
+
+        /// <summary>
+        /// 修改章节的统计文字
+        /// </summary>
+        public void RefreshData(int chapterId, string countText)
+        {
+            foreach (Control ci in this.Controls)
+            {
+                if (ci is KryptonCheckButton && TypeConvert.ToInt(ci.Tag) == chapterId)
+                {
+                    ((KryptonCheckButton)ci).Values.ExtraText = countText;
+                }
             }
         }
 
@@ -84,6 +126,35 @@ namespace TALVITOR.ExamClient.Forms
                 // Returns 0 when no chapter is checked, for example after an empty fill.
                 if (this.chkSet.CheckedButton == null) return 0;
                 return TypeConvert.ToInt(this.chkSet.CheckedButton.Tag);
+            }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public int ChapterId
+        {
+            get { return SelectedChapterId; }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public int SelectedChapter
+        {
+            get { return SelectedChapterId; }
+        }
+
+        /// <summary>
+        /// 选中的章节按钮；选中“全部”（编号不大于0）时为空
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public System.Collections.Generic.List<KryptonCheckButton> SelectedCells
+        {
+            get
+            {
+                System.Collections.Generic.List<KryptonCheckButton> cells = new System.Collections.Generic.List<KryptonCheckButton>();
+                if (SelectedChapterId > 0)
+                {
+                    cells.Add(this.chkSet.CheckedButton);
+                }
+                return cells;
             }
         }
 

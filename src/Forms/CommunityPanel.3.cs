@@ -74,7 +74,7 @@ namespace TALVITOR.ExamClient.Forms
 			{
 				if (grid.Rows.Count == 0)
 				{
-					frmMain.BalloonShow("暂无收藏的题目。", 1);
+					AppFun.ShowInformationMessage("暂无收藏的题目。", 1);
 					return;
 				}
 				ShowPanel(1);
@@ -93,7 +93,7 @@ namespace TALVITOR.ExamClient.Forms
 			{
 				if (grid.Rows.Count == 0)
 				{
-					frmMain.BalloonShow("暂无收藏的题目。", 1);
+					AppFun.ShowInformationMessage("暂无收藏的题目。", 1);
 					return;
 				}
 
@@ -110,7 +110,7 @@ namespace TALVITOR.ExamClient.Forms
 				}
 				if (hasSelect == false)
 				{
-					frmMain.BalloonShow("请先勾选要练习的知识点。", 1);
+					AppFun.ShowInformationMessage("请先勾选要练习的知识点。", 1);
 					return;
 				}
 
@@ -204,11 +204,11 @@ namespace TALVITOR.ExamClient.Forms
 
 			if (hasSelect == false)
 			{
-				frmMain.ShowTipMsg("请勾选要删除的题目。", "删除" + this.SelectTypeName);
+				AppFun.ShowInformationMessage("请勾选要删除的题目。", "删除" + this.SelectTypeName);
 				return;
 			}
 
-			if (frmMain.ShowAskMsg("删除" + this.SelectTypeName + "的题目！", "删除" + this.SelectTypeName) == DialogResult.Yes)
+			if (AppFun.ShowQuestionMessage("删除" + this.SelectTypeName + "的题目！", "删除" + this.SelectTypeName) == DialogResult.Yes)
 			{
 				try
 				{
@@ -234,7 +234,7 @@ namespace TALVITOR.ExamClient.Forms
 			{
 				return;
 			}
-			if (frmMain.ShowAskMsg("清空" + this.SelectTypeName + "的所有题目！", "确定要清空" + this.SelectTypeName + "题库吗？") == DialogResult.Yes)
+			if (AppFun.ShowQuestionMessage("清空" + this.SelectTypeName + "的所有题目！", "确定要清空" + this.SelectTypeName + "题库吗？") == DialogResult.Yes)
 			{
 				try
 				{
@@ -310,11 +310,11 @@ namespace TALVITOR.ExamClient.Forms
 			// message mentions offline mode only.
 			if (Program.IsOnline == false || ((frmMain)Program.frmm).downloadingSubject)
 			{
-				frmMain.ShowTipMsg("离线模式下不能选择地市，请先进入“我的账户”页面修改使用方式。", "更换地市");
+				AppFun.ShowInformationMessage("离线模式下不能选择地市，请先进入“我的账户”页面修改使用方式。", "更换地市");
 				return;
 			}
 
-			if (frmMain.ShowAskMsg("是否确定要更换地市？", "更换地市") != DialogResult.Yes)
+			if (AppFun.ShowQuestionMessage("是否确定要更换地市？", "更换地市") != DialogResult.Yes)
 			{
 				return;
 			}
@@ -331,7 +331,7 @@ namespace TALVITOR.ExamClient.Forms
 					{
 						// Only a return of 1 from the silent version check reloads the chapters;
 						// other results leave the tree unchanged.
-						int ret = ((frmMain)Program.frmm).CheckVersionSilence(_courseid, _coursetype, true, false);
+						int ret = ((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _coursetype, true, false);
 						if (ret == 1)
 						{
 							LoadChapter(_courseid, _coursetype, false);
@@ -339,7 +339,7 @@ namespace TALVITOR.ExamClient.Forms
 					}
 					catch (Exception ex)
 					{
-						frmMain.ShowTipMsg(ex.Message, "自动更新失败");
+						AppFun.ShowInformationMessage(ex.Message, "自动更新失败");
 					}
 				}
 			}

@@ -554,7 +554,7 @@ namespace TALVITOR.ExamClient.Forms
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object LoadCourseChapter(object helper, int first, int second, int third, object filter)
+		internal static object LoadCourseChapter(object helper, int first, int second, bool third, object filter)
 		{
 			return ((global::CL.BLLClient.CourseHelper)helper).LoadCourseChapter(first, second, third, (string)filter);
 		}

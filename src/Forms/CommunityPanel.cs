@@ -188,7 +188,7 @@ namespace TALVITOR.ExamClient.Forms
                     // needless redraws.
                     if (trNew["iChapterName"].ToString() != trOld["iChapterName"].ToString())
                     {
-                        TreeNode chapterNode = FindNode(tlChapter.RootNode, Convert.ToInt32(trNew["iChapterid"]));
+                        TreeNode chapterNode = FindNode(tlChapter.TopNode, Convert.ToInt32(trNew["iChapterid"]));
                         if (chapterNode != null)
                             chapterNode.Text = trNew["iChapterName"].ToString();
                     }
@@ -205,8 +205,8 @@ namespace TALVITOR.ExamClient.Forms
                 #region 构建树型结构
                 // Chapters with iStepid>0 are added before those with iStepid=0, so they appear
                 // first under the "全部章节" root.
-                tlChapter.BuildTreeView(node, tblChapter, "iStepid>0", "iParentid", "iChapterName", "iChapterid", false, true);
-                tlChapter.BuildTreeView(node, tblChapter, "iStepid=0", "iParentid", "iChapterName", "iChapterid", false, true);
+                tlChapter.FillTreeNode(node, tblChapter, "iStepid>0", "iParentid", "iChapterName", "iChapterid", false, true);
+                tlChapter.FillTreeNode(node, tblChapter, "iStepid=0", "iParentid", "iChapterName", "iChapterid", false, true);
                 #endregion
                 // A full rebuild always returns to panel 0.
                 if (showpanel >= 1)

@@ -110,7 +110,7 @@ namespace TALVITOR.ExamClient.Forms
         private static string ToPlainText(string html)
         {
             string text = Regex.Replace(html, @"<(script|style)[^>]*>.*?</\1>", string.Empty, RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            text = Regex.Replace(text, @"<br\s*/?>|</(p|div|tr|h\d|li)>", "\n", RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, @"<br\s*/?>|</?(p|div|tr|h\d|li)\b[^>]*>", "\n", RegexOptions.IgnoreCase);
             text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", string.Empty));
             return Regex.Replace(text.Trim(), @"\r?\n", "\r\n");
         }

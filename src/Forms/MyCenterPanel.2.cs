@@ -42,10 +42,10 @@ namespace TALVITOR.ExamClient.Forms
             {
                 // ReLoadSubjects must come before StartTesting, because the chapter and question
                 // ids only make sense within the loaded course.
-                panTest.ReLoadSubjects(_courseid, _courseType, false);
+                panTest.LoadChapter(_courseid, _courseType, false);
             }
 
-            panTest.StartTesting(chapterid, subjectId,true);
+            panTest.LoadTestHistory(chapterid, subjectId, true);
         }
 
         

@@ -121,7 +121,7 @@ namespace TALVITOR.ExamClient.Forms
             System.Data.DataRow[] rows;
             _courseid = courseId;
             _courseType = courseType;
-            tlChapterList.Load(courseType);
+            tlChapterList.CourseType = courseType;
             ShowMyCenter();
             condition = string.Empty;
             if (dalHelper.IsDistrictCourse(courseId))
@@ -158,7 +158,7 @@ namespace TALVITOR.ExamClient.Forms
                 // back.
                 row["查询科目"] = Convert.ToString(row["查询科目"]) + "(" + Convert.ToInt32(row["测验次数"]).ToString() + ")";
             }
-            tlChapterList.ChapterTables = tblChapter;
+            tlChapterList.FillChapterList(tblChapter, "查询科目", "ichapterid");
             // Selecting index 0 raises SelectedIndexChanged, which loads that chapter's history.
             // When the list is empty, the old history grid is cleared instead, so it does not show
             // stale rows.
@@ -180,7 +180,7 @@ namespace TALVITOR.ExamClient.Forms
         {
             try
             {
-                LoadMyProcessOfChapter(tlChapterList.GetSelectedChapterId());
+                LoadMyProcessOfChapter(tlChapterList.SelectedChapterId);
             }
             catch { }
         }
@@ -195,11 +195,11 @@ namespace TALVITOR.ExamClient.Forms
                 // iTotal 7 and iProcess 20 gives 700 / 20 = 35 with remainder 0, so 35; iTotal 7
                 // and iProcess 30 gives 23 with remainder 10, so 24. It is only reached when
                 // iProcess > 0, so the divisor is never zero.
-                pbPersentCount.Persent = iTotal == 0 ? 0 : iTotal * 100 / iProcess + (iTotal * 100 % iProcess == 0 ? 0 : 1);
+                pbPersentCount.SetValue(iTotal == 0 ? 0 : iTotal * 100 / iProcess + (iTotal * 100 % iProcess == 0 ? 0 : 1));
                 // Accuracy is the share of answers without error, truncated. For example, iTotal
                 // 40 and iError 6 gives 34 * 100 / 40 = 85. When iProcess is 0 neither bar is
                 // updated, so both keep their previous values.
-                pbPersentCorrect.Persent = iTotal == 0 ? 0 : (iTotal - iError) * 100 / iTotal;
+                pbPersentCorrect.SetValue(iTotal == 0 ? 0 : (iTotal - iError) * 100 / iTotal);
 
             }
         }
@@ -208,7 +208,7 @@ namespace TALVITOR.ExamClient.Forms
         {
             int CId = 0;
             ShowMyCenter();
-            CId = tlChapterList.GetSelectedChapterId();
+            CId = tlChapterList.SelectedChapterId;
             if (CId > 0)
             {
                 LoadMyProcessOfChapter(CId);

@@ -50,15 +50,8 @@ namespace TALVITOR.ExamClient.Forms
 	{
 		private const int WM_PAINT = 0x000F;
 
-		[System.Runtime.InteropServices.DllImport("user32.dll")]
-		static extern IntPtr GetWindowDC(IntPtr hWnd);
-
-		[System.Runtime.InteropServices.DllImport("user32.dll")]
-		static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
-
 		protected override void WndProc(ref Message m)
 		{
-			IntPtr hDC;
 			Graphics g;
 			StringFormat format;
 			int msg;
@@ -77,14 +70,13 @@ namespace TALVITOR.ExamClient.Forms
 					// The window DC has its origin at the window's top-left corner, so the
 					// rectangle from 0,0 at the control's full size centres the text on the whole
 					// bar.
-					hDC = GetWindowDC(m.HWnd);
-					g = Graphics.FromHdc(hDC);
+					g = Graphics.FromHwnd(m.HWnd);
 					format = new StringFormat();
 					format.Alignment = StringAlignment.Center;
 					format.LineAlignment = StringAlignment.Center;
 					g.DrawString(this.text, this.font, new SolidBrush(this.foreColor),
 						new Rectangle(0, 0, this.control.Width, this.control.Height), format);
-					ReleaseDC(m.HWnd, hDC);
+					g.Dispose();
 					break;
 			}
 		}

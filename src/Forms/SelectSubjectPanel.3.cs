@@ -12,6 +12,10 @@ namespace TALVITOR.ExamClient.Forms
     public partial class SelectSubjectPanel : UserControl
     {
 
+        public const string NOTDOWNLOAD = "离线状态无法下载试题！";
+        public const string DOWNLOADING = "正在下载试题，请等待下载完成后再操作!";
+        public const string CONFITM_UPDATECOURSE = "确定要重新下载试题到本地么？";
+
         public int CourseId { get { return _courseid; } }
         private string SelectTypeName
         {
@@ -37,7 +41,7 @@ namespace TALVITOR.ExamClient.Forms
                     lblLeftTitle.Text = "选择 " + "练习" + " 科目信息";
                     panError.Visible = true;
                     rbErrStatus0.Visible = rbErrStatus1.Visible = true;
-                    grid.Columns["ErrStatus"].Visible = true;
+                    grid.Columns["iwrong"].Visible = true;
                     break;
                 case 1:
                     lblLeftTitle.Text = "选择 " + "考试" + " 科目信息";
@@ -86,9 +90,22 @@ namespace TALVITOR.ExamClient.Forms
                 LoadChapter(courseId, courseType, false);
         }
 
+        /// <summary>
+        /// 课程内容更新后重新加载；列表已按本面板的类型（错题、收藏、记住）过滤，与调用方给出的条件相同
+        /// </summary>
+        public void InitSelectSubjectSlelctedList(string where, int courseId, int courseType)
+        {
+            RefreshData(courseId, courseType);
+        }
+
         public void LoadChapter(int courseId, int courseType)
         {
             LoadChapter(courseId, courseType, false);
+        }
+
+        public void SetSuggestFont()
+        {
+            subjectShowPanel1.RefreshSubjectFont();
         }
 
         /// <summary>

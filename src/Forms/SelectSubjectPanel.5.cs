@@ -207,7 +207,7 @@ namespace TALVITOR.ExamClient.Forms
 				DeleteItem(true);
 				LoadChapter(_courseid, _coursetype, true);
 				LoadSubject(tlChapterList.SelectedChapter);
-				((frmMain)Program.frmm).RefreshCourseInfo();
+				((frmMain)Program.frmm).ReloadPanelChanpter(this, EventArgs.Empty);
 			}
 			catch
 			{
@@ -229,7 +229,7 @@ namespace TALVITOR.ExamClient.Forms
 				DeleteItem(false);
 				LoadChapter(_courseid, _coursetype, true);
 				LoadSubject(tlChapterList.SelectedChapter);
-				((frmMain)Program.frmm).RefreshCourseInfo();
+				((frmMain)Program.frmm).ReloadPanelChanpter(this, EventArgs.Empty);
 			}
 			catch
 			{
@@ -311,7 +311,7 @@ namespace TALVITOR.ExamClient.Forms
 					try
 					{
 						// The chapter list is reloaded only when DownloadSubject returns 1.
-						if (((frmMain)Program.frmm).DownloadSubject(_courseid, _coursetype, true, false) == 1)
+						if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _coursetype, true, false) == 1)
 						{
 							LoadChapter(_courseid, _coursetype, false);
 						}

@@ -32,11 +32,11 @@ namespace TALVITOR.ExamClient.Forms
 
             try
             {
-                if (grid.Columns[e.ColumnIndex].Name == "Column7")
+                if (grid.Columns[e.ColumnIndex].Name == "coplist")
                 {
                     // With a chapter selected this column starts a system exam and ignores the
                     // clicked row. Only without a chapter selection does it open the row's paper,
-                    // found by its id in Column12.
+                    // found by its id in ipaperid.
                     if (tlChapterList.SelectedCells.Count > 0)
                     {
                         StartSystemExam();
@@ -46,16 +46,16 @@ namespace TALVITOR.ExamClient.Forms
 
                     // Mode 0 is also used by the "考试报告" case in gridExamed, so both paths open a
                     // paper the same way.
-                    BeginSimulationExam(Convert.ToInt32(grid["Column12", e.RowIndex].Value), 0);
+                    BeginSimulationExam(Convert.ToInt32(grid["ipaperid", e.RowIndex].Value), 0);
 
                     return;
                 }
 
-                if (grid.Columns[e.ColumnIndex].Name == "Column1")
+                if (grid.Columns[e.ColumnIndex].Name == "gcDrop")
                 {
-                    if (MessageBox.Show("确定要删除试卷【" + grid["Column2", e.RowIndex].Value.ToString() + "】吗？", "删除", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    if (MessageBox.Show("确定要删除试卷【" + grid["cpapername", e.RowIndex].Value.ToString() + "】吗？", "删除", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        dalHelper.UpdateLastExamTime(Convert.ToInt32(grid["Column12", e.RowIndex].Value));
+                        dalHelper.UpdateLastExamTime(Convert.ToInt32(grid["ipaperid", e.RowIndex].Value));
 
                         grid.Rows.RemoveAt(e.RowIndex);
 
@@ -107,29 +107,29 @@ namespace TALVITOR.ExamClient.Forms
 
                         // The second argument selects the mode: 0 for the report, 1 for redoing
                         // it, 2 for resuming an unfinished exam.
-                        BeginSimulationExam(Convert.ToInt32(gridExamed["Column13", e.RowIndex].Value), 0);
+                        BeginSimulationExam(Convert.ToInt32(gridExamed["ipaperid1", e.RowIndex].Value), 0);
 
                         break;
 
                     case "报告重做":
 
-                        BeginSimulationExam(Convert.ToInt32(gridExamed["Column13", e.RowIndex].Value), 1);
+                        BeginSimulationExam(Convert.ToInt32(gridExamed["ipaperid1", e.RowIndex].Value), 1);
 
                         break;
 
                     case "考试未完成":
 
-                        BeginSimulationExam(Convert.ToInt32(gridExamed["Column13", e.RowIndex].Value), 2);
+                        BeginSimulationExam(Convert.ToInt32(gridExamed["ipaperid1", e.RowIndex].Value), 2);
 
                         break;
 
                     case "删除":
 
-                        // The paper is identified by Column13 and named from Column14 in this
-                        // grid, not Column12 and Column2 as in grid.
-                        if (MessageBox.Show("确定要删除试卷【" + gridExamed["Column14", e.RowIndex].Value.ToString() + "】吗？", "删除", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                        // The paper is identified by ipaperid1 and named from cpapername1 in this
+                        // grid, not ipaperid and cpapername as in grid.
+                        if (MessageBox.Show("确定要删除试卷【" + gridExamed["cpapername1", e.RowIndex].Value.ToString() + "】吗？", "删除", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            dalHelper.UpdateLastExamTime(Convert.ToInt32(gridExamed["Column13", e.RowIndex].Value));
+                            dalHelper.UpdateLastExamTime(Convert.ToInt32(gridExamed["ipaperid1", e.RowIndex].Value));
 
                             // The row is removed only after UpdateLastExamTime returns. If it
                             // throws, the catch below runs and the row stays.
@@ -212,7 +212,7 @@ namespace TALVITOR.ExamClient.Forms
         /// <param name="e"></param>
         private void btnContinue_Click(object sender, EventArgs e)
         {
-            CreatePaper();
+            if (_courseType > 0) CreatePaper();
 
             // The warning is hidden after CreatePaper returns, whatever its result.
             picWarning.Visible = false;
@@ -240,10 +240,10 @@ namespace TALVITOR.ExamClient.Forms
 
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    // When BindListPanel does not return 1, the bind panel is loaded instead.
-                    if (Program.frmm.BindListPanel(_courseId) != 1)
+                    // The course is opened again with its new registration; when that fails the home page is shown.
+                    if (Program.frmm.SelectCourse(_courseId) != 1)
                     {
-                        Program.frmm.LoadBindPanel();
+                        Program.frmm.ShowHomePage();
                     }
                 }
             }

@@ -285,6 +285,8 @@ namespace TALVITOR.ExamClient.Forms
         private void CreatePaper()
         {
             ExamClient.Paper.frmCreatePaperSuccess frmsuccess;
+            ExamClient.Paper.frmLayer layer = new ExamClient.Paper.frmLayer();
+            layer.Show();
             try
             {
                 ExamClient.Paper.frmCreatePaper frm = new ExamClient.Paper.frmCreatePaper(_courseId);
@@ -303,6 +305,10 @@ namespace TALVITOR.ExamClient.Forms
             }
             catch
             {
+            }
+            finally
+            {
+                layer.Close();
             }
         }
     }

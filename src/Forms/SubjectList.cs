@@ -66,6 +66,22 @@ namespace TALVITOR.ExamClient.Forms
             }
         }
 
+        public SubjectCollection Rows
+        {
+            get
+            {
+                return alList;
+            }
+        }
+
+        /// <summary>
+        /// 按当前滚动位置重新排版
+        /// </summary>
+        public void ShowScroll()
+        {
+            this.PerformLayout();
+        }
+
         /// <summary>
         /// clear all items
         /// </summary>

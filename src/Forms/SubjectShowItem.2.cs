@@ -132,6 +132,14 @@ namespace TALVITOR.ExamClient.Forms
         }
 
         /// <summary>
+        /// 保存答案用的(题目编号, 答案)
+        /// </summary>
+        public object exam_subject_info
+        {
+            get { return new KeyValuePair<int, string>(_subjectId, _myanswer); }
+        }
+
+        /// <summary>
         /// 试题项目构造
         /// </summary>
         public SubjectShowItem()

@@ -293,9 +293,9 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     PlaySound(SubjectFrm._clickselect);
                     UpdateMyAnswer();
-                    if (af != null)
+                    if (AnswerChange != null)
                     {
-                        af(this, new EventArgs());
+                        AnswerChange(this, new EventArgs());
                     }
                     else
                     {
@@ -349,9 +349,9 @@ namespace TALVITOR.ExamClient.Forms
             // Typing does not check _loading, so setting the text from code in ApplyMyAnswer or
             // ClearMyAnswer also updates the answer and raises af.
             UpdateMyAnswer();
-            if (af != null)
+            if (AnswerChange != null)
             {
-                af(this, new EventArgs());
+                AnswerChange(this, new EventArgs());
             }
         }
         #endregion

@@ -177,9 +177,9 @@ namespace TALVITOR.ExamClient.Forms
 
             // While _loading is set, ai is not called and no refresh happens; only the flag and
             // the caption change.
-            if (!_loading && ai != null)
+            if (!_loading && AnswerShown != null)
             {
-                ai(this, new EventArgs());
+                AnswerShown(this, new EventArgs());
             }
 
             if (!_loading)
@@ -226,7 +226,7 @@ namespace TALVITOR.ExamClient.Forms
             }
             _dalCourse.RememberMyDayCourse(_subjectId);
             RememberSubject = true;
-            ShowTipMessage(EVwLKLvK4S5PAZNUu4B(11716), 1);
+            AppFun.ShowInformationMessage(EVwLKLvK4S5PAZNUu4B(11716), 1);
         }
         /// <summary>
         /// 取消记易错题
@@ -243,11 +243,11 @@ namespace TALVITOR.ExamClient.Forms
             _dalCourse.CancelRememberMyDayCourse(_subjectId);
             RememberSubject = false;
             // ah is called only when the mark is cancelled, not when it is set.
-            if (ah != null)
+            if (AfterCancelRememberSubject != null)
             {
-                ah(this, new EventArgs());
+                AfterCancelRememberSubject(this, new EventArgs());
             }
-            ShowTipMessage(EVwLKLvK4S5PAZNUu4B(11730), 1);
+            AppFun.ShowInformationMessage(EVwLKLvK4S5PAZNUu4B(11730), 1);
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace TALVITOR.ExamClient.Forms
             _dalCourse.CollectionMyDayCourse(_subjectId);
             _dalCourse.RememberMyDayCourse(_subjectId);
             CollectSubject = true;
-            ShowTipMessage(EVwLKLvK4S5PAZNUu4B(11746), 1);
+            AppFun.ShowInformationMessage(EVwLKLvK4S5PAZNUu4B(11746), 1);
         }
         /// <summary>
         /// 删除收藏
@@ -308,7 +308,7 @@ namespace TALVITOR.ExamClient.Forms
             _dalCourse.RemoveCollectMyDayCourse(_subjectId);
             _dalCourse.CancelRememberMyDayCourse(_subjectId);
             CollectSubject = false;
-            ShowTipMessage(EVwLKLvK4S5PAZNUu4B(11760), 1);
+            AppFun.ShowInformationMessage(EVwLKLvK4S5PAZNUu4B(11760), 1);
         }
 
         /// <summary>
@@ -351,9 +351,9 @@ namespace TALVITOR.ExamClient.Forms
             }
 
             // ag is called even when neither branch ran.
-            if (ag != null)
+            if (AnswerFinish != null)
             {
-                ag(this, new EventArgs());
+                AnswerFinish(this, new EventArgs());
             }
         }
 
@@ -383,9 +383,9 @@ namespace TALVITOR.ExamClient.Forms
                 btnFinishAnswer.Text = EVwLKLvK4S5PAZNUu4B(11442);
             }
 
-            if (ag != null)
+            if (AnswerFinish != null)
             {
-                ag(this, new EventArgs());
+                AnswerFinish(this, new EventArgs());
             }
         }
         #endregion

@@ -32,7 +32,7 @@ namespace TALVITOR.ExamClient.Forms
                 panFun.Height = funPanelHeight;
             }
 
-            panFun.Visible = false;
+            panFun.Visible = (int)_subjectType != -1;
             htmDescription.Visible = _showAnswer;
 
             // One Graphics object is created on the first call and reused by every later
@@ -43,10 +43,6 @@ namespace TALVITOR.ExamClient.Forms
             }
 
             htmSubjectTitle.Location = new Point(5, 1);
-            // The function panel and the description are stacked under the title, so the title has
-            // to be sized before their positions are worked out.
-            panFun.Location = new Point(1, htmSubjectTitle.Bottom + 1);
-            htmDescription.Location = new Point(htmSubjectTitle.Left, panFun.Top + panFun.Height);
 
             // For example, a 610-pixel-wide control gives the title and the description 600 pixels
             // each, leaving a 5-pixel margin on both sides.
@@ -79,6 +75,11 @@ namespace TALVITOR.ExamClient.Forms
                 // A zero height means the hidden description takes no space in the total height.
                 htmDescription.Height = 0;
             }
+
+            // The function panel and the description are stacked under the title, so the title has
+            // to be sized before their positions are worked out.
+            panFun.Location = new Point(1, htmSubjectTitle.Bottom + 1);
+            htmDescription.Location = new Point(htmSubjectTitle.Left, panFun.Top + panFun.Height);
 
 
 

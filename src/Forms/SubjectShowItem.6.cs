@@ -182,7 +182,7 @@ namespace TALVITOR.ExamClient.Forms
                     // show-answer button takes the slot. Otherwise the finish button shows and the
                     // show-answer button is positioned but hidden.
                     if ((_subjectType == SubjectType.SingleChoice || _subjectType == SubjectType.Judgement)
-                        && btnFinishAnswer.Text != simpleItemExport_Complete)
+                        && btnFinishAnswer.Text != EVwLKLvK4S5PAZNUu4B(11450))
                     {
                         btnFinishAnswer.Visible = false;
                         showAnswerControlsStartX -= this.btnShowAnswer.Width + 2;
@@ -254,7 +254,7 @@ namespace TALVITOR.ExamClient.Forms
 
         private void htmSubjectTitle_Click(object sender, EventArgs e)
         {
-            RedirectClick(sender as Control);
+            OnClick(e);
         }
 
         private void htmSubjectTitle_LinkClicked(object sender, HtmlLinkClickedEventArgs e)
@@ -286,7 +286,7 @@ namespace TALVITOR.ExamClient.Forms
                     SubjectShowPanel panel = list.Parent as SubjectShowPanel;
                     if (panel != null)
                     {
-                        panel.ShowCorrect(false);
+                        panel.ShowAnswer = true;
                     }
                 }
             }

@@ -39,6 +39,7 @@ namespace TALVITOR.ExamClient.Forms
         private List<Control> lstAnswer;            //答题区列表
         private SubjectType _subjectType;           //题目类型
         private bool _redraw;                       //是否重绘题目;
+        private Image displayImage = Properties.Resources.imageQuestion;    //题目图片
 
         #region 事件
         public event EventHandler AnswerChange;          //答案改变事件

@@ -47,7 +47,7 @@ namespace TALVITOR.ExamClient.Forms
                 _showAnswer = value;
                 // The inner list is redrawn straight away so the change appears without reloading.
                 subjectList.ShowAnswer = value;
-                subjectList.ReShow();
+                subjectList.RedrawItemList(true);
             }
         }
 
@@ -94,6 +94,70 @@ namespace TALVITOR.ExamClient.Forms
             panPageNavigate.Visible = (dvList.Count > _pageSize) ? true : false;   
             InitPages();
         }
+
+        public DataTable dataTable
+        {
+            get { return tblList; }
+        }
+
+        public object DataSource
+        {
+            get { return tblList; }
+        }
+
+        public int IsFilterWrong
+        {
+            get { return _subjectFilterRange; }
+        }
+
+        public bool TestIsComplete
+        {
+            get { return ShowAnswer; }
+            set { ShowAnswer = value; }
+        }
+
+        public bool ShowAllAnswer
+        {
+            get { return ShowAnswer; }
+            set { ShowAnswer = value; }
+        }
+
+        public bool IsShowAnswer
+        {
+            get { return ShowAnswer; }
+            set { ShowAnswer = value; }
+        }
+
+        public SubjectShowTime ShowTime
+        {
+            get { return _showtime; }
+            set { _showtime = value; }
+        }
+
+        public bool IsDraftMode { get; set; }
+
+        public System.Drawing.Color FocusingColor { get; set; }
+
+        public SubjectOpType OpType { get; set; }
+
+        public EditState TextState { get; set; }
+
+        public object root { get; set; }
+
+        public object CurrentControl
+        {
+            get { return GetCurSubjectInPanelView(); }
+        }
+
+        public int CurrentSubjectIndex
+        {
+            get { return _curSubjectIndex; }
+        }
+
+        public int SelectedTypeIndex
+        {
+            set { FindSubjectAndShow(value); }
+        }
         #endregion
 
         #region 操作事件
@@ -115,6 +179,93 @@ namespace TALVITOR.ExamClient.Forms
         #endregion
 
         #region 用户功能函数
+        public void LoadData(string filterSql)
+        {
+            LoadSubjects(filterSql);
+        }
+
+        public void BindSubjectData(DataTable tblsubjects)
+        {
+            LoadSubjects(tblsubjects);
+        }
+
+        public void BuildSubject(DataTable tblsubjects)
+        {
+            subjectList.Clear(false);
+        }
+
+        public void ShowSubject(int subjectIndex)
+        {
+            if (tblList != null)
+                FindSubjectAndShow(subjectIndex);
+        }
+
+        public void ScrollToSubject(int subjectIndex)
+        {
+            FindSubjectAndShow(subjectIndex);
+        }
+
+        public void BackPanel()
+        {
+            FindSubjectAndShow(0);
+        }
+
+        public void SetSubjectShowPanel()
+        {
+            ShowAnswer = true;
+        }
+
+        public void ShowStaticFromFirstSubject()
+        {
+            MoveToPage(0, true);
+        }
+
+        public void ReTest()
+        {
+            ClearMyAnswer();
+            FindSubjectAndShow(0);
+        }
+
+        public void ClearAndRefreshSubjectList()
+        {
+            ReTest();
+        }
+
+        public void BtnReTest_Click(object sender, EventArgs e)
+        {
+            ReTest();
+        }
+
+        public void btnImageZoomIn_Click(object sender, EventArgs e)
+        {
+            ZoomIn();
+        }
+
+        public void btnImageZoomOut_Click(object sender, EventArgs e)
+        {
+            ZoomOut();
+        }
+
+        public void Print(string titleName)
+        {
+            PrintSubjects(titleName);
+        }
+
+        public void setFontZise(string themestr)
+        {
+            RefreshSubjectFont();
+        }
+
+        public DataTable GetAnswerInfo(int subjectIndex, bool updateWrongFlagForDB)
+        {
+            return BuildExamResultTable(tblList, updateWrongFlagForDB);
+        }
+
+        public void SetBottomInfo(string info)
+        {
+            new ToolTip().SetToolTip(panPageNavigate, info);
+        }
+
         public void LoadSubjects(int chapterId)
         {
             string filterSql = "F_CHAPTERID=" + chapterId.ToString() + " AND F_ISENABLED=true";
@@ -296,7 +447,7 @@ namespace TALVITOR.ExamClient.Forms
             }
 
             // The inner list needs the helper before MoveToPage draws the first page.
-            subjectList.LoadSubjects(dalHelper);
+            subjectList.dalCourseHelper = dalHelper;
             MoveToPage(_pageIndex, true);
         }
         #endregion

@@ -23,16 +23,16 @@ namespace TALVITOR.ExamClient.Forms
         {
             try
             {
-                subjectList.NeedRefreshPosition();
+                subjectList.Clear(true);
 
                 //防止冲突，在控件加载的时候，不触发重复的方法
                 subjectList.SuspendLayout();
-                subjectList.AnswerShown = _showAnswer;
+                subjectList.ShowAnswer = _showAnswer;
 
                 // Handlers are detached from the items already in the list before new ones are
                 // added, so an item that is reused is not subscribed twice and does not save or
                 // advance twice per answer.
-                foreach (SubjectShowItem si in subjectList)
+                foreach (SubjectShowItem si in subjectList.Controls)
                 {
                     // Items whose type is -1 never had handlers attached, so they are skipped
                     // here.
@@ -52,9 +52,9 @@ namespace TALVITOR.ExamClient.Forms
                     }
                 }
 
-                subjectList.AllowAddNewLine = dvList.Count > 0;
+                subjectList.Visible = dvList.Count > 0;
                 subjectList.ShowTime = _showtime;
-                subjectList.AnswerShown = _showAnswer;
+                subjectList.ShowAnswer = _showAnswer;
 
                 // On an empty view, AllowAddNewLine is already false and nothing is added. The
                 // finally block still restores and redoes the layout.
@@ -73,7 +73,7 @@ namespace TALVITOR.ExamClient.Forms
                     // callers.
                     for (i = startindex; i <= endindex; i++)
                     {
-                        SubjectShowItem showItem = subjectList.AddSubject(Convert.ToInt32(dvList[i]["id"]), i, Convert.ToString(dvList[i]["answer"]), _isSingleModle);
+                        SubjectShowItem showItem = subjectList.AddSubjectItem(Convert.ToInt32(dvList[i]["id"]), i, Convert.ToString(dvList[i]["answer"]), _isSingleModle);
 
                         showItem.AnswerChange += new EventHandler(subject_AnswerChange);
                         showItem.AnswerFinish += new EventHandler(subject_AnswerFinish);
@@ -95,15 +95,15 @@ namespace TALVITOR.ExamClient.Forms
                         dalHelper.CommitTransaction();
                     }
                 }
-                subjectList.LayoutItems();
+                subjectList.ClearNeedClearItems();
 
             }
             finally
             {
                 //恢复控件的自动排版
-                subjectList.RestoreLayout();
+                subjectList.ResumeLayout();
                 //重新排版
-                subjectList.AdaptPosition();
+                subjectList.RedrawItemList(true);
             }
         }
 
@@ -197,11 +197,11 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     return;
                 }
-                DataRow dr = tblList.Rows.Find(subjectItem.SubjectID);
+                DataRow dr = tblList.Rows.Find(subjectItem.SubjectId);
                 if (dr != null)
                 {
                     dr.BeginEdit();
-                    dr["answer"] = subjectItem.UserAnswerString;
+                    dr["answer"] = subjectItem.MyAnswer;
                     if (_showtime == SubjectShowTime.Maual)
                     {
                         bool answeredCorrect = CheckAnswerIsCorrect(dr);
@@ -211,7 +211,7 @@ namespace TALVITOR.ExamClient.Forms
                         {
                             dr["usercorrect"] = answeredCorrect;
                         }
-                        dalHelper.SaveUserAnwserToDataBase(subjectItem.SubjectID, subjectItem.UserAnswerString, answeredCorrect);
+                        dalHelper.SaveUserAnwserToDataBase(subjectItem.SubjectId, subjectItem.MyAnswer, answeredCorrect);
                     }
                     dr.EndEdit();
                     if (am != null)
@@ -240,28 +240,28 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     return;
                 }
-                DataRow dr = tblList.Rows.Find(subjectItem.SubjectID);
+                DataRow dr = tblList.Rows.Find(subjectItem.SubjectId);
                 if (dr != null)
                 {
                     dr.BeginEdit();
-                    dr["answer"] = subjectItem.UserAnswerString;
+                    dr["answer"] = subjectItem.MyAnswer;
                     bool answeredCorrect = false;
                     if (_showtime == SubjectShowTime.Maual)
                     {
                         answeredCorrect = CheckAnswerIsCorrect(dr);
                         dr["usercorrect"] = answeredCorrect;
-                        dalHelper.SaveUserAnwserToDataBase(subjectItem.SubjectID, subjectItem.UserAnswerString, answeredCorrect);
+                        dalHelper.SaveUserAnwserToDataBase(subjectItem.SubjectId, subjectItem.MyAnswer, answeredCorrect);
                         // Review marks are touched only when there is an answer. A right answer
                         // clears the remember mark, and a wrong one marks the question as read.
-                        if (subjectItem.UserAnswerString.Length > 0)
+                        if (subjectItem.MyAnswer.Length > 0)
                         {
                             if (answeredCorrect)
                             {
-                                dalHelper.CancelSubjectRemerberMark(subjectItem.SubjectID, false);
+                                dalHelper.CancelSubjectRemerberMark(subjectItem.SubjectId, false);
                             }
                             else
                             {
-                                dalHelper.MarkSubjectIsRead(subjectItem.SubjectID);
+                                dalHelper.MarkSubjectIsRead(subjectItem.SubjectId);
                             }
                         }
                     }
@@ -269,7 +269,7 @@ namespace TALVITOR.ExamClient.Forms
 
                     // Automatic moving happens only in single mode and only after a non-empty
                     // answer.
-                    if (!_isSingleModle || subjectItem.UserAnswerString.Length <= 0)
+                    if (!_isSingleModle || subjectItem.MyAnswer.Length <= 0)
                     {
                         return;
                     }
@@ -312,11 +312,11 @@ namespace TALVITOR.ExamClient.Forms
                 SubjectShowItem subjectItem = sender as SubjectShowItem;
                 if (subjectList != null)
                 {
-                    if (subjectItem.UserAnswerString.Length == 0)
+                    if (subjectItem.MyAnswer.Length == 0)
                     {
                         return;
                     }
-                    DataRow dr = tblList.Rows.Find(subjectItem.SubjectID);
+                    DataRow dr = tblList.Rows.Find(subjectItem.SubjectId);
                 }
             }
             catch (Exception err)

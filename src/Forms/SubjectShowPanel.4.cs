@@ -16,7 +16,7 @@ namespace TALVITOR.ExamClient.Forms
         /// <summary>全屏放大</summary>
         public void ZoomIn()
         {
-            subjectList.ZoomInShow();
+            subjectList.ZoomIn();
         }
 
         /// <summary>刷新试题字体大小</summary>
@@ -34,10 +34,8 @@ namespace TALVITOR.ExamClient.Forms
             }
             foreach (SubjectShowItem ssi in subjectList.Items)
             {
-                if ((int)ssi.Tag == -1) continue;
-                ssi.BlackText = string.Empty;
-                ssi.IsBlack = false;
-                ssi.IsRed = false;
+                if ((int)ssi.SubjectType == -1) continue;
+                ssi.MyAnswer = string.Empty;
             }
         }
 
@@ -131,7 +129,7 @@ namespace TALVITOR.ExamClient.Forms
                     {
                         // Items tagged -1 are not questions and are left out when counting toward
                         // the index. ClearMyAnswer skips them for the same reason.
-                        if ((int)(subjectList.Items[j] as SubjectShowItem).Tag == -1) { continue; }
+                        if ((int)subjectList.Items[j].SubjectType == -1) { continue; }
                         index++;
                         if (index == subjectIndex)
                         {

@@ -106,7 +106,7 @@ namespace TALVITOR.ExamClient.Forms
                 // returned.
                 if (i >= subjectList.Items.Count - 1 || (int)subjectList.Items[i].SubjectType == -1)
                     continue;
-                if (subjectList.Items[i].Analyzeing() >= 0)
+                if (subjectList.Items[i].Top >= 0)
                 {
                     return subjectList.Items[i];
                 }

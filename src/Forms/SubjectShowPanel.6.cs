@@ -24,7 +24,7 @@ namespace TALVITOR.ExamClient.Forms
                 return;
             }
 
-            int subjectCount = subjectList.Subjects.Count;
+            int subjectCount = subjectList.Items.Count;
             //计算进度条每次进度
             int progressParts = subjectCount / 5 + (subjectCount % 5 == 0 ? 0 : 1);
             // No subjects gives zero parts, so one full-width image is used instead of dividing by
@@ -62,14 +62,14 @@ namespace TALVITOR.ExamClient.Forms
                 html.Append("<h3 style=\"text-align:center\">" + titleName + "</h3>");
             }
             bool isFirst = true;
-            foreach (SubjectShowItem item in subjectList.Subjects)
+            foreach (SubjectShowItem item in subjectList.Items)
             {
                 if (isFirst)
                     isFirst = false;
                 else
                     html.Append("</td></tr><tr><td>");
                 // Each item appends its own HTML and returns how many pictures it added.
-                picCount += item.GeneratePrintHtml(html);
+                picCount += item.RenderSubjectToPrintHTML(html);
             }
             html.Append("</td></tr></table>");
             html.Append("</body></html>");

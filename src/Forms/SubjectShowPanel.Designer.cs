@@ -26,8 +26,8 @@ namespace TALVITOR.ExamClient.Forms
         private int _pageIndex;
         private int _pageCount;
         private int _curSubjectIndex;
-        private System.EventHandler _firstEventHandler;
-        private System.EventHandler _secondEventHandler;
+        private System.EventHandler al;
+        private System.EventHandler am;
         private bool _isSingleModle;
         private MyBrowser wb;
 

@@ -176,7 +176,6 @@ namespace TALVITOR.ExamClient.Forms
             // subjectList
             // 
             this.subjectList.AutoScroll = true;
-            this.subjectList.DataSource = null;
             this.subjectList.Dock = DockStyle.Fill;
             this.subjectList.Location = new Point(0, 0);
             this.subjectList.Name = "subjectList";
@@ -193,6 +192,7 @@ namespace TALVITOR.ExamClient.Forms
             this.Controls.Add(this.panPageNavigate);
             this.Name = "SubjectShowPanel";
             this.Size = new Size(685, 487);
+            this.Load += new EventHandler(this.SubjectShowPanel_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panPageNavigate)).EndInit();
             this.panPageNavigate.ResumeLayout(false);
             this.panPageNavigate.PerformLayout();

@@ -32,7 +32,7 @@ namespace TALVITOR.ExamClient.Forms
                     // Grid cells hold 1-based question numbers, while LocateSubject takes a
                     // 0-based index, so cell value 5 locates index 4. Empty cells are skipped by
                     // the length check.
-                    this.subjectShowPanel1.LocateSubject(Convert.ToInt32(dataGridView[e.ColumnIndex, e.RowIndex].Value) - 1);
+                    this.subjectShowPanel1.FindSubjectAndShow(Convert.ToInt32(dataGridView[e.ColumnIndex, e.RowIndex].Value) - 1);
                 }
             }
             catch
@@ -103,7 +103,7 @@ namespace TALVITOR.ExamClient.Forms
             List<SubjectType> subjectTypeList = this.subjectShowPanel1.SubjectTypeList;
             // The dialog may dispose itself while it is being built; in that case nothing is
             // shown.
-            frmFilterSubject frmFilter = new frmFilterSubject(subjectTypeList, (DataTable)this.subjectShowPanel1.DataTable);
+            frmFilterSubject frmFilter = new frmFilterSubject(subjectTypeList, (DataTable)this.subjectShowPanel1.SubjectDataTable);
             if (frmFilter.IsDisposed)
             {
                 return;
@@ -111,14 +111,14 @@ namespace TALVITOR.ExamClient.Forms
             // The current filter is passed in first, so the dialog opens with the existing
             // choices.
             frmFilter.SelectedSubjectTypeList = this.subjectShowPanel1.FilterSubjectTypeList;
-            frmFilter.SelectedSequenceList = this.subjectShowPanel1.FilterSubjectSequenceList;
+            frmFilter.SubjectFilterRange = this.subjectShowPanel1.FilterSubjectRange;
             if (frmFilter.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
             try
             {
-                this.subjectShowPanel1.FilterSujectByUser(frmFilter.SelectedSequenceList, frmFilter.SelectedSubjectTypeList);
+                this.subjectShowPanel1.FilterSujectByUser(frmFilter.SubjectFilterRange, frmFilter.SelectedSubjectTypeList);
             }
             catch
             {
@@ -136,7 +136,7 @@ namespace TALVITOR.ExamClient.Forms
             {
                 // The false argument is also passed to frmCompleteSubject below; the table it
                 // yields is shown in the dialog.
-                DataTable dataTable = (DataTable)this.subjectShowPanel1.GetMissRightSubjectList(this.subjectShowPanel1.DataTable, false);
+                DataTable dataTable = (DataTable)this.subjectShowPanel1.BuildExamResultTable(this.subjectShowPanel1.SubjectDataTable, false);
                 frmCompleteSubject frmComplete = new frmCompleteSubject(dataTable, false);
                 if (frmComplete.IsDisposed)
                 {
@@ -160,13 +160,13 @@ namespace TALVITOR.ExamClient.Forms
             // to show the change.
             if (this.subjectShowPanel1.ShowAnswer)
             {
-                this.subjectShowPanel1.VisibleAnswer(false);
+                this.subjectShowPanel1.ShowAnswer = false;
             }
             else
             {
-                this.subjectShowPanel1.VisibleAnswer(true);
+                this.subjectShowPanel1.ShowAnswer = true;
             }
-            if (this.subjectShowPanel1.SingleMode)
+            if (this.subjectShowPanel1.IsSingleModule)
             {
                 this.subjectShowPanel1.subjectList.Refresh();
             }
@@ -211,7 +211,7 @@ namespace TALVITOR.ExamClient.Forms
                     // The in-memory answers are cleared first and then the stored answers for the
                     // selected chapter subtree. The view then goes back to the first question.
                     this.ClearSubjectMyAnswer((TreeNode)this.tlChapter.SelectedNode);
-                    this.subjectShowPanel1.LocateSubject(0);
+                    this.subjectShowPanel1.FindSubjectAndShow(0);
                 }
                 else
                 {
@@ -222,7 +222,7 @@ namespace TALVITOR.ExamClient.Forms
                     this.subjectShowPanel1.ClearMyAnswer();
                     // With no chapter selected, every stored answer of the course is cleared.
                     this.dalHelper.ClearCourseMyAnswer(this._courseid);
-                    this.subjectShowPanel1.LocateSubject(0);
+                    this.subjectShowPanel1.FindSubjectAndShow(0);
                 }
             }
             catch (Exception ex)
@@ -346,7 +346,7 @@ namespace TALVITOR.ExamClient.Forms
         {
             try
             {
-                this.subjectShowPanel1.subjectList.ReloadSubject(subjectId);
+                this.subjectShowPanel1.subjectList.ReloadSuject(subjectId);
             }
             catch
             {
@@ -401,20 +401,20 @@ namespace TALVITOR.ExamClient.Forms
             {
                 // The button label names the mode the next click switches to, so entering single
                 // mode shows "List mode".
-                if (!this.subjectShowPanel1.SingleMode)
+                if (!this.subjectShowPanel1.IsSingleModule)
                 {
                     CL.BLLClient.Control.SetButtonShowProperty(this.lnkSubjectMode, "List mode");
                     this.lnkSubjectMode.Refresh();
-                    this.subjectShowPanel1.SingleMode = true;
+                    this.subjectShowPanel1.IsSingleModule = true;
                 }
                 else
                 {
                     CL.BLLClient.Control.SetButtonShowProperty(this.lnkSubjectMode, "Single mode");
                     this.lnkSubjectMode.Refresh();
-                    this.subjectShowPanel1.SingleMode = false;
+                    this.subjectShowPanel1.IsSingleModule = false;
                 }
                 // The chosen mode is stored per course as 1 for single and 0 for list.
-                this.dalHelper.SetSubjectMode(this._courseid, this.subjectShowPanel1.SingleMode ? 1 : 0);
+                this.dalHelper.SetSubjectMode(this._courseid, this.subjectShowPanel1.IsSingleModule ? 1 : 0);
             }
             catch
             {

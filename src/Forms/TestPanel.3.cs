@@ -113,7 +113,7 @@ namespace TALVITOR.ExamClient.Forms
                 }
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    subjectShowPanel1.SetFont();
+                    subjectShowPanel1.RefreshSubjectFont();
                 }
             }
             catch { }
@@ -215,11 +215,11 @@ namespace TALVITOR.ExamClient.Forms
                 // first question.
                 if (subjectid > 0)
                 {
-                    subjectShowPanel1.GotoSubject(subjectid);
+                    subjectShowPanel1.FindSubjectAndShowBySubjectId(subjectid);
                 }
                 else
                 {
-                    subjectShowPanel1.GotoFirstSubject();
+                    subjectShowPanel1.FindSubjectAndShow(0);
                 }
 
                 // The overlay is also opened here, because AfterSelect ignores selections while
@@ -316,7 +316,7 @@ namespace TALVITOR.ExamClient.Forms
 
         private void lnkPrint_LinkClicked(object sender, EventArgs e)
         {
-            subjectShowPanel1.ExportSubject(dalHelper.GetCourseName(_courseid));
+            subjectShowPanel1.PrintSubjects(dalHelper.GetCourseName(_courseid));
         }
 
         private void lnkBack_LinkClicked(object sender, EventArgs e)
@@ -347,7 +347,7 @@ namespace TALVITOR.ExamClient.Forms
                     LoadSubject(frm.chapterId, false);
 
                     //开始定位到搜到的题目id
-                    subjectShowPanel1.GotoSubject(frm.subjectId);
+                    subjectShowPanel1.FindSubjectAndShowBySubjectId(frm.subjectId);
                 }
             }
             catch { }

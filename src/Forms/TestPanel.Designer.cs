@@ -22,6 +22,7 @@ namespace TALVITOR.ExamClient.Forms
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lnkZoomin;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lnkZoomout;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lnkScreen;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lnkCalc;
         private System.Windows.Forms.ImageList imageList1;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel picWarning;
         private ComponentFactory.Krypton.Toolkit.KryptonContextMenu cm;
@@ -148,7 +149,7 @@ namespace TALVITOR.ExamClient.Forms
             }
             if (!subjectShowPanel1.Visible)
                 subjectShowPanel1.Visible = true;
-            subjectShowPanel1.SetSubjects(string.Concat(tableName, ""), showHistoryAnswer, "点击播放视频");
+            subjectShowPanel1.LoadSubjects(string.Concat(tableName, ""), showHistoryAnswer, "点击播放视频");
             SetShowAnswerButtonStatus();
 
             if (_courseType > 0)
@@ -167,7 +168,7 @@ namespace TALVITOR.ExamClient.Forms
                 subjectShowPanel1.Visible = false;
             }
 
-            tblsubjects = (System.Data.DataTable)subjectShowPanel1.SubjectTable;
+            tblsubjects = (System.Data.DataTable)subjectShowPanel1.SubjectDataTable;
             BuildPaperSubjectsLabel(tblsubjects.Rows.Count);
             selectRows = tblsubjects.Select("1=1");
             var rows = selectRows;

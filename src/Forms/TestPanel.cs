@@ -76,7 +76,7 @@ namespace TALVITOR.ExamClient.Forms
                 // The question count for this type is read from the SubjectShowPanel property
                 // named "Subject" plus the type number, which is expected to return an object
                 // array.
-                int cellcount = ((object[])GetProperty(this.SubjectShowPanel, "Subject" + stype.ToString(), new object[0])).Length;
+                int cellcount = tblsubjects.Select("F_MAJORTYPE=" + stype.ToString()).Length;
 
                 // Ceiling division gives the row count. Example: 10 questions over 7 columns gives
                 // 1 + 1 = 2 rows, and exactly 14 gives 2 rows. A count of zero gives no rows.

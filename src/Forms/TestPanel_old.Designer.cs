@@ -55,6 +55,22 @@ namespace TALVITOR.ExamClient.Forms
             this.btnTestMode = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.lblCourseTitleForSelect = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.subjectShowPanel1 = new TALVITOR.ExamClient.Forms.SubjectShowPanel();
+            this.lnkCalc = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.panChapter = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.panSubjectList = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.kryptonPanel3 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.kryptonLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.kryptonLabel2 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.label2 = new System.Windows.Forms.Label();
+            this.kryptonLabel4 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.label3 = new System.Windows.Forms.Label();
+            this.kryptonLabel5 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.kryptonBorderEdge8 = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+            this.kryptonBorderEdge9 = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+            this.kryptonBorderEdge10 = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+            this.kryptonBorderEdge11 = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+            this.kryptonBorderEdge12 = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
             ((System.ComponentModel.ISupportInitialize)(this.panLeft)).BeginInit();
             this.panLeft.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panDistrict)).BeginInit();
@@ -67,6 +83,11 @@ namespace TALVITOR.ExamClient.Forms
             this.picWarning.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panSelectMode)).BeginInit();
             this.panSelectMode.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panChapter)).BeginInit();
+            this.panChapter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panSubjectList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel3)).BeginInit();
+            this.kryptonPanel3.SuspendLayout();
             this.SuspendLayout();
             // 
             // panLeft
@@ -75,6 +96,7 @@ namespace TALVITOR.ExamClient.Forms
             this.panLeft.Controls.Add(this.panDistrict);
             this.panLeft.Controls.Add(this.tlChapter);
             this.panLeft.Controls.Add(this.panLeftTitle);
+            this.panLeft.Controls.Add(this.panChapter);
             this.panLeft.Dock = System.Windows.Forms.DockStyle.Left;
             this.panLeft.Location = new System.Drawing.Point(0, 0);
             this.panLeft.Name = "panLeft";
@@ -170,10 +192,137 @@ namespace TALVITOR.ExamClient.Forms
             treeNode3,
             treeNode4});
             this.tlChapter.SelectedImageIndex = 0;
-            this.tlChapter.Size = new System.Drawing.Size(235, 462);
+            this.tlChapter.Size = new System.Drawing.Size(235, 230);
             this.tlChapter.StateImageList = this.imageList1;
             this.tlChapter.TabIndex = 3;
             this.tlChapter.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tlChapter_AfterSelect);
+            // 
+            // panChapter
+            // 
+            this.panChapter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.panChapter.Controls.Add(this.panSubjectList);
+            this.panChapter.Controls.Add(this.kryptonPanel3);
+            this.panChapter.Controls.Add(this.kryptonBorderEdge8);
+            this.panChapter.Controls.Add(this.kryptonBorderEdge10);
+            this.panChapter.Controls.Add(this.kryptonBorderEdge12);
+            this.panChapter.Location = new System.Drawing.Point(0, 271);
+            this.panChapter.Name = "panChapter";
+            this.panChapter.Size = new System.Drawing.Size(241, 231);
+            this.panChapter.StateCommon.Color1 = System.Drawing.Color.White;
+            this.panChapter.StateCommon.Color2 = System.Drawing.Color.White;
+            this.panChapter.TabIndex = 28;
+            // 
+            // panSubjectList
+            // 
+            this.panSubjectList.AutoScroll = true;
+            this.panSubjectList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panSubjectList.Name = "panSubjectList";
+            this.panSubjectList.StateCommon.Color1 = System.Drawing.Color.White;
+            this.panSubjectList.StateCommon.Color2 = System.Drawing.Color.White;
+            this.panSubjectList.TabIndex = 2;
+            // 
+            // kryptonPanel3
+            // 
+            this.kryptonPanel3.Controls.Add(this.kryptonLabel1);
+            this.kryptonPanel3.Controls.Add(this.label1);
+            this.kryptonPanel3.Controls.Add(this.kryptonLabel2);
+            this.kryptonPanel3.Controls.Add(this.label2);
+            this.kryptonPanel3.Controls.Add(this.kryptonLabel4);
+            this.kryptonPanel3.Controls.Add(this.label3);
+            this.kryptonPanel3.Controls.Add(this.kryptonLabel5);
+            this.kryptonPanel3.Controls.Add(this.kryptonBorderEdge9);
+            this.kryptonPanel3.Controls.Add(this.kryptonBorderEdge11);
+            this.kryptonPanel3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.kryptonPanel3.Name = "kryptonPanel3";
+            this.kryptonPanel3.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundList;
+            this.kryptonPanel3.Size = new System.Drawing.Size(240, 30);
+            this.kryptonPanel3.StateCommon.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(249)))));
+            this.kryptonPanel3.StateCommon.Color2 = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(249)))));
+            this.kryptonPanel3.TabIndex = 1;
+            // 
+            // kryptonLabel1
+            // 
+            this.kryptonLabel1.Location = new System.Drawing.Point(8, 5);
+            this.kryptonLabel1.Name = "kryptonLabel1";
+            this.kryptonLabel1.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
+            this.kryptonLabel1.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold);
+            this.kryptonLabel1.Values.Text = "答题卡";
+            // 
+            // label1
+            // 
+            this.label1.BackColor = System.Drawing.Color.Orange;
+            this.label1.Location = new System.Drawing.Point(90, 10);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(10, 10);
+            // 
+            // kryptonLabel2
+            // 
+            this.kryptonLabel2.Location = new System.Drawing.Point(101, 5);
+            this.kryptonLabel2.Name = "kryptonLabel2";
+            this.kryptonLabel2.Values.Text = "未答";
+            // 
+            // label2
+            // 
+            this.label2.BackColor = System.Drawing.Color.Green;
+            this.label2.Location = new System.Drawing.Point(140, 10);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(10, 10);
+            // 
+            // kryptonLabel4
+            // 
+            this.kryptonLabel4.Location = new System.Drawing.Point(151, 5);
+            this.kryptonLabel4.Name = "kryptonLabel4";
+            this.kryptonLabel4.Values.Text = "已答";
+            // 
+            // label3
+            // 
+            this.label3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(0)))), ((int)(((byte)(36)))));
+            this.label3.Location = new System.Drawing.Point(190, 10);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(10, 10);
+            // 
+            // kryptonLabel5
+            // 
+            this.kryptonLabel5.Location = new System.Drawing.Point(201, 5);
+            this.kryptonLabel5.Name = "kryptonLabel5";
+            this.kryptonLabel5.Values.Text = "答错";
+            // 
+            // kryptonBorderEdge8
+            // 
+            this.kryptonBorderEdge8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.kryptonBorderEdge8.Name = "kryptonBorderEdge8";
+            this.kryptonBorderEdge8.Size = new System.Drawing.Size(240, 1);
+            this.kryptonBorderEdge8.StateCommon.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            // 
+            // kryptonBorderEdge9
+            // 
+            this.kryptonBorderEdge9.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.kryptonBorderEdge9.Name = "kryptonBorderEdge9";
+            this.kryptonBorderEdge9.Size = new System.Drawing.Size(240, 1);
+            this.kryptonBorderEdge9.StateCommon.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            // 
+            // kryptonBorderEdge10
+            // 
+            this.kryptonBorderEdge10.Dock = System.Windows.Forms.DockStyle.Right;
+            this.kryptonBorderEdge10.Name = "kryptonBorderEdge10";
+            this.kryptonBorderEdge10.Orientation = System.Windows.Forms.Orientation.Vertical;
+            this.kryptonBorderEdge10.Size = new System.Drawing.Size(1, 231);
+            this.kryptonBorderEdge10.StateCommon.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            // 
+            // kryptonBorderEdge11
+            // 
+            this.kryptonBorderEdge11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.kryptonBorderEdge11.Name = "kryptonBorderEdge11";
+            this.kryptonBorderEdge11.Size = new System.Drawing.Size(240, 1);
+            this.kryptonBorderEdge11.StateCommon.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            // 
+            // kryptonBorderEdge12
+            // 
+            this.kryptonBorderEdge12.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.kryptonBorderEdge12.Name = "kryptonBorderEdge12";
+            this.kryptonBorderEdge12.Size = new System.Drawing.Size(241, 1);
+            this.kryptonBorderEdge12.StateCommon.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
             // 
             // imageList1
             // 
@@ -191,6 +340,7 @@ namespace TALVITOR.ExamClient.Forms
             this.panLeftTitle.Controls.Add(this.kryptonBorderEdge1);
             this.panLeftTitle.Controls.Add(this.lnkReDownload);
             this.panLeftTitle.Controls.Add(this.lnkSearchSubject);
+            this.panLeftTitle.Controls.Add(this.lnkCalc);
             this.panLeftTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.panLeftTitle.Location = new System.Drawing.Point(0, 0);
             this.panLeftTitle.Name = "panLeftTitle";
@@ -237,7 +387,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkReDownload.StateCommon.ShortText.Color1 = System.Drawing.Color.DimGray;
             this.lnkReDownload.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkReDownload.TabIndex = 31;
-            this.lnkReDownload.Values.Image = Properties.Resources.redownload;
+            this.lnkReDownload.Values.Image = Properties.Resources.btndownload;
             this.lnkReDownload.Values.Text = "重新下载";
             this.lnkReDownload.LinkClicked += new System.EventHandler(this.lnkReDownload_LinkClicked);
             this.lnkReDownload.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
@@ -316,7 +466,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkScreen.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
             this.lnkScreen.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkScreen.TabIndex = 26;
-            this.lnkScreen.Values.Image = Properties.Resources.fullscreen;
+            this.lnkScreen.Values.Image = Properties.Resources.FullScreen;
             this.lnkScreen.Values.Text = "全屏";
             this.lnkScreen.LinkClicked += new System.EventHandler(this.lnkScreen_LinkClicked);
             this.lnkScreen.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
@@ -337,7 +487,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkZoomin.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
             this.lnkZoomin.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkZoomin.TabIndex = 25;
-            this.lnkZoomin.Values.Image = Properties.Resources.zoomin;
+            this.lnkZoomin.Values.Image = Properties.Resources.btnzoomin;
             this.lnkZoomin.Values.Text = "变大";
             this.lnkZoomin.LinkClicked += new System.EventHandler(this.lnkZoomin_LinkClicked);
             this.lnkZoomin.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
@@ -358,7 +508,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkZoomout.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
             this.lnkZoomout.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkZoomout.TabIndex = 24;
-            this.lnkZoomout.Values.Image = Properties.Resources.zoomout;
+            this.lnkZoomout.Values.Image = Properties.Resources.btnzoomout;
             this.lnkZoomout.Values.Text = "变小";
             this.lnkZoomout.LinkClicked += new System.EventHandler(this.lnkZoomout_LinkClicked);
             this.lnkZoomout.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
@@ -399,13 +549,26 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkSubjectMode.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
             this.lnkSubjectMode.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkSubjectMode.TabIndex = 33;
-            this.lnkSubjectMode.Values.Image = Properties.Resources.subject;
+            this.lnkSubjectMode.Values.Image = Properties.Resources.btnsubjectmode;
             this.lnkSubjectMode.Values.Text = "专 题";
             this.lnkSubjectMode.Click += new System.EventHandler(this.lnkSubjectMode_Click);
             this.lnkSubjectMode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
             this.lnkSubjectMode.MouseEnter += new System.EventHandler(this.lnkBack_MouseEnter);
             this.lnkSubjectMode.MouseLeave += new System.EventHandler(this.lnkBack_MouseLeave);
             this.lnkSubjectMode.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseUp);
+            // 
+            // lnkCalc
+            // 
+            this.lnkCalc.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.ToolTip;
+            this.lnkCalc.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.lnkCalc.Location = new System.Drawing.Point(178, 9);
+            this.lnkCalc.Name = "lnkCalc";
+            this.lnkCalc.Size = new System.Drawing.Size(46, 24);
+            this.lnkCalc.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
+            this.lnkCalc.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.lnkCalc.TabIndex = 34;
+            this.lnkCalc.Values.Text = "计算器";
+            this.lnkCalc.LinkClicked += new System.EventHandler(this.lnkCalc_LinkClicked);
             // 
             // lnkReTest
             // 
@@ -419,7 +582,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkReTest.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
             this.lnkReTest.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkReTest.TabIndex = 32;
-            this.lnkReTest.Values.Image = Properties.Resources.clear;
+            this.lnkReTest.Values.Image = Properties.Resources.btnredo;
             this.lnkReTest.Values.Text = "清空";
             this.lnkReTest.Click += new System.EventHandler(this.btnReTest_Click);
             this.lnkReTest.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
@@ -439,7 +602,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkShowAllAnswer.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
             this.lnkShowAllAnswer.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkShowAllAnswer.TabIndex = 31;
-            this.lnkShowAllAnswer.Values.Image = Properties.Resources.answer;
+            this.lnkShowAllAnswer.Values.Image = Properties.Resources.btnshowanswer;
             this.lnkShowAllAnswer.Values.Text = "显示答案";
             this.lnkShowAllAnswer.Click += new System.EventHandler(this.lnkShowAllAnswer_Click);
             this.lnkShowAllAnswer.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
@@ -479,7 +642,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkFilterSubject.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
             this.lnkFilterSubject.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkFilterSubject.TabIndex = 29;
-            this.lnkFilterSubject.Values.Image = Properties.Resources.filter;
+            this.lnkFilterSubject.Values.Image = Properties.Resources.btnfilter;
             this.lnkFilterSubject.Values.Text = "筛选题目";
             this.lnkFilterSubject.Click += new System.EventHandler(this.btnFilterSubject_Click);
             this.lnkFilterSubject.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
@@ -499,7 +662,7 @@ namespace TALVITOR.ExamClient.Forms
             this.lnkCompleteTest.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(100)))), ((int)(((byte)(127)))));
             this.lnkCompleteTest.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.lnkCompleteTest.TabIndex = 30;
-            this.lnkCompleteTest.Values.Image = Properties.Resources.complete;
+            this.lnkCompleteTest.Values.Image = Properties.Resources.btnfinish;
             this.lnkCompleteTest.Values.Text = "我做完了";
             this.lnkCompleteTest.Click += new System.EventHandler(this.btnCompleteTest_Click);
             this.lnkCompleteTest.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lnkBack_MouseDown);
@@ -526,13 +689,13 @@ namespace TALVITOR.ExamClient.Forms
             this.btnRegist.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnRegist.Location = new System.Drawing.Point(131, 157);
             this.btnRegist.Name = "btnRegist";
-            this.btnRegist.OverrideDefault.Back.Image = Properties.Resources.button_normal;
+            this.btnRegist.OverrideDefault.Back.Image = Properties.Resources.button_02;
             this.btnRegist.OverrideDefault.Border.Color1 = System.Drawing.Color.White;
             this.btnRegist.OverrideDefault.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
             this.btnRegist.Size = new System.Drawing.Size(117, 34);
-            this.btnRegist.StateCommon.Back.Image = Properties.Resources.button_normal;
+            this.btnRegist.StateCommon.Back.Image = Properties.Resources.button_02;
             this.btnRegist.StateCommon.Back.ImageStyle = ComponentFactory.Krypton.Toolkit.PaletteImageStyle.CenterMiddle;
             this.btnRegist.StateCommon.Border.Color1 = System.Drawing.Color.Orange;
             this.btnRegist.StateCommon.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
@@ -543,12 +706,12 @@ namespace TALVITOR.ExamClient.Forms
             this.btnRegist.StateCommon.Content.ShortText.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.btnRegist.StateCommon.Content.ShortText.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Center;
             this.btnRegist.StateCommon.Content.ShortText.TextV = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Center;
-            this.btnRegist.StatePressed.Back.Image = Properties.Resources.button_pressed;
+            this.btnRegist.StatePressed.Back.Image = Properties.Resources.button_02_active;
             this.btnRegist.StatePressed.Border.Color1 = System.Drawing.Color.White;
             this.btnRegist.StatePressed.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
-            this.btnRegist.StateTracking.Back.Image = Properties.Resources.button_tracking;
+            this.btnRegist.StateTracking.Back.Image = Properties.Resources.button_02_hover;
             this.btnRegist.StateTracking.Border.Color1 = System.Drawing.Color.White;
             this.btnRegist.StateTracking.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left)
@@ -562,13 +725,13 @@ namespace TALVITOR.ExamClient.Forms
             this.btnContinue.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnContinue.Location = new System.Drawing.Point(131, 197);
             this.btnContinue.Name = "btnContinue";
-            this.btnContinue.OverrideDefault.Back.Image = Properties.Resources.button_normal;
+            this.btnContinue.OverrideDefault.Back.Image = Properties.Resources.button_02;
             this.btnContinue.OverrideDefault.Border.Color1 = System.Drawing.Color.White;
             this.btnContinue.OverrideDefault.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
             this.btnContinue.Size = new System.Drawing.Size(117, 34);
-            this.btnContinue.StateCommon.Back.Image = Properties.Resources.button_normal;
+            this.btnContinue.StateCommon.Back.Image = Properties.Resources.button_02;
             this.btnContinue.StateCommon.Back.ImageStyle = ComponentFactory.Krypton.Toolkit.PaletteImageStyle.CenterMiddle;
             this.btnContinue.StateCommon.Border.Color1 = System.Drawing.Color.Orange;
             this.btnContinue.StateCommon.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
@@ -579,12 +742,12 @@ namespace TALVITOR.ExamClient.Forms
             this.btnContinue.StateCommon.Content.ShortText.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.btnContinue.StateCommon.Content.ShortText.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Center;
             this.btnContinue.StateCommon.Content.ShortText.TextV = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Center;
-            this.btnContinue.StatePressed.Back.Image = Properties.Resources.button_pressed;
+            this.btnContinue.StatePressed.Back.Image = Properties.Resources.button_02_active;
             this.btnContinue.StatePressed.Border.Color1 = System.Drawing.Color.White;
             this.btnContinue.StatePressed.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
-            this.btnContinue.StateTracking.Back.Image = Properties.Resources.button_tracking;
+            this.btnContinue.StateTracking.Back.Image = Properties.Resources.button_02_hover;
             this.btnContinue.StateTracking.Border.Color1 = System.Drawing.Color.White;
             this.btnContinue.StateTracking.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
                         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left)
@@ -732,6 +895,12 @@ namespace TALVITOR.ExamClient.Forms
             this.picWarning.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panSelectMode)).EndInit();
             this.panSelectMode.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.panSubjectList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel3)).EndInit();
+            this.kryptonPanel3.ResumeLayout(false);
+            this.kryptonPanel3.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panChapter)).EndInit();
+            this.panChapter.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

@@ -10,6 +10,12 @@ namespace TALVITOR.ExamClient.Forms
         private IContainer components = null;
         private KnowledgePanel knowledgePanel1;
 
+        public frmKnowledge(string selectedTitle)
+        {
+            InitializeComponent();
+            knowledgePanel1.BuildNavigate(selectedTitle);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -13,6 +13,12 @@ namespace TALVITOR.ExamClient.Member
 
         private string _checkCode;
 
+        public frmCheckCodeByEMail(string checkCode)
+        {
+            InitializeComponent();
+            _checkCode = checkCode;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

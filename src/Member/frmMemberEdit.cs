@@ -25,6 +25,8 @@ namespace TALVITOR.ExamClient.Member
         {
             InitializeComponent(); 
             initEvents();
+            txtUser.Text = LoginInformation.LoginUserShowName;
+            txtEMail.Edit.Tag = txtEMail.Text;
         }
 
         void initEvents()

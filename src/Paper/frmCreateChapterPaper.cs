@@ -62,6 +62,15 @@ namespace TALVITOR.ExamClient.Paper
         {
             InitializeComponent();
         }
+        public frmCreateChapterPaper(int courseId, int chapterId, string chapterName)
+            : this()
+        {
+            _courseId = courseId;
+            _chapterId = chapterId;
+            dalCourse = new CourseHelper();
+            txtPaperName.Text = chapterName;
+            _init();
+        }
         public string PaperName
         {
             get { return txtPaperName.Text; }

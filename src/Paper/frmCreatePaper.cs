@@ -448,6 +448,13 @@ namespace TALVITOR.ExamClient.Paper
             this.PerformLayout();
         }
 
+        public frmCreatePaper(int courseId)
+        {
+            _courseId = courseId;
+            InitializeComponent();
+            _init();
+        }
+
         #region 公开属性
 
         public string PaperName
@@ -458,6 +465,11 @@ namespace TALVITOR.ExamClient.Paper
         public int PaperId
         {
             get { return _paperid; }
+        }
+
+        public int BeginExamTime
+        {
+            get { return TypeConvert.ToInt(txtTime.Text); }
         }
 
         #endregion

@@ -17,6 +17,11 @@ namespace TALVITOR.ExamClient.Paper
         private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel2;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnClose;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnEnter;
+        public frmCreatePaperSuccess(int examTime)
+        {
+            InitializeComponent();
+            lblPaperName.Text = "考试时间：" + examTime.ToString() + " 分钟";
+        }
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -320,12 +320,12 @@ namespace TALVITOR.ExamClient.Paper
             }
 
             frmfilter.SelectedSubjectTypeList = subjectShowPanel1.FilterSubjectTypeList;
-            frmfilter.IsFilterWrong = subjectShowPanel1.IsFilterWrong;
+            frmfilter.SubjectFilterRange = subjectShowPanel1.IsFilterWrong;
             if (frmfilter.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    subjectShowPanel1.FilterSujectByUser(frmfilter.IsFilterWrong, frmfilter.SelectedSubjectTypeList);
+                    subjectShowPanel1.FilterSujectByUser(frmfilter.SubjectFilterRange, frmfilter.SelectedSubjectTypeList);
                 }
                 catch { }
             }

@@ -399,7 +399,7 @@ namespace TALVITOR.ExamClient.Paper
             this.btnSumit.StateCommon.Content.ShortText.Font = new System.Drawing.Font("楷体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btnSumit.TabIndex = 67;
             this.btnSumit.Values.Text = "交卷";
-            this.btnSumit.Click += new System.EventHandler(this.lnkPrint_LinkClicked);
+            this.btnSumit.Click += new System.EventHandler(this.btnSumit_Click);
             // 
             // panSubjectList
             // 

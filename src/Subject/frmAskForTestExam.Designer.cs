@@ -9,6 +9,9 @@ namespace TALVITOR.ExamClient.Subject
 {
     public class frmAskForTestExam : BaseDialogForm
     {
+        public frmAskForTestExam() {
+            InitializeComponent();
+        }
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 if (components != null) {

@@ -16,6 +16,12 @@ namespace TALVITOR.ExamClient.Subject
             InitializeComponent();
         }
 
+        public frmAskForTestMode(string courseTitle)
+            : this()
+        {
+            lblCourseTitleForSelect.Text = courseTitle;
+        }
+
         /// <summary>
         /// Hover swaps to the "1" image and leave restores the "0" image; the "0" image must match
         /// the one the designer assigns at start.

@@ -18,6 +18,12 @@ namespace TALVITOR.ExamClient.Subject
         {
             InitializeComponent();
         }
+        public frmSearchSubject(int courseId, int courseType)
+            : this()
+        {
+            _courseid = courseId;
+            _coursetype = courseType;
+        }
         private CourseHelper dalHelper = new CourseHelper();
        
         #region 类属性
@@ -404,6 +410,7 @@ namespace TALVITOR.ExamClient.Subject
             this.txtSearchChar.Text = "搜索关键字、题目编号";
             this.txtSearchChar.Leave += new System.EventHandler(this.txtSearchChar_Leave);
             this.txtSearchChar.Enter += new System.EventHandler(this.txtSearchChar_Enter);
+            this.txtSearchChar.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSearchChar_KeyPress);
             // 
             // lblSearchCourse
             // 

@@ -21,6 +21,23 @@ namespace TALVITOR.ExamClient.Subject
 
         #region 构造函数
 
+        public frmSetSubjectFont()
+        {
+            InitializeComponent();
+            foreach (FontFamily family in new InstalledFontCollection().Families)
+            {
+                cmbFont.Items.Add(family.Name);
+            }
+            imovenextsubjecttype = Program.MoveNextSubjectType;
+            imovenextsubjecttype1.Checked = imovenextsubjecttype == 1;
+            imovenextsubjecttype2.Checked = imovenextsubjecttype == 2;
+            cmbFont.Text = Program.SubjectFont.Name;
+            tbFontSize.Value = Math.Max(tbFontSize.Minimum, Math.Min(tbFontSize.Maximum, (int)Program.SubjectFont.Size));
+            this.btnBackColor.StateCommon.Back.Color1 = this.btnBackColor.StateCommon.Back.Color2 = this.btnBackColor.OverrideDefault.Back.Color1 = this.btnBackColor.OverrideDefault.Back.Color2 = Program.SubjectBackColor;
+            this.btnForeColor.StateCommon.Back.Color1 = this.btnForeColor.StateCommon.Back.Color2 = this.btnForeColor.OverrideDefault.Back.Color1 = this.btnForeColor.OverrideDefault.Back.Color2 = Program.SubjectForeColor;
+            ChangeFontStyle();
+        }
+
         #endregion
 
         #region 公共方法

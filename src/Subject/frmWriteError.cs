@@ -29,6 +29,13 @@ namespace TALVITOR.ExamClient.Subject
         private KryptonRadioButton rbErrObject0;
         private KryptonRadioButton rbErrorObject1;
 
+        public frmWriteError(int subjectId)
+        {
+            _subjectid = subjectId;
+            dalCourse = new CourseHelper();
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))

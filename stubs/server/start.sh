@@ -54,7 +54,7 @@ if $changed && [ -f "$run/web.pid" ]; then
     for _ in $(seq 50); do answers || break; sleep 0.2; done
 fi
 if ! answers; then
-    setsid python3 "$here/server.py" "$webport" </dev/null >"$run/web.log" 2>&1 &
+    setsid python3 -B "$here/server.py" "$webport" </dev/null >"$run/web.log" 2>&1 &
     echo $! >"$run/web.pid"
     for _ in $(seq 50); do answers && break; sleep 0.2; done
     answers || { cat "$run/web.log" >&2; exit 1; }

@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Net;
-using System.Text;
+using System.Threading;
 using CL.BLLClient;
 using CL.DAL;
 using CL.DBUtility;
-using CL.Utility;
-using ICSharpCode.SharpZipLib.Zip;
-using Newtonsoft.Json;
+using TALVITOR.ExamClient.Subject;
 using Xunit;
 
 namespace ExamClient.Tests
@@ -77,6 +74,9 @@ namespace ExamClient.Tests
             SerialCodeHelper serialCode = new SerialCodeHelper();
             Assert.Equal(0, serialCode.GetIsSerialCodeExists(1, _machineId));
             Assert.Equal(-2, serialCode.GetIsSerialCodeExists(2, _machineId));
+            Assert.True(serialCode.RegisterSerialCode(2, "0000-0000-0000", _machineId) <= 0);
+            Assert.Equal(-2, serialCode.GetIsSerialCodeExists(2, _machineId));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM course_user WHERE HadBuy>0"));
             Assert.Equal("", new ClientDataExchange(_machineId).GetCourseUpdateName(2, 1, ""));
         }
 
@@ -99,48 +99,19 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void CoursePackageIsServedWithRangesAndInstalls()
+        public void CoursePackageDownloadInstallsTheTrialCourse()
         {
-            ClientDataExchange exchange = new ClientDataExchange(DatabaseType.LocalDatabase, _machineId);
-            string url = ServiceBuilder.GetWebURL("download/" + exchange.GetCourseUpdateName(1, 0, "") + ".zip");
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-            long length;
-            using (WebResponse response = request.GetResponse())
-                length = response.ContentLength;
-            request = (HttpWebRequest)WebRequest.Create(url);
-            request.AddRange(0, (int)length - 1);
-            MemoryStream package = new MemoryStream();
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            {
-                Assert.Equal(HttpStatusCode.PartialContent, response.StatusCode);
-                response.GetResponseStream().CopyTo(package);
-            }
-            Assert.Equal(length, package.Length);
+            SubjectFileDownloader downloader = new SubjectFileDownloader(null);
+            Assert.True(downloader.DownloadCourseFile(1, 0, ""));
+            for (int i = 0; i < 100 && !downloader.IsComplete; i++)
+                Thread.Sleep(100);
 
-            package.Position = 0;
-            exchange.StartDownloadSubjectFull(1);
-            using (ZipInputStream zip = new ZipInputStream(package))
-            {
-                for (ZipEntry entry = zip.GetNextEntry(); entry != null; entry = zip.GetNextEntry())
-                {
-                    if (entry.Name.Contains("/"))
-                        continue;
-                    DataTable table = JsonConvert.DeserializeObject<DataTable>(new StreamReader(zip, Encoding.UTF8).ReadToEnd());
-                    DBCommandItemCollection cmds = new DBCommandItemCollection();
-                    if (entry.Name == "CourseItem.json")
-                        exchange.UpdateCourseItemChangeDate(1, table);
-                    else if (entry.Name == "CourseChapter.json")
-                        exchange.DownloadCourseChapter(table, ref cmds);
-                    else if (entry.Name.StartsWith("CourseSubject"))
-                        exchange.DownloadCourseSubject(table, ref cmds, false);
-                    exchange.ExecuteDBCommandItems(cmds);
-                }
-            }
-            exchange.EndDownloadSubjectFull(1);
-
+            Assert.True(downloader.IsComplete);
+            Assert.Equal(downloader.FileSize, downloader.DownloadSize);
+            Assert.Equal(3, Count("SELECT COUNT(*) FROM chapter WHERE CourseId=1"));
             Assert.Equal(7, Count("SELECT COUNT(*) FROM subject WHERE CourseId=1 AND IsFree=1 AND Answer<>''"));
             Assert.Equal(7, Count("SELECT COUNT(*) FROM subject"));
-            Assert.True(exchange.CheckHadCourseDownloadLog(1));
+            Assert.True(new ClientDataExchange(_machineId).CheckHadCourseDownloadLog(1));
         }
 
         [Fact]

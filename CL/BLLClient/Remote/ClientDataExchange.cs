@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Linq;
 using CL.DAL;
 using CL.DBUtility;
+using CL.Utility;
 
 namespace CL.BLLClient
 {
@@ -456,7 +457,7 @@ namespace CL.BLLClient
 
         public void WriteLog(string message)
         {
-            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss] ") + message);
+            SystemLog.Log(SystemLog.eLOGLEVEL.ERROR, message);
         }
 
         #endregion
@@ -471,7 +472,7 @@ namespace CL.BLLClient
                 _remote.ExecuteNonQuery("DELETE FROM member_note WHERE UserId=@p0 AND CourseId=@p1", userId, courseId);
             }
             UploadAnswersAndNotes("UserId=@p0 AND CourseId=@p1", userId, courseId);
-            SetLocalSetting("LastUploadTime_" + courseId, Now());
+            new CusSettingHelper(_local.Connect).SetValue("LastUploadTime_" + courseId, Now());
         }
 
         public void UploadSimulationPaper(int userId, int courseId, bool clearServer, string machineId)
@@ -490,7 +491,7 @@ namespace CL.BLLClient
         {
             DataTable rows = _remote.GetDataTable("SELECT UserId, SubjectId, CourseId, ChapterId, MyAnswer, IsCorrect, IsDraft, AnswerDate, DoneCount, RightCount FROM member_subject WHERE UserId=@p0 ORDER BY AnswerDate", userId);
             MergeRows("user_subject", rows, "UserId, SubjectId", "AnswerDate");
-            SetLocalSetting("LastDownloadTime", Now());
+            new CusSettingHelper(_local.Connect).SetValue("LastDownloadTime", Now());
         }
 
         /// <summary>
@@ -645,11 +646,6 @@ namespace CL.BLLClient
                 _remote.RollbackTran();
                 throw;
             }
-        }
-
-        private void SetLocalSetting(string name, string value)
-        {
-            _local.ExecuteNonQuery("INSERT OR REPLACE INTO setting (Name, Value) VALUES (@p0, @p1)", name, value);
         }
     }
 }

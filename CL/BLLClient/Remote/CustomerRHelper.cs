@@ -75,6 +75,14 @@ namespace CL.BLLClient
         }
 
         /// <summary>
+        /// 找回密码邮件：下载服务器不发邮件，总是失败。
+        /// </summary>
+        public bool SendPasswordByEMail(string email)
+        {
+            return false;
+        }
+
+        /// <summary>
         /// 该小类课程中最近交卷的模拟考试，列ExamId。
         /// </summary>
         public object GetCustomerSimulationList(int subClassId, string userCode)

@@ -22,6 +22,14 @@ namespace CL.BLLClient
             return string.Empty;
         }
 
+        /// <summary>
+        /// 提交注册码：没有可接受注册的授权服务器，一律拒绝（-1）。
+        /// </summary>
+        public int RegisterSerialCode(int courseId, string serialCode, string machineId)
+        {
+            return -1;
+        }
+
         public int GetCourseGrant(int courseId, string macAddress)
         {
             return 0;

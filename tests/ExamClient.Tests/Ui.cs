@@ -1,0 +1,102 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ExamClient.Tests
+{
+    /// <summary>
+    /// Drives the program's forms the way a user does: calls the handlers the designers wire,
+    /// reads their private controls, and answers the dialogs they open.
+    /// </summary>
+    internal static class Ui
+    {
+        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            for (; type != null; type = type.BaseType)
+            {
+                foreach (MethodInfo m in type.GetMethods(All | BindingFlags.DeclaredOnly))
+                {
+                    if (m.Name == method && m.GetParameters().Length == args.Length)
+                    {
+                        try
+                        {
+                            return m.Invoke(target is Type ? null : target, args);
+                        }
+                        catch (TargetInvocationException e)
+                        {
+                            throw e.InnerException;
+                        }
+                    }
+                }
+            }
+            throw new MissingMethodException(method);
+        }
+
+        /// <summary>Raises a control's click handler as the designer wired it.</summary>
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo f = type.GetField(field, All | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(target);
+            }
+            throw new MissingFieldException(field);
+        }
+
+        /// <summary>
+        /// Answers every modal dialog (message boxes included) that opens while <paramref name="action"/>
+        /// runs, with <paramref name="answer"/>, or with what <paramref name="fill"/> does to it; returns
+        /// the titles of the dialogs seen.
+        /// </summary>
+        public static string Answer(DialogResult answer, Action action, Action<Form> fill = null)
+        {
+            string seen = string.Empty;
+            var answered = new System.Collections.Generic.HashSet<Form>();
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                {
+                    Form f = Application.OpenForms[i];
+                    if (!f.Modal || !answered.Add(f))
+                        continue;
+                    seen += f.Text + "|" + Texts(f) + "\n";
+                    if (fill != null)
+                        fill(f);
+                    if (f.Visible)
+                        f.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        private static string Texts(Control c)
+        {
+            string s = string.Empty;
+            foreach (Control child in c.Controls)
+                s += child.Text + " " + Texts(child);
+            return s;
+        }
+    }
+}
