@@ -89,6 +89,34 @@ namespace TALVITOR.ExamClient
         }
 
         /// <summary>
+        /// 试题网页用到的图片和脚本的位置
+        /// </summary>
+        internal static readonly PathManager pathManager = new PathManager();
+
+        internal class PathManager
+        {
+            public string HtmlJs
+            {
+                get { return System.IO.Path.Combine(Application.StartupPath, "html") + System.IO.Path.DirectorySeparatorChar; }
+            }
+
+            public string ImageAddress(int width)
+            {
+                return "img {max-width:" + width + "px;}";
+            }
+        }
+
+        /// <summary>
+        /// 收藏有变动后，把本地题库（含收藏）备份为程序目录下的 collect.zip
+        /// </summary>
+        public static void SaveCollectZip(frmMain frmm)
+        {
+            string db = FileHelper.GetFullFileName("myoffice");
+            new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(System.IO.Path.Combine(_platformPath, "collect.zip"),
+                System.IO.Path.GetDirectoryName(db), false, "^" + System.Text.RegularExpressions.Regex.Escape(System.IO.Path.GetFileName(db)) + "$");
+        }
+
+        /// <summary>
         /// 本机标识：读不到CPU序列号时（非 Windows）用系统的 machine-id
         /// </summary>
         public static string GetCPUCode()

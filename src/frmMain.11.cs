@@ -223,7 +223,7 @@ namespace TALVITOR.ExamClient
                 {
                     // Only the panels that have been created get the new font.
                     if (this.panTest != null)
-                        this.panTest.SetSuggestFont();
+                        this.panTest.SubjectShowPanel.RefreshSubjectFont();
                     if (this.panWrongList != null)
                         this.panWrongList.SetSuggestFont();
                     if (this.panCollectList != null)

@@ -165,32 +165,32 @@ namespace TALVITOR.ExamClient
                 {
                     // When exercise selection can show, plus and minus move with false and the
                     // arrow keys with true. Otherwise the arrows only page the index.
-                    if (this.panTest.IsCanShowExerciseSelect())
+                    if (this.panTest.SubjectShowPanel.IsSingleModule)
                     {
                         if (e.KeyCode == Keys.Add)
                         {
-                            this.panTest.ExerciseSelectNext(false);
+                            this.panTest.SubjectShowPanel.MoveNextSubject(false);
                         }
                         else if (e.KeyCode == Keys.Right)
                         {
-                            this.panTest.ExerciseSelectNext(true);
+                            this.panTest.SubjectShowPanel.MoveNextSubject(true);
                         }
                         else if (e.KeyCode == Keys.Subtract)
                         {
-                            this.panTest.ExerciseSelectPrevious(false);
+                            this.panTest.SubjectShowPanel.MovePreSubject(false);
                         }
                         else if (e.KeyCode == Keys.Left)
                         {
-                            this.panTest.ExerciseSelectPrevious(true);
+                            this.panTest.SubjectShowPanel.MovePreSubject(true);
                         }
                     }
                     else if (e.KeyCode == Keys.Right)
                     {
-                        this.panTest.IndexToPageNext();
+                        this.panTest.SubjectShowPanel.MoveNextPage();
                     }
                     else if (e.KeyCode == Keys.Left)
                     {
-                        this.panTest.IndexToPagePrevious();
+                        this.panTest.SubjectShowPanel.MovePrePage();
                     }
                 }
             }

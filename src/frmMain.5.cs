@@ -120,6 +120,7 @@ namespace TALVITOR.ExamClient
                     if (panMyCenter == null)
                     {
                         panMyCenter = new MyCenterPanel();
+                        panTest = panMyCenter.TestPanel;
                         panExam.Controls.Add(panMyCenter);
                         panMyCenter.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     }
@@ -128,11 +129,11 @@ namespace TALVITOR.ExamClient
                     // type. Otherwise it is fully re-initialised.
                     if (panMyCenter.CourseId == _curCourseId && panMyCenter.CourseType == _curCourseType)
                     {
-                        panMyCenter.RefreshPanel();
+                        panMyCenter.LoadMyProcessOfChapter();
                     }
                     else
                     {
-                        panMyCenter.InitPanel(_curCourseId, _curCourseType);
+                        panMyCenter.LoadChapter(_curCourseId, _curCourseType);
                     }
                     break;
                 case 2:

@@ -370,11 +370,11 @@ namespace TALVITOR.ExamClient
                 // course id and type.
                 if (panMyCenter != null)
                 {
-                    panMyCenter.ReloadPanelChanpter(_curCourseId, _curCourseType);
+                    panMyCenter.LoadChapter(_curCourseId, _curCourseType);
                 }
                 if (panTest != null)
                 {
-                    panTest.InitData(_curCourseId, _curCourseType, true);
+                    panTest.LoadChapter(_curCourseId, _curCourseType, true);
                 }
                 if (panSimulationList != null)
                 {

@@ -262,7 +262,7 @@ namespace TALVITOR.ExamClient
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReloasSubject(object sender, SubjectReloadEvents e)
         {
-            panTest.ReloadSubject(e.SubjectId);
+            panTest.ReloadSuject(e.SubjectId);
         }
         #endregion
 

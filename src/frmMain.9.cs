@@ -83,7 +83,7 @@ namespace TALVITOR.ExamClient
                             {
                                 if (this.panTest != null && this.panTest.Visible)
                                 {
-                                    panTest.InitTestData(_curCourseId, _curCourseType, true);
+                                    panTest.LoadChapter(_curCourseId, _curCourseType, true);
                                 }
                                 if (this.panCollectList != null && this.panCollectList.Visible)
                                 {

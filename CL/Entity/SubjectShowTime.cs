@@ -19,6 +19,7 @@ namespace CL.Entity
         SubjectBringAnswer = 8,
         AnswerAtTop = 9,
         AnswerAtBottom = 10,
-        view = 11
+        view = 11,
+        PrintSubjectTest = 12
     }
 }

@@ -96,17 +96,17 @@ namespace TALVITOR.ExamClient.Forms
                 if (frmsearch.IsDisposed)
                     return;
 
-                if (frmsearch.ShowModelDialog() != DialogResult.OK)
+                if (frmsearch.ShowDialog() != DialogResult.OK)
                     return;
 
                 //打开查看的题目
-                int id = frmsearch.FindedSubjectid;
+                int id = frmsearch.SelectSubjectId;
 
                 //查找的题目为空则退出
                 if (id <= 0)
                     return;
 
-                int chapterid = frmsearch.Chapterid;
+                int chapterid = frmsearch.SelectChapterId;
 
                 //显示制定的题目
                 OpenModuleInExamPanle(chapterid, id);
@@ -160,7 +160,7 @@ namespace TALVITOR.ExamClient.Forms
                     {
                         // Chapters are reloaded only when ShowInDistrict returns 1; any other
                         // result leaves the chapter list as it was.
-                        if (((frmMain)Program.frmm).ShowInDistrict(_courseid,_courseType,true,false) == 1)
+                        if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid,_courseType,true,false) == 1)
                         {
                             //加载章节信息
                             LoadChapter(_courseid,_courseType);
@@ -206,7 +206,7 @@ namespace TALVITOR.ExamClient.Forms
             {
                 // This uses the same ShowInDistrict call as the region change but shows no region
                 // dialog, so the current course is downloaded again.
-                if (((frmMain)Program.frmm).ShowInDistrict(_courseid, _courseType, true, false) == 1)
+                if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(_courseid, _courseType, true, false) == 1)
                 {
                     //加载章节信息
                     LoadChapter(_courseid,_courseType);
@@ -237,7 +237,7 @@ namespace TALVITOR.ExamClient.Forms
 
                     try
                     {
-                        ((frmMain)Program.frmm).ConnectHostAsMivoNor();
+                        ((frmMain)Program.frmm).InitDownloadHost();
                     }
                     catch
                     {

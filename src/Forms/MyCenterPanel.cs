@@ -262,7 +262,7 @@ namespace TALVITOR.ExamClient.Forms
                 // Only OK or Retry continue. Retry starts the simulated exam with mode 3, and OK
                 // starts it with mode 0.
                 if (r != DialogResult.OK && r != DialogResult.Retry) return;
-                frmse = new frmSimulationExam(frmc.SelectedChapterId, r == DialogResult.Retry ? 3 : 0);
+                frmse = new frmSimulationExam(frmc.PaperId, r == DialogResult.Retry ? 3 : 0);
                 if (frmse.IsDisposed) return;
                 frmse.ShowDialog();
             }

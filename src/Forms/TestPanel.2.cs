@@ -330,7 +330,7 @@ namespace TALVITOR.ExamClient.Forms
             try
             {
                 // Chapters are reloaded only when DownloadCourse returns 1.
-                if (((frmMain)Program.frmm).DownloadCourse(this._courseid, this._courseType, true, false) == 1)
+                if (((frmMain)Program.frmm).DownloadCourseChapterAndSubject(this._courseid, this._courseType, true, false) == 1)
                 {
                     this.LoadChapter(this._courseid, this._courseType, true);
                 }
@@ -382,11 +382,11 @@ namespace TALVITOR.ExamClient.Forms
                     return;
                 }
                 // When VIP returns 1, the course list is not refreshed.
-                if (((frmMain)Program.frmm).VIP(this._courseid) == 1)
+                if (((frmMain)Program.frmm).SelectCourse(this._courseid) == 1)
                 {
                     return;
                 }
-                ((frmMain)Program.frmm).RefreshCourse();
+                ((frmMain)Program.frmm).ShowHomePage();
             }
             catch (Exception ex)
             {
@@ -431,7 +431,7 @@ namespace TALVITOR.ExamClient.Forms
         {
             try
             {
-                ((frmMain)Program.frmm).cycle();
+                ((frmMain)Program.frmm).LoadEbbinghaus();
             }
             catch
             {

@@ -59,11 +59,11 @@ namespace TALVITOR.ExamClient.Forms
                 // dialog result opens nothing.
                 if (result == DialogResult.OK)
                 {
-                    frm = new frmSimulationExam(frmChapter.RandomCondition, 0);
+                    frm = new frmSimulationExam(frmChapter.PaperId, 0);
                 }
                 else if (result == DialogResult.Retry)
                 {
-                    frm = new frmSimulationExam(frmChapter.RandomCondition, 3);
+                    frm = new frmSimulationExam(frmChapter.PaperId, 3);
                 }
                 if (frm != null && !frm.IsDisposed)
                 {
@@ -88,7 +88,7 @@ namespace TALVITOR.ExamClient.Forms
                     {
                         // After a new host address is chosen, the session is logged out. The wait
                         // cursor is cleared in finally even if logout fails.
-                        Program.frmm.LogOut();
+                        Program.frmm.InitDownloadHost();
                     }
                     catch { }
                     finally
@@ -149,7 +149,7 @@ namespace TALVITOR.ExamClient.Forms
                         {
                             // The chapter tree is reloaded only when GetSubject returns 1. Any
                             // other result leaves the current tree in place.
-                            if (Program.frmm.GetSubject(_courseid, _courseType, true, false) == 1)
+                            if (Program.frmm.DownloadCourseChapterAndSubject(_courseid, _courseType, true, false) == 1)
                             {
                                 LoadChapter(_courseid, _courseType, true);
                             }
@@ -342,12 +342,12 @@ namespace TALVITOR.ExamClient.Forms
                 }
                 // A question is located only when the dialog returns OK with a positive subject
                 // ID.
-                if (frm.ShowDialog() == DialogResult.OK && frm.subjectId > 0)
+                if (frm.ShowDialog() == DialogResult.OK && frm.SelectSubjectId > 0)
                 {
-                    LoadSubject(frm.chapterId, false);
+                    LoadSubject(frm.SelectChapterId, false);
 
                     //开始定位到搜到的题目id
-                    subjectShowPanel1.FindSubjectAndShowBySubjectId(frm.subjectId);
+                    subjectShowPanel1.FindSubjectAndShowBySubjectId(frm.SelectSubjectId);
                 }
             }
             catch { }

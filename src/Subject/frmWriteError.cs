@@ -112,7 +112,6 @@ namespace TALVITOR.ExamClient.Subject
             btnEnter.TabIndex = 85;
             btnEnter.Values.Text = "&Enter";
             btnEnter.Click += new EventHandler(this.btnEnter_Click);
-            btnEnter.DialogResult = DialogResult.Yes;
             btnEnter.OverrideDefault.Back.Image = Resources.button_01;
             btnEnter.OverrideDefault.Border.Color1 = Color.White;
             btnEnter.OverrideDefault.Border.DrawBorders = PaletteDrawBorders.All;

@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CL.Utility;
+using ComponentFactory.Krypton.Toolkit;
+using TALVITOR.ExamClient;
+using TALVITOR.ExamClient.Forms;
+using Xunit;
+
+namespace ExamClient.Tests
+{
+    /// <summary>
+    /// Jobs S1–S7 and C1–C6: the main window on a fresh local database, with the catalogue synced
+    /// from the stand-in host (stubs/server/start.sh must be running).
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class MainWindowTests : IDisposable
+    {
+        private readonly frmMain _form;
+
+        public MainWindowTests()
+        {
+            File.Delete(FileHelper.GetFullFileName("myoffice"));
+            Ui.Call(typeof(Program), "InitDBConnection", true);
+            Program.IsOnline = true;
+            Program.MachineId = Program.GetCPUCode();
+            _form = new frmMain();
+            typeof(Program).GetField("frmm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, _form);
+            Ui.Call(_form, "StartDownLoadBaseItemFromServer", (object)null);
+            Ui.Call(_form, "frmMain_Load", _form, EventArgs.Empty);
+            Ui.Call(_form, "hideAllSubClassClick", _form, EventArgs.Empty);
+            Ui.Call(_form, "SubClass_ItemClick", _form, EventArgs.Empty);
+        }
+
+        public void Dispose()
+        {
+            _form.Dispose();
+            Program.IsOnline = false;
+        }
+
+        private string[] CourseCards()
+        {
+            return Ui.Get<BuyCoursePanel>(_form, "buyCoursePanel").Controls.OfType<BuyCourseItem>()
+                .Where(c => c.Visible).Select(c => Ui.Get<KryptonWrapLabel>(c, "lblCouseName").Text).ToArray();
+        }
+
+        private void ShowAllCourses()
+        {
+            Ui.Get<Panel>(_form, "panLeftHome").Controls.OfType<KryptonCheckButton>().First().Checked = true;
+        }
+
+        [Fact]
+        public void StartShowsHomePageAndAllCourseCards()
+        {
+            Assert.True(Ui.Get<Panel>(_form, "panHome").Visible);
+            Assert.False(Ui.Get<Panel>(_form, "panExam").Visible);
+            ShowAllCourses();
+            Assert.Equal(new[] { "会计实务", "计算机基础" }, CourseCards().OrderBy(n => n).ToArray());
+        }
+
+        [Fact]
+        public void SearchByNameKeepsMatchingCards()
+        {
+            ShowAllCourses();
+            TextBox search = Ui.Get<TextBox>(_form, "txtSearchChar");
+            search.Text = "会计";
+            Ui.Call(_form, "txtSearchChar_KeyPress", search, new KeyPressEventArgs('\r'));
+            Assert.Equal(new[] { "会计实务" }, CourseCards());
+        }
+
+        [Fact]
+        public void TrialCourseOpensOnLearningCentreAndHomeButtonGoesBack()
+        {
+            int result = 0;
+            Ui.Answer(DialogResult.Cancel, () => result = _form.SelectCourse(1));
+            Assert.Equal(1, result);
+            Assert.True(Ui.Get<Panel>(_form, "panExam").Visible);
+            Assert.NotNull(Ui.Get<MyCenterPanel>(_form, "panMyCenter"));
+            Assert.Equal("重选课程", Ui.Get<KryptonButton>(_form, "btnHome").Text);
+
+            Ui.Click(_form, "btnHome_Click");
+            Assert.True(Ui.Get<Panel>(_form, "panHome").Visible);
+            Assert.False(Ui.Get<Panel>(_form, "panExam").Visible);
+        }
+
+        [Fact]
+        public void UnregisteredCourseWithoutTrialIsRefused()
+        {
+            int result = 0;
+            string seen = Ui.Answer(DialogResult.No, () => result = _form.SelectCourse(2));
+            Assert.Equal(-1, result);
+            Assert.Contains("您还未注册", seen);
+            Assert.False(Ui.Get<Panel>(_form, "panExam").Visible);
+        }
+
+        [Fact]
+        public void ModuleButtonsOpenTheirPanels()
+        {
+            Ui.Answer(DialogResult.Cancel, () => _form.SelectCourse(1));
+            KryptonCheckSet modules = Ui.Get<KryptonCheckSet>(_form, "kryptonCheckSet1");
+            modules.CheckButtons[2].Checked = true;
+            Assert.True(Ui.Get<SimulationListPanel>(_form, "panSimulationList").Visible);
+            modules.CheckButtons[4].Checked = true;
+            Assert.True(Ui.Get<SelectSubjectPanel>(_form, "panWrongList").Visible);
+        }
+
+        [Fact]
+        public void CloseIsRefusedWhileSubjectsDownload()
+        {
+            _form.downloadingSubject = true;
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            string seen = Ui.Answer(DialogResult.OK, () => Ui.Call(_form, "frmMain_FormClosing", _form, closing));
+            Assert.True(closing.Cancel);
+            Assert.Contains("关闭窗体失败", seen);
+
+            _form.downloadingSubject = false;
+            closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            seen = Ui.Answer(DialogResult.No, () => Ui.Call(_form, "frmMain_FormClosing", _form, closing));
+            Assert.False(closing.Cancel);
+            Assert.Equal(string.Empty, seen);
+        }
+    }
+}
