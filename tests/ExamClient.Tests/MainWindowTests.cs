@@ -22,27 +22,35 @@ namespace ExamClient.Tests
         public MainWindowTests()
         {
             File.Delete(FileHelper.GetFullFileName("myoffice"));
-            Ui.Call(typeof(Program), "InitDBConnection", true);
-            Program.IsOnline = true;
-            Program.MachineId = Program.GetCPUCode();
+            Ui.Call(Ui.Program, "InitDBConnection", true);
+            Ui.Set(Ui.Program, "IsOnline", true);
+            Ui.Set(Ui.Program, "MachineId", Ui.Call(Ui.Program, "GetCPUCode"));
+            Control.CheckForIllegalCrossThreadCalls = false;
             _form = new frmMain();
-            typeof(Program).GetField("frmm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, _form);
+            Ui.Set(Ui.Program, "frmm", _form);
             Ui.Call(_form, "StartDownLoadBaseItemFromServer", (object)null);
-            Ui.Call(_form, "frmMain_Load", _form, EventArgs.Empty);
-            Ui.Call(_form, "hideAllSubClassClick", _form, EventArgs.Empty);
-            Ui.Call(_form, "SubClass_ItemClick", _form, EventArgs.Empty);
+            ((Form)_form).Show();
         }
 
         public void Dispose()
         {
             _form.Dispose();
-            Program.IsOnline = false;
+            Ui.Set(Ui.Program, "IsOnline", false);
         }
 
         private string[] CourseCards()
         {
             return Ui.Get<BuyCoursePanel>(_form, "buyCoursePanel").Controls.OfType<BuyCourseItem>()
                 .Where(c => c.Visible).Select(c => Ui.Get<KryptonWrapLabel>(c, "lblCouseName").Text).ToArray();
+        }
+
+        /// <summary>Opens a course, leaving the member sign-in with 取消 as a user would.</summary>
+        private int OpenCourse(int courseId, out string seen)
+        {
+            int result = 0;
+            seen = Ui.Answer(DialogResult.No, () => result = (int)Ui.Call(_form, "SelectCourse", courseId),
+                f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
+            return result;
         }
 
         private void ShowAllCourses()
@@ -72,9 +80,7 @@ namespace ExamClient.Tests
         [Fact]
         public void TrialCourseOpensOnLearningCentreAndHomeButtonGoesBack()
         {
-            int result = 0;
-            Ui.Answer(DialogResult.Cancel, () => result = _form.SelectCourse(1));
-            Assert.Equal(1, result);
+            Assert.Equal(1, OpenCourse(1, out string seen));
             Assert.True(Ui.Get<Panel>(_form, "panExam").Visible);
             Assert.NotNull(Ui.Get<MyCenterPanel>(_form, "panMyCenter"));
             Assert.Equal("重选课程", Ui.Get<KryptonButton>(_form, "btnHome").Text);
@@ -87,9 +93,7 @@ namespace ExamClient.Tests
         [Fact]
         public void UnregisteredCourseWithoutTrialIsRefused()
         {
-            int result = 0;
-            string seen = Ui.Answer(DialogResult.No, () => result = _form.SelectCourse(2));
-            Assert.Equal(-1, result);
+            Assert.Equal(-1, OpenCourse(2, out string seen));
             Assert.Contains("您还未注册", seen);
             Assert.False(Ui.Get<Panel>(_form, "panExam").Visible);
         }
@@ -97,7 +101,7 @@ namespace ExamClient.Tests
         [Fact]
         public void ModuleButtonsOpenTheirPanels()
         {
-            Ui.Answer(DialogResult.Cancel, () => _form.SelectCourse(1));
+            OpenCourse(1, out string seen);
             KryptonCheckSet modules = Ui.Get<KryptonCheckSet>(_form, "kryptonCheckSet1");
             modules.CheckButtons[2].Checked = true;
             Assert.True(Ui.Get<SimulationListPanel>(_form, "panSimulationList").Visible);

@@ -44,8 +44,19 @@ namespace ExamClient.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        /// <summary>The program's static class TALVITOR.ExamClient.Program.</summary>
+        public static readonly Type Program = typeof(TALVITOR.ExamClient.frmMain).Assembly.GetType("TALVITOR.ExamClient.Program");
+
+        public static void Set(object target, string field, object value)
+        {
+            FieldInfo f = (target as Type ?? target.GetType()).GetField(field, All);
+            f.SetValue(target is Type ? null : target, value);
+        }
+
         public static T Get<T>(object target, string field)
         {
+            if (target is Type)
+                return (T)((Type)target).GetField(field, All).GetValue(null);
             for (Type type = target.GetType(); type != null; type = type.BaseType)
             {
                 FieldInfo f = type.GetField(field, All | BindingFlags.DeclaredOnly);
@@ -94,6 +105,10 @@ namespace ExamClient.Tests
         private static string Texts(Control c)
         {
             string s = string.Empty;
+            // A message box draws its text itself; read it from the box's own fields.
+            foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                if (f.FieldType == typeof(string))
+                    s += f.GetValue(c) + " ";
             foreach (Control child in c.Controls)
                 s += child.Text + " " + Texts(child);
             return s;
