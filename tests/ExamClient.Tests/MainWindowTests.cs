@@ -20,9 +20,17 @@ namespace ExamClient.Tests
         private readonly frmMain _form;
 
         public MainWindowTests()
+            : this(null)
+        {
+        }
+
+        /// <summary>Starts the main window; <paramref name="settings"/> first writes the local settings.</summary>
+        private MainWindowTests(Action settings)
         {
             File.Delete(FileHelper.GetFullFileName("myoffice"));
             Ui.Call(Ui.Program, "InitDBConnection", true);
+            if (settings != null)
+                settings();
             Ui.Set(Ui.Program, "IsOnline", true);
             Ui.Set(Ui.Program, "MachineId", Ui.Call(Ui.Program, "GetCPUCode"));
             Control.CheckForIllegalCrossThreadCalls = false;
@@ -65,6 +73,46 @@ namespace ExamClient.Tests
             Assert.False(Ui.Get<Panel>(_form, "panExam").Visible);
             ShowAllCourses();
             Assert.Equal(new[] { "会计实务", "计算机基础" }, CourseCards().OrderBy(n => n).ToArray());
+        }
+
+        [Fact]
+        public void BrandingComesFromTheSettingsTable()
+        {
+            _form.Dispose();
+            using (var t = new MainWindowTests(() =>
+            {
+                var set = new CL.BLLClient.CusSettingHelper();
+                set.SetValue("WinCaption", "某某考试中心");
+                set.SetValue("HomePage", "http://127.0.0.1/");
+            }))
+            {
+                Assert.Equal("某某考试中心", t._form.Text);
+                Assert.Equal("http://127.0.0.1/", Ui.Get<KryptonLinkLabel>(t._form, "lnkHomePage").Text);
+                Assert.False(Ui.Get<PictureBox>(t._form, "btnServiceQQ").Visible);
+            }
+        }
+
+        [Fact]
+        public void MaximiseFillsTheWorkingAreaAndRestoreGoesBack()
+        {
+            var size = _form.Size;
+            _form.WindowState = FormWindowState.Maximized;
+            Assert.Equal(Screen.PrimaryScreen.WorkingArea.Size, _form.Size);
+            _form.WindowState = FormWindowState.Normal;
+            Assert.Equal(size, _form.Size);
+        }
+
+        [Fact]
+        public void RemovingACourseCardForgetsItAsMyCourse()
+        {
+            ShowAllCourses();
+            BuyCourseItem card = Ui.Get<BuyCoursePanel>(_form, "buyCoursePanel").Controls.OfType<BuyCourseItem>()
+                .First(c => Ui.Get<KryptonWrapLabel>(c, "lblCouseName").Text == "会计实务");
+            new CL.DAL.BaseData().ExecuteNonQuery("INSERT OR REPLACE INTO course_user (CourseId, InMyCourse) VALUES (2, 1)");
+            string seen = Ui.Answer(DialogResult.Yes, () => Ui.Click(card, "btnCancel_Click"));
+            Assert.Contains("确定删除课程：会计实务?", seen);
+            Assert.Equal(new[] { "计算机基础" }, CourseCards());
+            Assert.Equal(0L, Convert.ToInt64(new CL.DAL.BaseData().ExecuteScalar("SELECT InMyCourse FROM course_user WHERE CourseId = 2")));
         }
 
         [Fact]
