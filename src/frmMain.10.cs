@@ -284,6 +284,7 @@ namespace TALVITOR.ExamClient
         /// </summary>
         public void RefreshSubjectCorrectRate()
         {
+            new Thread(new ParameterizedThreadStart(RefreshSubjectCorrectRateInThread)).Start();
         }
 
         private void RefreshSubjectCorrectRateInThread(object state)
@@ -304,6 +305,8 @@ namespace TALVITOR.ExamClient
                 //在界面上显示
                 this.BeginInvoke(new EventHandler(delegate
                 {
+                    picMedal.Image = rate >= 60 ? Properties.Resources.medal_gold_2 : rate >= 20 ? Properties.Resources.medal_silver_2 : rate >= 1 ? Properties.Resources.medal_bronze_2 : Properties.Resources.medal_gray_2;
+                    picMedal.Visible = true;
                 }));
             }
             catch (Exception ex)

@@ -250,6 +250,7 @@ namespace TALVITOR.ExamClient
             #region 新方法判断本机注册状态
             try
             {
+                InitDownloadHost();
 
                 // The machine id is read from the disk only once and cached in Program.MachineId.
                 // An empty result stops the selection with -1.

@@ -653,6 +653,7 @@ namespace TALVITOR.ExamClient
             this.Controls.Add(this.panHome);
             this.Controls.Add(this.panExam);
             this.Controls.Add(this.kryptonPanel1);
+            this.HasOptionMenu = true;
             this.KeyPreview = true;
             this.Name = "frmMain";
             this.Text = "考试练习系统";

@@ -67,6 +67,17 @@ namespace CL.BLLClient
         }
 
         /// <summary>
+        /// 艾宾浩斯复习曲线：四次复习各自未复习的小时数（0为未到）与待复习（记住的）题数。
+        /// 本地不记复习次数，只有第一次复习：从最早记住的题算起。
+        /// </summary>
+        public List<int> GetEbbinghausList(int courseId)
+        {
+            DataRow row = GetDataTable("SELECT COUNT(*) AS Total, IFNULL(CAST((julianday('now', 'localtime') - julianday(MIN(MarkDate))) * 24 AS INTEGER), 0) AS Hours "
+                + "FROM subject_mark WHERE UserId = @p0 AND CourseId = @p1 AND Kind = @p2", UserId, courseId, MarkRemember).Rows[0];
+            return new List<int> { TypeConvert.ToInt(row["Hours"]), 0, 0, 0, TypeConvert.ToInt(row["Total"]) };
+        }
+
+        /// <summary>
         /// 记一次做错：放入错题并把做错次数加一。
         /// </summary>
         public void DoAddWrongSubjectCount(int subjectId)

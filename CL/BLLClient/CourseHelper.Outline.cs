@@ -35,10 +35,11 @@ namespace CL.BLLClient
 
         /// <summary>
         /// 视频内容；QuestionsType减10后0为文件网址，1为视频，其他为HTML（HtmlContent）。
+        /// 目录节点的内容就在它自己的行里，调用方按“ParentId=节点Id”取，故此处ParentId即本行Id。
         /// </summary>
         public DataTable LoadCourseVedioData(string where)
         {
-            return GetDataTable(AppendWhere("SELECT Id, ParentId, Name, Hide, QuestionsType, content, HtmlContent FROM vedio", where, null));
+            return GetDataTable(AppendWhere("SELECT * FROM (SELECT Id, Id AS ParentId, Name, Hide, QuestionsType, content, HtmlContent FROM vedio) v", where, null));
         }
 
         public DataTable LoadKnowledge()

@@ -9,7 +9,8 @@ namespace CL.BLLClient
     {
         private const string SubjectShowSql = "SELECT * FROM (SELECT s.SubjectId AS F_ID, s.TypeId AS F_MAJORTYPE, s.TypeId AS F_MINORTYPE, s.ChapterId AS F_CHAPTERID, "
             + "s.IsEnabled AS F_ISENABLED, IFNULL(w.ErrCount, 0) AS F_ERROR, k.SubjectId IS NOT NULL AS F_COLLECT, s.SubjectId AS id, {0} AS answer, {1} AS usercorrect, "
-            + "s.TypeId AS subjectType, s.SubjectId, s.CourseId, s.ChapterId, s.SeqNo, s.IsDeleted, s.UseState AS 使用状态 FROM subject s "
+            + "s.TypeId AS subjectType, s.SubjectId, s.CourseId, s.ChapterId, s.SeqNo, s.IsDeleted, s.UseState AS 使用状态, "
+            + "s.CourseId AS ClassID, s.IsEnabled, IFNULL(w.ErrCount, 0) AS errCount, k.SubjectId IS NOT NULL AS ckwzt FROM subject s "
             + "LEFT JOIN subject_mark w ON w.SubjectId = s.SubjectId AND w.UserId = @p0 AND w.Kind = 3 "
             + "LEFT JOIN subject_mark k ON k.SubjectId = s.SubjectId AND k.UserId = @p0 AND k.Kind = 1 "
             + "LEFT JOIN user_subject u ON u.SubjectId = s.SubjectId AND u.UserId = @p0)";
@@ -98,7 +99,14 @@ namespace CL.BLLClient
         {
             string sql = AppendWhere(string.Format(SubjectShowSql, answer, correct), filterSql, string.IsNullOrEmpty(sort) ? "F_MAJORTYPE, SeqNo, F_ID" : sort);
             DataTable table = SetColumnType(GetDataTable(sql, UserId), typeof(bool), "F_COLLECT", "F_ISENABLED", "usercorrect");
-            return SetColumnType(table, typeof(string), "answer");
+            SetColumnType(table, typeof(string), "answer");
+            // 答题卡与“我做完了”读的列，随answer、usercorrect变化
+            table.Columns.Add("int_Type", typeof(int), "F_MAJORTYPE");
+            table.Columns.Add("UserAnswer", typeof(string), "ISNULL(answer, '')");
+            table.Columns.Add("bit_SubjectCorrect", typeof(string), "UserAnswer");
+            table.Columns.Add("bit_ResultCorrect", typeof(bool), "ISNULL(usercorrect, false)");
+            table.Columns.Add("建议复习", typeof(string), "F_ID");
+            return table;
         }
 
         public object LoadSubjectIdListAndMyAnswer(string filterSql, string sort)

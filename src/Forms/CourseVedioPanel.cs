@@ -95,7 +95,7 @@ namespace TALVITOR.ExamClient.Forms
             {
                 tlVedio.Nodes.Clear();
             }
-            tlVedio.FillTreeNode(null, tblVedio, "", "content", "Id", ComColumnId.Id, false, true);
+            tlVedio.FillTreeNode(null, tblVedio, "", "content", "Name", ComColumnId.Id, false, true);
             DataColumn[] paraKeys = new DataColumn[] { tblVedio.Columns[ComColumnId.Id] };
             // The primary key must be set after each reload, because MovePage uses Rows.Find and
             // that throws on a table with no key.

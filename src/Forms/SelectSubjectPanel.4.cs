@@ -169,7 +169,7 @@ namespace TALVITOR.ExamClient.Forms
                     sbSubjectIds.Append(grid["SubjectId", i].Value.ToString());
                 }
                 if (sbSubjectIds.Length > 0)
-                    sql = sql + "SubjectId IN (" + sbSubjectIds.ToString() + ")";
+                    sql = sql + " and SubjectId IN (" + sbSubjectIds.ToString() + ")";
             }
             else if (showpanel == 3)
             {
@@ -177,7 +177,7 @@ namespace TALVITOR.ExamClient.Forms
                 // current row, no SubjectId clause is added.
                 if (grid.CurrentRow != null && grid.CurrentRow.Index >= 0)
                 {
-                    sql = sql + "SubjectId=" + grid["SubjectId", grid.CurrentRow.Index].Value.ToString();
+                    sql = sql + " and SubjectId=" + grid["SubjectId", grid.CurrentRow.Index].Value.ToString();
                 }
             }
 

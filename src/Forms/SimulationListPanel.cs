@@ -285,8 +285,6 @@ namespace TALVITOR.ExamClient.Forms
         private void CreatePaper()
         {
             ExamClient.Paper.frmCreatePaperSuccess frmsuccess;
-            ExamClient.Paper.frmLayer layer = new ExamClient.Paper.frmLayer();
-            layer.Show();
             try
             {
                 ExamClient.Paper.frmCreatePaper frm = new ExamClient.Paper.frmCreatePaper(_courseId);
@@ -305,10 +303,6 @@ namespace TALVITOR.ExamClient.Forms
             }
             catch
             {
-            }
-            finally
-            {
-                layer.Close();
             }
         }
     }

@@ -585,7 +585,7 @@ namespace TALVITOR.ExamClient.Forms
         /// <summary>
         /// 放大字体
         /// </summary>
-        public void ZoomOut()
+        public void ZoomIn()
         {
             float cf;
             // Steps of 2 points, capped at 20. A size of 19 becomes 20, and any size above 20 is
@@ -616,7 +616,7 @@ namespace TALVITOR.ExamClient.Forms
         /// <summary>
         /// 缩小字体
         /// </summary>
-        public void ZoomIn()
+        public void ZoomOut()
         {
             float cf;
             // Steps of 2 points, with a floor of 9. A size of 10 becomes 9, and any size below 9

@@ -308,7 +308,7 @@ namespace TALVITOR.ExamClient.Forms
             }
             else
             {
-                btn.Values.Text = caption + "、";
+                btn.Values.Text = caption;
             }
             btn.Values.ExtraText = caption + "、";
 

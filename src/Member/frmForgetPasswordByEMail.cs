@@ -7,7 +7,7 @@ using TALVITOR.ExamClient.Forms;
 namespace TALVITOR.ExamClient.Member
 {
     /// <summary>
-    /// 找回密码：把密码找回邮件发送到注册时填写的邮箱
+    /// 找回密码：验证码发到注册时填写的邮箱，验证通过后新密码也发到该邮箱
     /// </summary>
     public partial class frmForgetPasswordByEMail : BaseDialogForm
     {
@@ -33,12 +33,16 @@ namespace TALVITOR.ExamClient.Member
                     AppFun.ShowErrorMessage("该邮箱尚未注册！", Text);
                     return;
                 }
+                string code = new Random().Next(100000, 1000000).ToString();
+                dalCus.SendCheckCodeByEMail(email, code);
+                if (new frmCheckCodeByEMail(code).ShowDialog() != DialogResult.OK)
+                    return;
                 if (dalCus.SendPasswordByEMail(email) == false)
                 {
                     AppFun.ShowErrorMessage("邮件发送失败，请稍后再试！", Text);
                     return;
                 }
-                AppFun.ShowInformationMessage("密码找回邮件已发送到您的邮箱，请查收。", Text);
+                AppFun.ShowInformationMessage("新密码已发送到您的邮箱，请查收。", Text);
                 DialogResult = DialogResult.OK;
                 Close();
             }

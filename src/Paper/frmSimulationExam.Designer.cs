@@ -412,6 +412,7 @@ namespace TALVITOR.ExamClient.Paper
             // frmSimulationExam
             // 
             this.ClientSize = new System.Drawing.Size(958, 588);
+            this.Controls.Add(this.subjectShowPanel1);
             this.Controls.Add(this.btnSumit);
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.panTools);

@@ -34,25 +34,14 @@ namespace TALVITOR.ExamClient.Subject
         private KryptonLabel lblTitle;
         private KryptonPanel kryptonPanel2;
 
-        private static readonly int[] ReviewHours = { 24, 48, 96, 168 };
-
         public frmShowEbbinghaus(int courseId, int courseType)
         {
+            InitializeComponent();
             _courseId = courseId;
             _courseType = courseType;
-            InitializeComponent();
             dalEbbinghaus = new CourseHelper();
             lblCouseName.Text = dalEbbinghaus.GetCourseName(courseId);
-            int hours = TypeConvert.ToInt(dalEbbinghaus.ExecuteScalar("SELECT (julianday('now', 'localtime') - julianday(MAX(AnswerDate))) * 24 FROM user_subject WHERE UserId = @p0 AND CourseId = @p1",
-                CL.DBUtility.LoginInformation.LoginUserId, courseId));
-            List<int> lstEbhs = new List<int>();
-            foreach (int reviewHour in ReviewHours)
-            {
-                lstEbhs.Add(hours >= reviewHour ? hours : 0);
-            }
-            lstEbhs.Add(TypeConvert.ToInt(dalEbbinghaus.ExecuteScalar("SELECT COUNT(*) FROM subject_mark WHERE UserId = @p0 AND CourseId = @p1 AND Kind = 3",
-                CL.DBUtility.LoginInformation.LoginUserId, courseId)));
-            LoadEbbinghausData(lstEbhs);
+            LoadEbbinghausData(dalEbbinghaus.GetEbbinghausList(courseId));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

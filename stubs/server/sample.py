@@ -64,7 +64,8 @@ TABLES = {
         dict(Id=21, CourseId=1, Code='01', Name='第一讲 计算机概述', QuestionsType=12,
              HtmlContent='<p>本讲介绍计算机的发展与组成。</p>', IsFree=1, SortNo=1, ChangeDate=D),
     ],
-    'sys_message': [dict(CourseId=0, Message='欢迎使用在线题库，课程内容已更新。')],
+    'sys_message': [dict(CourseId=0, Message='欢迎使用在线题库，课程内容已更新。'), dict(CourseId=0, Message='模拟考试已开放，欢迎参加。'),
+                    dict(CourseId=1, Message='计算机基础：第三章为注册后内容。')],
 }
 
 

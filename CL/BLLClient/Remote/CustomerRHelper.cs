@@ -75,11 +75,23 @@ namespace CL.BLLClient
         }
 
         /// <summary>
-        /// 找回密码邮件：下载服务器不发邮件，总是失败。
+        /// 找回密码的验证码邮件。
+        /// </summary>
+        public void SendCheckCodeByEMail(string email, string code)
+        {
+            SendMail(email, "找回密码验证码", "您的验证码：" + code);
+        }
+
+        /// <summary>
+        /// 给该邮箱的会员设一个新密码并发到邮箱；没有该邮箱的会员时返回false。
         /// </summary>
         public bool SendPasswordByEMail(string email)
         {
-            return false;
+            string password = Guid.NewGuid().ToString("N").Substring(0, 8);
+            if (Remote.ExecuteNonQuery("UPDATE member SET Password=SHA2(@p1, 256) WHERE Email=@p0", email, password) == 0)
+                return false;
+            SendMail(email, "找回密码", "您的新密码：" + password);
+            return true;
         }
 
         /// <summary>
@@ -105,6 +117,14 @@ namespace CL.BLLClient
         public object GetServerTime()
         {
             return Convert.ToDateTime(Remote.ExecuteScalar("SELECT NOW()")).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// 邮件由下载服务器从member_mail发出。
+        /// </summary>
+        private static void SendMail(string email, string subject, string body)
+        {
+            Remote.ExecuteNonQuery("INSERT INTO member_mail (Email, Subject, Body, CreateDate) VALUES (@p0, @p1, @p2, NOW())", email, subject, body);
         }
 
         private bool Exists(string column, string value)

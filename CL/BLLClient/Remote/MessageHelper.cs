@@ -37,11 +37,11 @@ namespace CL.BLLClient
         }
 
         /// <summary>
-        /// 该课程（0为首页）当前有效的消息，列Message。
+        /// 该课程当前有效的消息，列Message；未选课程（0或启动时的-1）为首页的消息。
         /// </summary>
         public object GetMessage(int courseId)
         {
-            return new MySqlHelper().GetDataTable("SELECT Message FROM sys_message WHERE CourseId=@p0 AND (StartDate IS NULL OR StartDate<=NOW()) AND (EndDate IS NULL OR EndDate>=NOW()) ORDER BY ID", courseId);
+            return new MySqlHelper().GetDataTable("SELECT Message FROM sys_message WHERE CourseId=@p0 AND (StartDate IS NULL OR StartDate<=NOW()) AND (EndDate IS NULL OR EndDate>=NOW()) ORDER BY ID", Math.Max(courseId, 0));
         }
 
         public object LoadMessage(int courseId)
