@@ -161,6 +161,11 @@ namespace TALVITOR.ExamClient
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetOnlineShow(bool online)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<bool>(SetOnlineShow), online);
+                return;
+            }
             if (online)
             {
                 // Only the offline text is replaced. Any other status message already shown stays.

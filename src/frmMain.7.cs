@@ -569,6 +569,7 @@ namespace TALVITOR.ExamClient
                 finally
                 {
                     StopProcessWaitDialog();
+                    downloadingSubject = false;
                 }
             }
         }

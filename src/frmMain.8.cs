@@ -150,10 +150,15 @@ namespace TALVITOR.ExamClient
             {
                 while (true)
                 {
-                    DataRow[] drs = tblSubjectFullInfo.Select("IsUpdateLocal='Init'");
+                    bool producing = downloadingFullInfo;
+                    DataRow[] drs;
+                    lock (lockEditRow)
+                    {
+                        drs = tblSubjectFullInfo.Select("IsUpdateLocal='Init'");
+                    }
                     if (drs.Length == 0)
                     {
-                        if (!downloadingFullInfo)
+                        if (!producing)
                         {
                             break;
                         }
@@ -171,7 +176,10 @@ namespace TALVITOR.ExamClient
                         GarbageCollector.CollectObjects(cmds);
                         // Clearing the flag takes the row out of the 'Init' filter, so it is not
                         // written twice.
-                        dr["IsUpdateLocal"] = string.Empty;
+                        lock (lockEditRow)
+                        {
+                            dr["IsUpdateLocal"] = string.Empty;
+                        }
                         // The empty Invoke blocks until the UI thread handles it, which ties each
                         // write to the message loop. It throws once the form handle is gone, and
                         // that exception ends the loop.
@@ -356,6 +364,11 @@ namespace TALVITOR.ExamClient
         {
             if (waitform_process != null)
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(StopProcessWaitDialog));
+                    return;
+                }
                 waitform_process.Close();
                 waitform_process.Dispose();
                 waitform_process = null;

@@ -186,18 +186,20 @@ namespace CL.BLLClient
 
         /// <summary>
         /// 试卷的题，按题型、题序排列；opType 0（开考）与1（重做）不带上次的答案，2（看报告）与3（继续）带上。
-        /// TitemIndex、Stem、SubjectType、F_MAJORTYPE、F_MINORTYPE都是题型；答案在answer列（试题面板写入），UserInputAnser随它。
+        /// TitemIndex、Stem、SubjectType、F_MAJORTYPE、F_MINORTYPE都是题型；答案在answer列（试题面板写入），UserInputAnser随它；isOptionComplete是对错。
         /// </summary>
         public DataTable GetAllSubjectByPaperId(int paperId, int opType)
         {
             DataTable table = GetDataTable("SELECT ps.TypeId AS TitemIndex, ps.SubjectId, ps.SubjectId AS F_ID, ps.SubjectId AS id, ps.TypeId AS SubjectType, ps.TypeId AS Stem, "
                 + "ps.TypeId AS F_MAJORTYPE, ps.TypeId AS F_MINORTYPE, ps.TypeScore AS perScore, s.Title, s.Question, s.SelectContext, s.SelectCount, s.Answer AS CorrectAnswer, s.Description, "
                 + "IFNULL(w.ErrCount, 0) AS F_ERROR, k.SubjectId IS NOT NULL AS F_COLLECT, CASE WHEN @p1 IN (2, 3) THEN ps.UserAnswer ELSE '' END AS answer, "
-                + "CASE WHEN @p1 IN (2, 3) THEN ps.UserAnswer ELSE '' END AS UserAnswer, @p1 IN (2, 3) AND ps.UserAnswer <> '' AS IsAnswered "
+                + "CASE WHEN @p1 IN (2, 3) THEN ps.UserAnswer ELSE '' END AS UserAnswer, @p1 IN (2, 3) AND ps.UserAnswer <> '' AS IsAnswered, "
+                + "@p1 IN (2, 3) AND IFNULL(ps.IsCorrect, 0) AS isOptionComplete, CASE WHEN @p1 IN (2, 3) THEN ps.SubjectScore END AS SubjectScore "
                 + "FROM paper_subject ps JOIN subject s ON s.SubjectId = ps.SubjectId LEFT JOIN subject_mark w ON w.SubjectId = ps.SubjectId AND w.UserId = @p2 AND w.Kind = 3 "
                 + "LEFT JOIN subject_mark k ON k.SubjectId = ps.SubjectId AND k.UserId = @p2 AND k.Kind = 1 WHERE ps.PaperId = @p0 ORDER BY ps.TypeId, ps.SeqNo", paperId, opType, UserId);
             SetColumnType(table, typeof(string), "answer", "UserAnswer");
-            SetColumnType(table, typeof(bool), "IsAnswered", "F_COLLECT");
+            SetColumnType(table, typeof(bool), "IsAnswered", "F_COLLECT", "isOptionComplete");
+            SetColumnType(table, typeof(decimal), "SubjectScore");
             table.Columns.Add("UserInputAnser", typeof(string), "answer");
             return table;
         }

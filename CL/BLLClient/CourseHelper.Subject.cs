@@ -104,7 +104,7 @@ namespace CL.BLLClient
             table.Columns.Add("int_Type", typeof(int), "F_MAJORTYPE");
             table.Columns.Add("UserAnswer", typeof(string), "ISNULL(answer, '')");
             table.Columns.Add("bit_SubjectCorrect", typeof(string), "UserAnswer");
-            table.Columns.Add("bit_ResultCorrect", typeof(bool), "ISNULL(usercorrect, false)");
+            table.Columns.Add("bit_ResultCorrect", typeof(bool), "ISNULL(usercorrect, true)");
             table.Columns.Add("建议复习", typeof(string), "F_ID");
             return table;
         }

@@ -132,11 +132,12 @@ namespace CL.BLLClient
 
         /// <summary>
         /// 保存选定的下载服务器；host为空时不再指定（由程序测速选择）。端口为空时用默认端口。
+        /// 之前保存的服务器是用户输入的，不留在测速列表里。
         /// </summary>
         public void SetHost(string host, string port, string user, string password)
         {
             object portValue = string.IsNullOrEmpty(port) ? null : port;
-            ExecuteNonQuery("UPDATE net_host SET IsSaved = 0");
+            ExecuteNonQuery("DELETE FROM net_host WHERE IsSaved");
             if (host.Length > 0 && ExecuteNonQuery("UPDATE net_host SET port = @p1, dbuser = @p2, dbpassword = @p3, IsSaved = 1 WHERE host = @p0", host, portValue, user, password) == 0)
                 ExecuteNonQuery("INSERT INTO net_host (host, port, dbuser, dbpassword, IsSaved) VALUES (@p0, @p1, @p2, @p3, 1)", host, portValue, user, password);
         }

@@ -114,6 +114,11 @@ namespace CL.Utility
             {
                 return text;
             }
+            catch (ArgumentException)
+            {
+                // Mono reports a too-short cipher text this way.
+                return text;
+            }
         }
 
         private static bool TryToDecimal(object value, out decimal result)

@@ -283,10 +283,9 @@ namespace TALVITOR.ExamClient.Forms
                 }
                 id = TypeConvert.ToString(row[ComColumnId.Id]);
                 // Finds the neighbouring lesson by Id: Min of larger Ids for next, Max of smaller
-                // Ids for previous. IsNull turns "no neighbour" into 0, so at either end the later
-                // lookup of Id 0 finds no row and the exception is swallowed. ParentId>0 keeps
-                // top-level chapter rows out of the walk. Ids are compared as quoted strings here.
-                id = TypeConvert.ToString(tblVedio.Compute((next ? "IsNull(Min(" : "IsNull(Max(") + ComColumnId.Id + "),0)", ComColumnId.Id + (next ? ">" : "<") + "'" + id + "' and " + ComColumnId.ParentId + ">0" + (this._courseType == 0 && LoginInformation.LoginUserId <= 0 ? " and Hide=0" : "")));
+                // Ids for previous; with no neighbour the result is empty and the move stops.
+                // ParentId>0 keeps top-level chapter rows out of the walk.
+                id = TypeConvert.ToString(tblVedio.Compute((next ? "Min(" : "Max(") + ComColumnId.Id + ")", ComColumnId.Id + (next ? ">" : "<") + "'" + id + "' and " + ComColumnId.ParentId + ">0" + (this._courseType == 0 && LoginInformation.LoginUserId <= 0 ? " and Hide=0" : "")));
                 if (id.Length <= 0)
                 {
                     return;

@@ -60,7 +60,8 @@ namespace TALVITOR.ExamClient.Forms
 			// call would let the bar paint over the text.
 			base.WndProc(ref m);
 
-			if (control == null)
+			// Under Mono the bar's window can be destroyed while this one still gets its messages.
+			if (control == null || !control.IsHandleCreated || m.HWnd != control.Handle)
 				return;
 			msg = m.Msg;
 

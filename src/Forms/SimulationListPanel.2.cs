@@ -44,8 +44,6 @@ namespace TALVITOR.ExamClient.Forms
                         return;
                     }
 
-                    // Mode 0 is also used by the "考试报告" case in gridExamed, so both paths open a
-                    // paper the same way.
                     BeginSimulationExam(Convert.ToInt32(grid["ipaperid", e.RowIndex].Value), 0);
 
                     return;
@@ -105,9 +103,9 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     case "考试报告":
 
-                        // The second argument selects the mode: 0 for the report, 1 for redoing
-                        // it, 2 for resuming an unfinished exam.
-                        BeginSimulationExam(Convert.ToInt32(gridExamed["ipaperid1", e.RowIndex].Value), 0);
+                        // The second argument selects the mode: 2 for the report, 1 for redoing
+                        // it, 3 for resuming an unfinished exam.
+                        BeginSimulationExam(Convert.ToInt32(gridExamed["ipaperid1", e.RowIndex].Value), 2);
 
                         break;
 
@@ -119,7 +117,7 @@ namespace TALVITOR.ExamClient.Forms
 
                     case "考试未完成":
 
-                        BeginSimulationExam(Convert.ToInt32(gridExamed["ipaperid1", e.RowIndex].Value), 2);
+                        BeginSimulationExam(Convert.ToInt32(gridExamed["ipaperid1", e.RowIndex].Value), 3);
 
                         break;
 

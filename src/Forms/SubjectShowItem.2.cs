@@ -321,7 +321,7 @@ namespace TALVITOR.ExamClient.Forms
             // Only multiple-choice and indefinite-choice buttons toggle on a click. Single-choice
             // and yes/no buttons have AutoCheck turned off, so their checked state is set in code.
             if (this._subjectType != SubjectType.multipleselect && this._subjectType != SubjectType.indefiniteselect)
-                btn.AutoCheck = false;
+                btn.AllowUncheck = false;
 
             // In view mode the answer controls are shown but cannot be used: buttons are disabled
             // and the text box is read-only.

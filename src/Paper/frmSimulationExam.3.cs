@@ -90,9 +90,9 @@ namespace TALVITOR.ExamClient.Paper
 
             KryptonDataGridView gridview;
 
-            // Each question type has its own grid, named "gridView" plus the type number. A type
+            // Each question type has its own grid, named "grid_" plus the type number. A type
             // with no grid yields null.
-            gridview = panSubjectList.Controls["gridView" + type] as KryptonDataGridView;
+            gridview = panSubjectList.Controls["grid_" + type] as KryptonDataGridView;
 
             if (gridview != null)
             {

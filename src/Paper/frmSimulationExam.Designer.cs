@@ -417,12 +417,14 @@ namespace TALVITOR.ExamClient.Paper
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.panTools);
             this.Controls.Add(this.panLeft);
+            this.KeyPreview = true;
             this.Name = "frmSimulationExam";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSimulationExam_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmSimulationExam_FormClosed);
             this.Load += new System.EventHandler(this.frmSimulationExam_Load);
             this.Shown += new System.EventHandler(this.frmSimulationExam_Shown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmSimulationExam_KeyUp);
             ((System.ComponentModel.ISupportInitialize)(this.panLeft)).EndInit();
             this.panLeft.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panLeftTitle)).EndInit();

@@ -111,18 +111,14 @@ namespace TALVITOR.ExamClient.Paper
                 for (int col = 0; col < 8; col++)
                 {
                     DataGridViewLinkColumn lnk = new DataGridViewLinkColumn();
-                    lnk.ActiveLinkColor = Color.Black;
                     // DataPropertyName must equal the "col_n" table column added below, or the
                     // grid cell will not show that column's number.
                     lnk.DataPropertyName = "col_" + col.ToString();
                     lnk.HeaderText = "";
-                    lnk.LinkBehavior = LinkBehavior.HoverUnderline;
-                    lnk.LinkColor = Color.Black;
                     lnk.MinimumWidth = 31;
                     lnk.Name = "col_" + col.ToString();
                     lnk.ReadOnly = true;
                     lnk.Resizable = DataGridViewTriState.True;
-                    lnk.TrackVisitedState = false;
                     lsGridColumn.Add(lnk);
 
                     tblIndex.Columns.Add("col_" + col.ToString(), typeof(int));
@@ -233,6 +229,13 @@ namespace TALVITOR.ExamClient.Paper
 
                 grid.CellContentClick += new DataGridViewCellEventHandler(grid_CellContentClick);
                 grid.Columns.AddRange(lsGridColumn.ToArray());
+                foreach (DataGridViewLinkColumn lnk in lsGridColumn)
+                {
+                    lnk.ActiveLinkColor = Color.Black;
+                    lnk.LinkBehavior = LinkBehavior.HoverUnderline;
+                    lnk.LinkColor = Color.Black;
+                    lnk.TrackVisitedState = false;
+                }
                 // The link columns are added before DataSource is set, so the grid binds to these
                 // eight columns by their DataPropertyName.
                 grid.DataSource = tblIndex;
@@ -276,7 +279,10 @@ namespace TALVITOR.ExamClient.Paper
 
         private void frmSimulationExam_FormClosed(object sender, FormClosedEventArgs e)
         {
-
+            if (timer != null)
+            {
+                timer.Enabled = false;
+            }
         }
         #endregion
 

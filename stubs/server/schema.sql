@@ -59,3 +59,7 @@ CREATE TABLE member_paper (Id BIGINT AUTO_INCREMENT PRIMARY KEY, MachineId VARCH
   CreateDate DATETIME, Status INT NOT NULL DEFAULT 0, Score DECIMAL(8,2), UseTime DECIMAL(8,2),
   TotalOfSecond INT NOT NULL DEFAULT 0, LastExamTime DATETIME, UploadDate DATETIME NOT NULL,
   UNIQUE KEY (MachineId, UserId, PaperId), KEY (CourseId));
+
+-- mail the host sends to members (forgotten-password code, new password); the stand-in sends nothing and keeps it here
+CREATE TABLE member_mail (Id INT AUTO_INCREMENT PRIMARY KEY, Email VARCHAR(100) NOT NULL, Subject VARCHAR(100) NOT NULL,
+  Body TEXT NOT NULL, CreateDate DATETIME NOT NULL);

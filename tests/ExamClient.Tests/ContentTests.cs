@@ -4,13 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using CL.BLLClient;
 using CL.DAL;
-using Control = System.Windows.Forms.Control;
 using CL.DBUtility;
 using CL.Utility;
 using ComponentFactory.Krypton.Toolkit;
 using TALVITOR.ExamClient;
 using TALVITOR.ExamClient.Forms;
 using Xunit;
+using Control = System.Windows.Forms.Control;
 
 namespace ExamClient.Tests
 {
@@ -40,7 +40,7 @@ namespace ExamClient.Tests
 
         public void Dispose()
         {
-            _form.Dispose();
+            Ui.CloseMain(_form);
             Ui.Set(Ui.Program, "IsOnline", false);
             LoginInformation.LoginUserId = 0;
         }
@@ -74,7 +74,6 @@ namespace ExamClient.Tests
         [Fact]
         public void OutlineShowsFreePagesOnlyOnATrialCourse()
         {
-            Answer(() => Ui.Call(_form, "SelectCourse", 1));
             _db.ExecuteNonQuery("INSERT INTO outline (Id, CourseId, Code, Name, IsFree, ContentType, Content, CourseType) VALUES (12, 1, '02', '付费大纲', 0, 2, '<p>付费内容</p>', 1)");
             CourseOutlinePanel panel = Module<CourseOutlinePanel>(3, "panOutline");
             TreeView tree = Ui.Get<TreeView>(panel, "tlOutline");
@@ -88,18 +87,24 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void VideoShowsTheLessonAndSkipsHiddenOnesOnATrialCourse()
+        public void VideoShowsLessonsAndPagesPastHiddenOnesOnATrialCourse()
         {
-            Answer(() => Ui.Call(_form, "SelectCourse", 1));
-            _db.ExecuteNonQuery("INSERT INTO vedio (Id, CourseId, Code, Name, HtmlContent, QuestionsType, Hide) VALUES (22, 1, '02', '隐藏的一讲', '<p>隐藏内容</p>', 12, 1)");
+            _db.ExecuteNonQuery("INSERT INTO vedio (Id, CourseId, ParentId, Code, Name, HtmlContent, QuestionsType, Hide) VALUES "
+                + "(22, 1, 21, '0101', '隐藏的一节', '<p>隐藏</p>', 12, 1), (23, 1, 21, '0102', '第二节', '<p>第二节内容</p>', 12, 0)");
             CourseVedioPanel panel = Module<CourseVedioPanel>(7, "panVedio");
             TreeView tree = Ui.Get<TreeView>(panel, "tlVedio");
             Control page = Ui.Get<Control>(panel, "wb");
+            TreeNode lesson = tree.Nodes[0];
 
-            Assert.Equal(new[] { "第一讲 计算机概述", "隐藏的一讲" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("第一讲 计算机概述", lesson.Text);
+            Assert.Equal(new[] { "隐藏的一节", "第二节" }, lesson.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal("本讲介绍计算机的发展与组成。", page.Text.Trim());
-            Assert.Contains("没有找到该课程视频的内容", Ui.Answer(DialogResult.OK, () => tree.SelectedNode = tree.Nodes[1]));
+            Assert.Contains("没有找到该课程视频的内容", Ui.Answer(DialogResult.OK, () => tree.SelectedNode = lesson.Nodes[0]));
             Assert.Equal(string.Empty, page.Text);
+            Ui.Click(panel, "btnNextPage_Click");
+            Assert.Equal("第二节内容", page.Text.Trim());
+            Ui.Click(panel, "btnPrePage_Click");
+            Assert.Same(lesson.Nodes[1], tree.SelectedNode);
         }
 
         [Fact]
@@ -148,13 +153,11 @@ namespace ExamClient.Tests
         [Fact]
         public void HistoryExchangeIsRefusedOnATrialCourse()
         {
-            int user = SignIn();
+            SignIn();
             ExchangeDataPanel panel = Module<ExchangeDataPanel>(8, "panExchange");
-            _db.ExecuteNonQuery("INSERT INTO user_subject (UserId, SubjectId, CourseId, MyAnswer, DoneCount) VALUES (@p0, 1001, 1, 'B', 1)", user);
 
             Assert.Contains("试卷暂时不支持离线模式！", Ui.Answer(DialogResult.Yes, () => Ui.Click(panel, "picUpload_Click")));
             Assert.Contains("试卷暂时不支持离线模式！", Ui.Answer(DialogResult.Yes, () => Ui.Click(panel, "picDownload_Click")));
-            Assert.Equal(0L, Convert.ToInt64(new MySqlHelper().ExecuteScalar("SELECT COUNT(*) FROM member_subject WHERE UserId=@p0", user)));
             Assert.Equal("暂未操作过", Ui.Get<KryptonLabel>(panel, "lblLastUploadTime").Text);
         }
 

@@ -57,11 +57,9 @@ namespace ExamClient.Tests
             int paperId = _helper.BuildNewPaper(1, 60, "p", 10, false);
             DataTable subjects = _helper.GetAllSubjectByPaperId(paperId, 0);
             Assert.Equal(2, subjects.Rows.Count);
-            subjects.Columns.Add("isOptionComplete", typeof(bool));
-            subjects.Columns.Add("SubjectScore", typeof(decimal));
             foreach (DataRow row in subjects.Rows)
             {
-                row["UserInputAnser"] = "A";
+                row["answer"] = "A";
                 row["isOptionComplete"] = true;
                 row["SubjectScore"] = 1m;
             }

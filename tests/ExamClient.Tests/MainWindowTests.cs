@@ -42,7 +42,7 @@ namespace ExamClient.Tests
 
         public void Dispose()
         {
-            _form.Dispose();
+            Ui.CloseMain(_form);
             Ui.Set(Ui.Program, "IsOnline", false);
         }
 
@@ -78,7 +78,7 @@ namespace ExamClient.Tests
         [Fact]
         public void BrandingComesFromTheSettingsTable()
         {
-            _form.Dispose();
+            Ui.CloseMain(_form);
             using (var t = new MainWindowTests(() =>
             {
                 var set = new CL.BLLClient.CusSettingHelper();

@@ -1,18 +1,16 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Threading;
 using CL.BLLClient;
 using CL.DAL;
 using CL.DBUtility;
-using TALVITOR.ExamClient.Subject;
 using Xunit;
 
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Jobs BG1, BG3, BG4, BG5, M1 and the licence answer against the stand-in download host
-    /// (stubs/server/start.sh must be running); each test on a fresh local database.
+    /// Job M1 and the licence answer against the stand-in download host (stubs/server/start.sh
+    /// must be running); each test on a fresh local database. BG1–BG6: BackgroundTests.
     /// </summary>
     [Collection("LocalDatabase")]
     public class RemoteTests : IDisposable
@@ -58,16 +56,6 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void BaseDataSyncFillsTheCatalogue()
-        {
-            Assert.True(new SerialCodeRHelper().getCurrentDateTime().Year > 1900);
-            SyncBaseData();
-            Assert.Equal(2, Count("SELECT COUNT(*) FROM course"));
-            Assert.Equal(3, Count("SELECT COUNT(*) FROM course_class"));
-            Assert.Equal("20240601120000", _local.ExecuteScalar("SELECT tableversion FROM sync_table_version WHERE tabalias='Course'"));
-        }
-
-        [Fact]
         public void LicenceAnswersTrialOrUnregisteredNeverRegistered()
         {
             SyncBaseData();
@@ -78,53 +66,6 @@ namespace ExamClient.Tests
             Assert.Equal(-2, serialCode.GetIsSerialCodeExists(2, _machineId));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM course_user WHERE HadBuy>0"));
             Assert.Equal("", new ClientDataExchange(_machineId).GetCourseUpdateName(2, 1, ""));
-        }
-
-        [Fact]
-        public void CourseDownloadBringsOnlyTrialSubjects()
-        {
-            ClientDataExchange exchange = new ClientDataExchange(DatabaseType.MySql, _machineId);
-            DBCommandItemCollection cmds = new DBCommandItemCollection();
-            string chgDate;
-            foreach (DataRow row in exchange.LoadCourseChapterIdNeedDownload(1, 10, "", false, out chgDate).Rows)
-                exchange.DownloadCourseChapter(Convert.ToInt32(row["ChapterId"]), ref cmds);
-            exchange.UpdateCourseChapterChangeDate(1, chgDate, ref cmds);
-            exchange.DownloadCourseSubjectSimple(1, exchange.LoadCourseSubjectIdNeedDownload(1, 1, false, "", out chgDate), ref cmds);
-            exchange.UpdateLocalDBSimple(cmds);
-
-            Assert.Equal(3, Count("SELECT COUNT(*) FROM chapter WHERE CourseId=1"));
-            Assert.Equal(7, Count("SELECT COUNT(*) FROM subject WHERE CourseId=1 AND IsFree=1"));
-            Assert.Equal(7, Count("SELECT COUNT(*) FROM subject"));
-            Assert.Equal(0, exchange.LoadCourseChapterIdNeedDownload(1, 10, "", false, out chgDate).Rows.Count);
-        }
-
-        [Fact]
-        public void CoursePackageDownloadInstallsTheTrialCourse()
-        {
-            SubjectFileDownloader downloader = new SubjectFileDownloader(null);
-            Assert.True(downloader.DownloadCourseFile(1, 0, ""));
-            for (int i = 0; i < 100 && !downloader.IsComplete; i++)
-                Thread.Sleep(100);
-
-            Assert.True(downloader.IsComplete);
-            Assert.Equal(downloader.FileSize, downloader.DownloadSize);
-            Assert.Equal(3, Count("SELECT COUNT(*) FROM chapter WHERE CourseId=1"));
-            Assert.Equal(7, Count("SELECT COUNT(*) FROM subject WHERE CourseId=1 AND IsFree=1 AND Answer<>''"));
-            Assert.Equal(7, Count("SELECT COUNT(*) FROM subject"));
-            Assert.True(new ClientDataExchange(_machineId).CheckHadCourseDownloadLog(1));
-        }
-
-        [Fact]
-        public void UploadSendsUnsentAnswersOnce()
-        {
-            _local.ExecuteNonQuery("INSERT INTO user_subject (UserId, SubjectId, CourseId, MyAnswer, IsCorrect, AnswerDate, DoneCount) VALUES (0, 1001, 1, 'B', 1, '2024-06-02 08:00:00', 1)");
-            ClientDataExchange exchange = new ClientDataExchange(DatabaseType.MySql, _machineId);
-            Assert.True(exchange.CanUpdateResult());
-            exchange.UploadData();
-            exchange.Dispose();
-
-            Assert.False(exchange.CanUpdateResult());
-            Assert.Equal("B", new MySqlHelper().ExecuteScalar("SELECT MyAnswer FROM member_subject WHERE MachineId=@p0 AND SubjectId=1001", _machineId));
         }
 
         [Fact]

@@ -38,7 +38,8 @@ namespace ExamClient.Tests
 
         public void Dispose()
         {
-            _form.Dispose();
+            Ui.CloseMain(_form);
+            Ui.Get<Dictionary<DatabaseType, string>>(typeof(SqlDBProvider), "Shared").Clear();
             Ui.Set(Ui.Program, "SubjectFont", new Font("微软雅黑", 14));
             Ui.Set(Ui.Program, "MoveNextSubjectType", 0);
             Restart(false);
@@ -52,7 +53,7 @@ namespace ExamClient.Tests
             Ui.Set(Ui.Program, "IsOnline", false);
             if (start)
             {
-                _form.Dispose();
+                Ui.CloseMain(_form);
                 Start(false);
             }
         }
@@ -66,13 +67,13 @@ namespace ExamClient.Tests
                 Ui.Call(_form, "StartDownLoadBaseItemFromServer", (object)null);
             ((Form)_form).Show();
             Until(() => Ui.Get<bool>(Ui.Program, "IsOnline"));
+            Assert.True(Ui.Get<bool>(Ui.Program, "IsOnline"));
         }
 
         private static void Until(Func<bool> done)
         {
             for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(50))
                 Application.DoEvents();
-            Assert.True(done());
         }
 
         private static void Type(Form f, string box, string text)
@@ -80,14 +81,13 @@ namespace ExamClient.Tests
             Ui.Get<CLEdit>(f, box).Text = text;
         }
 
-        /// <summary>Opens course 1; the member dialog (and those it opens) are handled by <paramref name="member"/>.</summary>
-        private string OpenCourse(Action<Form> member = null)
+        /// <summary>Opens course 1, leaving the member dialog with 取消.</summary>
+        private void OpenCourse()
         {
             int result = 0;
-            string seen = Ui.Answer(DialogResult.OK, () => result = (int)Ui.Call(_form, "SelectCourse", 1),
-                f => { if (f.Name.StartsWith("frm")) (member ?? (r => Ui.Click(r, "btnCancel_Click")))(f); });
+            Ui.Answer(DialogResult.OK, () => result = (int)Ui.Call(_form, "SelectCourse", 1),
+                f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
             Assert.Equal(1, result);
-            return seen;
         }
 
         private void Register(Form f)
@@ -100,7 +100,7 @@ namespace ExamClient.Tests
             Ui.Click(f, "btnEnter_Click");
         }
 
-        /// <summary>The option menu's member item, its dialog handled by <paramref name="fill"/>.</summary>
+        /// <summary>The option menu's member item; its dialog, and those it opens, handled by <paramref name="fill"/>.</summary>
         private string Member(Action<Form> fill)
         {
             return Ui.Answer(DialogResult.Yes, () => Ui.Call(_form, "DoMember"), f => { if (f.Name.StartsWith("frm")) fill(f); });
@@ -132,14 +132,14 @@ namespace ExamClient.Tests
 
             Ui.Set(Ui.Program, "SubjectFont", new Font("微软雅黑", 14));
             Ui.Set(Ui.Program, "MoveNextSubjectType", 0);
-            _form.Dispose();
+            Ui.CloseMain(_form);
             Start(true);
             Assert.Equal(20, Ui.Get<Font>(Ui.Program, "SubjectFont").Size);
             Assert.Equal(2, Ui.Get<int>(Ui.Program, "MoveNextSubjectType"));
         }
 
         [Fact]
-        public void ChosenServerWinsAfterRestartUntilAutomaticIsChosen()
+        public void ChosenServerIsUsedAfterRestartUntilAutomaticIsChosen()
         {
             Action<string> choose = host => Ui.Answer(DialogResult.Cancel, () => Ui.Click(_form, "lnkChangeHost_LinkClicked"), f =>
             {
@@ -150,7 +150,7 @@ namespace ExamClient.Tests
             choose("localhost");
             Assert.Contains("Server=localhost;", PubConstant.RemoteConnectionString);
 
-            _form.Dispose();
+            Ui.CloseMain(_form);
             Ui.Get<Dictionary<DatabaseType, string>>(typeof(SqlDBProvider), "Shared").Clear();
             Start(true);
             OpenCourse();
@@ -164,7 +164,7 @@ namespace ExamClient.Tests
         public void RegionChosenWhileJoiningIsSavedAndOfferedAgain()
         {
             string shown = null;
-            OpenCourse(f =>
+            Member(f =>
             {
                 if (f.Name == "frmSelectDistrict")
                 {
@@ -194,17 +194,19 @@ namespace ExamClient.Tests
             });
             KryptonLabel message = Ui.Get<KryptonLabel>(_form, "lblTestCountMessage");
             Until(() => message.Text == "今日目标还差30题");
+            Assert.Equal("今日目标还差30题", message.Text);
 
             new CourseHelper().SaveUserAnwserToDataBase(1001, "B", true);
             new CourseHelper().SaveUserAnwserToDataBase(1002, "A", false);
             _form.RefreshTodayTestCount(false);
             Until(() => message.Text == "今日目标还差28题");
+            Assert.Equal("今日目标还差28题", message.Text);
         }
 
         [Fact]
         public void NewMemberJoinsLogsOffAndSignsInOnlyWithTheRightPassword()
         {
-            OpenCourse(Register);
+            Member(Register);
             int id = LoginInformation.LoginUserId;
             Assert.True(id > 0);
             Assert.Equal(id.ToString(), CusSettingHelper.GetSettingValue("LoginUserId"));
@@ -226,18 +228,19 @@ namespace ExamClient.Tests
         [Fact]
         public void SavedMemberIsSignedInWhenTheProgramGetsOnline()
         {
-            OpenCourse(Register);
+            Member(Register);
             int id = LoginInformation.LoginUserId;
             Restart(true);
-            Until(() => LoginInformation.LoginUserId == id);
+            Until(() => LoginInformation.LoginUserShowName == _user);
             Assert.Equal(_user, LoginInformation.LoginUserShowName);
+            Assert.Equal(id, LoginInformation.LoginUserId);
             Ui.Get<Thread>(_form, "thdownbase").Join();
         }
 
         [Fact]
         public void MemberChangesPasswordOnlyWithTheOldOne()
         {
-            OpenCourse(Register);
+            Member(Register);
             string seen = Member(f =>
             {
                 Ui.Get<KryptonRadioButton>(f, "rgChangePassword").Checked = true;
@@ -255,7 +258,7 @@ namespace ExamClient.Tests
         [Fact]
         public void ForgottenPasswordMailsACodeThenANewPassword()
         {
-            OpenCourse(Register);
+            Member(Register);
             int id = LoginInformation.LoginUserId;
             string email = _user + "@example.com";
             Member(f => Ui.Click(f, "lblLoginOff_LinkClicked"));
@@ -291,6 +294,7 @@ namespace ExamClient.Tests
             new CourseHelper().SaveUserAnwserToDataBase(1003, "A", false);
             PictureBox medal = Ui.Get<PictureBox>(_form, "picMedal");
             Until(() => medal.Visible);
+            Assert.True(medal.Visible);
 
             string seen = Ui.Answer(DialogResult.OK, () => Ui.Click(_form, "picMedal_Click"));
             Assert.Contains("获得黄金勋章", seen);

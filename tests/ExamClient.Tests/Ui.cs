@@ -44,6 +44,27 @@ namespace ExamClient.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Closes a main window the way the process end does: its timers stop before the form goes, so
+        /// no timer callback touches disposed controls from a pool thread.
+        /// </summary>
+        public static void CloseMain(TALVITOR.ExamClient.frmMain form)
+        {
+            foreach (string t in new[] { "t_checknet", "t_upload", "t_checkmessage", "t_checkphonead", "t_checksimulationlog" })
+                Get<System.Threading.Timer>(form, t)?.Dispose();
+            // A download thread may still wait on a message box of its own; answer it and let the
+            // thread end, so it lets go of the local database.
+            for (int i = 0; i < 100 && (form.downloadingSubject || form.downloading); i++)
+            {
+                for (int j = Application.OpenForms.Count - 1; j >= 0; j--)
+                    if (Application.OpenForms[j] != form && Application.OpenForms[j].Modal)
+                        Application.OpenForms[j].DialogResult = DialogResult.OK;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            form.Dispose();
+        }
+
         /// <summary>The program's static class TALVITOR.ExamClient.Program.</summary>
         public static readonly Type Program = typeof(TALVITOR.ExamClient.frmMain).Assembly.GetType("TALVITOR.ExamClient.Program");
 
@@ -84,10 +105,15 @@ namespace ExamClient.Tests
                     if (!f.Modal || !answered.Add(f))
                         continue;
                     seen += f.Text + "|" + Texts(f) + "\n";
-                    if (fill != null)
-                        fill(f);
-                    if (f.Visible)
-                        f.DialogResult = answer;
+                    // Run outside the tick: the timer does not tick again until its handler returns,
+                    // and a dialog that the fill opens must be answered too.
+                    f.BeginInvoke(new Action(delegate
+                    {
+                        if (fill != null)
+                            fill(f);
+                        if (f.Visible && f.DialogResult == DialogResult.None)
+                            f.DialogResult = answer;
+                    }));
                 }
             };
             timer.Start();
