@@ -40,6 +40,14 @@ namespace TALVITOR.ExamClient.Forms
             {
             }
 		}
+
+		// Mono keeps an assigned NativeWindow after the window is destroyed, and a later X error on
+		// that handle then crashes the runtime; .NET releases it itself.
+		protected override void OnHandleDestroyed(EventArgs e)
+		{
+			vSubWindow.ReleaseHandle();
+			base.OnHandleDestroyed(e);
+		}
 	}
 
 	

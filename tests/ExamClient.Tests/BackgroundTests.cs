@@ -32,6 +32,15 @@ namespace ExamClient.Tests
 
         public BackgroundTests()
         {
+            // Course downloads that an earlier window left running finish first (they hold this lock).
+            object downloads = typeof(frmMain).GetField("lockDownSubject", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Until(() =>
+            {
+                bool free = Monitor.TryEnter(downloads);
+                if (free)
+                    Monitor.Exit(downloads);
+                return free;
+            });
             File.Delete(FileHelper.GetFullFileName("myoffice"));
             Ui.Call(Ui.Program, "InitDBConnection", true);
             Ui.Set(Ui.Program, "IsOnline", false);
