@@ -294,7 +294,7 @@ namespace TALVITOR.ExamClient.Forms
             #endregion 按钮属性
 
             // The caption is also used as the resource key. When the "_checked" image is missing,
-            // the button falls back to a plain text caption such as "A、".
+            // the button falls back to a plain text caption such as "A".
             Image img        = Properties.Resources.ResourceManager.GetObject(caption) as Image;
             Image imgChecked = Properties.Resources.ResourceManager.GetObject(caption + "_checked") as Image;
             if (imgChecked != null)
@@ -318,8 +318,8 @@ namespace TALVITOR.ExamClient.Forms
             btn.Cursor = Cursors.Hand;
             btn.CheckedChanged += new EventHandler(btncheck_CheckedChanged);
 
-            // Only multiple-choice and indefinite-choice buttons toggle on a click. Single-choice
-            // and yes/no buttons have AutoCheck turned off, so their checked state is set in code.
+            // Only multiple-choice and indefinite-choice buttons toggle on a click. A single-choice
+            // or yes/no button is not unchecked by a second click, so one option stays chosen.
             if (this._subjectType != SubjectType.multipleselect && this._subjectType != SubjectType.indefiniteselect)
                 btn.AllowUncheck = false;
 
