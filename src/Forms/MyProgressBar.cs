@@ -68,8 +68,7 @@ namespace TALVITOR.ExamClient.Forms
 			// call would let the bar paint over the text.
 			base.WndProc(ref m);
 
-			// Under Mono the bar's window can be destroyed while this one still gets its messages.
-			if (control == null || !control.IsHandleCreated || m.HWnd != control.Handle)
+			if (control == null)
 				return;
 			msg = m.Msg;
 
