@@ -561,10 +561,11 @@ namespace TALVITOR.ExamClient
                 catch
                 {
                     // The wait dialog is stopped before the message box so the error is not hidden
-                    // behind it.
+                    // behind it. The box is shown on the UI thread: under Mono two threads drawing at
+                    // once corrupt libgdiplus's font caches.
                     StopProcessWaitDialog();
-                    MessageBox.Show("下载更新科目内容出现错误。请重新下载，如果不能解决再请与我们联系。"
-                        , "下载更新失败");
+                    BeginInvoke(new MethodInvoker(() => MessageBox.Show("下载更新科目内容出现错误。请重新下载，如果不能解决再请与我们联系。"
+                        , "下载更新失败")));
                 }
                 finally
                 {

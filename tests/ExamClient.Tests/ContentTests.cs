@@ -53,6 +53,7 @@ namespace ExamClient.Tests
         private T Module<T>(int index, string field)
         {
             Answer(() => Ui.Call(_form, "SelectCourse", 1));
+            Ui.Settle(_form);
             Ui.Get<KryptonCheckSet>(_form, "kryptonCheckSet1").CheckButtons[index].Checked = true;
             return Ui.Get<T>(_form, field);
         }
@@ -112,6 +113,7 @@ namespace ExamClient.Tests
         {
             _db.ExecuteNonQuery("UPDATE course SET CourseTypeId = 14 WHERE CourseId = 1");
             Answer(() => Ui.Call(_form, "SelectCourse", 1));
+            Ui.Settle(_form);
 
             Assert.Equal("图书速查", _form.Controls["chk3"].Text);
             Assert.True(Ui.Get<CourseOutlinePanel>(_form, "panOutline").Visible);

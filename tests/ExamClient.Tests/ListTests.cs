@@ -38,6 +38,7 @@ namespace ExamClient.Tests
             ((Form)_form).Show();
             Ui.Answer(DialogResult.No, () => Ui.Call(_form, "SelectCourse", 1),
                 f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
+            Ui.Settle(_form);
         }
 
         public void Dispose()

@@ -58,6 +58,7 @@ namespace ExamClient.Tests
             int result = 0;
             seen = Ui.Answer(DialogResult.No, () => result = (int)Ui.Call(_form, "SelectCourse", courseId),
                 f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
+            Ui.Settle(_form);
             return result;
         }
 

@@ -34,7 +34,7 @@ namespace ExamClient.Tests
 
         public void Dispose()
         {
-            _form.Dispose();
+            Ui.CloseMain(_form);
             Ui.Set(Ui.Program, "IsOnline", false);
         }
 
@@ -50,13 +50,14 @@ namespace ExamClient.Tests
             ((Form)_form).Show();
             Ui.Answer(DialogResult.No, () => Ui.Call(_form, "SelectCourse", 1),
                 f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
+            Ui.Settle(_form);
             _center = Ui.Get<MyCenterPanel>(_form, "panMyCenter");
             _test = _center.TestPanel;
         }
 
         private void Restart()
         {
-            _form.Dispose();
+            Ui.CloseMain(_form);
             Start();
         }
 

@@ -87,6 +87,7 @@ namespace ExamClient.Tests
             int result = 0;
             Ui.Answer(DialogResult.OK, () => result = (int)Ui.Call(_form, "SelectCourse", 1),
                 f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
+            Ui.Settle(_form);
             Assert.Equal(1, result);
         }
 

@@ -52,17 +52,35 @@ namespace ExamClient.Tests
         {
             foreach (string t in new[] { "t_checknet", "t_upload", "t_checkmessage", "t_checkphonead", "t_checksimulationlog" })
                 Get<System.Threading.Timer>(form, t)?.Dispose();
-            // A download thread may still wait on a message box of its own; answer it and let the
-            // thread end, so it lets go of the local database.
-            for (int i = 0; i < 100 && (form.downloadingSubject || form.downloading); i++)
-            {
-                for (int j = Application.OpenForms.Count - 1; j >= 0; j--)
-                    if (Application.OpenForms[j] != form && Application.OpenForms[j].Modal)
-                        Application.OpenForms[j].DialogResult = DialogResult.OK;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(100);
-            }
+            Settle(form);
             form.Dispose();
+        }
+
+        /// <summary>
+        /// Pumps the window until the course download that opening a course starts has ended, answering
+        /// the message box it has the window show, so that the next steps of a test meet no late dialog.
+        /// </summary>
+        public static void Settle(TALVITOR.ExamClient.frmMain form)
+        {
+            object downloads = Get<object>(typeof(TALVITOR.ExamClient.frmMain), "lockDownSubject");
+            Func<bool> done = () =>
+            {
+                if (form.downloadingSubject || form.downloading || Get<object>(form, "waitform_process") != null
+                    || !System.Threading.Monitor.TryEnter(downloads))
+                    return false;
+                System.Threading.Monitor.Exit(downloads);
+                return true;
+            };
+            Answer(DialogResult.OK, () =>
+            {
+                // The end holds for a few turns of the loop, so that the message box it posts has shown.
+                for (int i = 0, calm = 0; i < 200 && calm < 3; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                    calm = done() ? calm + 1 : 0;
+                }
+            });
         }
 
         /// <summary>The program's static class TALVITOR.ExamClient.Program.</summary>
