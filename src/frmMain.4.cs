@@ -34,9 +34,9 @@ namespace TALVITOR.ExamClient
             chk.OverrideDefault.Border.DrawBorders = PaletteDrawBorders.None;
             chk.OverrideFocus.Back.Color1 = Color.Empty;
             chk.OverrideFocus.Back.Color2 = Color.FromArgb(7, 117, 218);
-            // The height fills the rest of panHome below the logo, so panHome and picLogo must
-            // already be sized when this is called.
-            chk.Size = new Size(80, panHome.Height - picLogo.Height);
+            // The height fills the title bar from below the logo down to the top of panHome, so
+            // panHome and picLogo must already be placed when this is called.
+            chk.Size = new Size(80, panHome.Top - picLogo.Height);
 
             chk.StatePressed.Back.Color1 = Color.Empty;
             chk.StatePressed.Back.Color2 = Color.FromArgb(7, 117, 218);

@@ -152,6 +152,8 @@ namespace ExamClient.Tests
         {
             OpenCourse(1, out string seen);
             KryptonCheckSet modules = Ui.Get<KryptonCheckSet>(_form, "kryptonCheckSet1");
+            // The buttons fill the title bar down to the panels, so their captions are not covered.
+            Assert.Equal(Ui.Get<Panel>(_form, "panExam").Top, modules.CheckButtons[2].Bottom);
             modules.CheckButtons[2].Checked = true;
             Assert.True(Ui.Get<SimulationListPanel>(_form, "panSimulationList").Visible);
             modules.CheckButtons[4].Checked = true;
