@@ -50,7 +50,7 @@ namespace ExamClient.Tests
 
         public void Dispose()
         {
-            Close();
+            Ui.CloseMain(_form);
             Host(PubConstant.RemotePort);
             AppSetting("SingleCourseMode", null);
             Ui.Set(Ui.Program, "_downloadcfgpath", _downloadcfg);
@@ -62,15 +62,6 @@ namespace ExamClient.Tests
             _form = new frmMain();
             Ui.Set(Ui.Program, "frmm", _form);
             ((Form)_form).Show();
-        }
-
-        private void Close()
-        {
-            foreach (string t in new[] { "t_checknet", "t_upload", "t_checkmessage", "t_checkphonead", "t_checksimulationlog" })
-                Ui.Get<System.Threading.Timer>(_form, t)?.Dispose();
-            int paints = 0;
-            Until(() => paints++ > 3);
-            _form.Dispose();
         }
 
         /// <summary>Points the client at the download host on <paramref name="port"/>, as a chosen host does.</summary>
@@ -114,15 +105,6 @@ namespace ExamClient.Tests
             Until(() => Ui.Get<bool>(Ui.Program, "IsOnline") && Ui.Get<Thread>(_form, "thdownbase") is Thread t && !t.IsAlive);
         }
 
-        /// <summary>Opens a course, leaving the member sign-in as a user would.</summary>
-        private int OpenCourse(int courseId)
-        {
-            int result = 0;
-            Ui.Answer(DialogResult.No, () => result = (int)Ui.Call(_form, "SelectCourse", courseId),
-                f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
-            return result;
-        }
-
         /// <summary>Runs a timer's callback on another thread, as the timer does, while the window pumps.</summary>
         private void Tick(string callback)
         {
@@ -143,7 +125,7 @@ namespace ExamClient.Tests
             AppSetting("SingleCourseMode", package ? "single" : null);
             Start();
             Online();
-            Assert.Equal(1, OpenCourse(1));
+            Assert.Equal(1, Ui.OpenCourse(_form, 1, out _));
             ContentDownloaded(package);
         }
 
@@ -232,7 +214,7 @@ namespace ExamClient.Tests
         public void WithTheHostUnreachableTheClientWorksOfflineFromLocalData()
         {
             OpenTrialCourseOnline(true);
-            Close();
+            Ui.CloseMain(_form);
             Ui.Set(Ui.Program, "IsOnline", false);
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -242,7 +224,7 @@ namespace ExamClient.Tests
 
             Start();
             Until(() => Ui.Get<KryptonLinkLabel>(_form, "lblSystemMsg").Text == "当前处于离线状态");
-            Assert.Equal(1, OpenCourse(1));
+            Assert.Equal(1, Ui.OpenCourse(_form, 1, out _));
             Assert.True(Ui.Get<Panel>(_form, "panExam").Visible);
             KryptonContextMenuItem update = Ui.Get<KryptonContextMenuItem>(_form, "kryptonContextMenuItem2");
             Assert.Contains("离线状态无法下载试题！", Ui.Answer(DialogResult.OK, () => Ui.Call(_form, "CourseMenuItem_Click", update, EventArgs.Empty)));

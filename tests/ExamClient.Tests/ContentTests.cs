@@ -52,8 +52,7 @@ namespace ExamClient.Tests
 
         private T Module<T>(int index, string field)
         {
-            Answer(() => Ui.Call(_form, "SelectCourse", 1));
-            Ui.Settle(_form);
+            Ui.OpenCourse(_form, 1, out _);
             Ui.Get<KryptonCheckSet>(_form, "kryptonCheckSet1").CheckButtons[index].Checked = true;
             return Ui.Get<T>(_form, field);
         }
@@ -112,8 +111,7 @@ namespace ExamClient.Tests
         public void BookCourseOpensItsLookUpOnTheOutlineReader()
         {
             _db.ExecuteNonQuery("UPDATE course SET CourseTypeId = 14 WHERE CourseId = 1");
-            Answer(() => Ui.Call(_form, "SelectCourse", 1));
-            Ui.Settle(_form);
+            Ui.OpenCourse(_form, 1, out _);
 
             Assert.Equal("图书速查", _form.Controls["chk3"].Text);
             Assert.True(Ui.Get<CourseOutlinePanel>(_form, "panOutline").Visible);

@@ -52,16 +52,6 @@ namespace ExamClient.Tests
                 .Where(c => c.Visible).Select(c => Ui.Get<KryptonWrapLabel>(c, "lblCouseName").Text).ToArray();
         }
 
-        /// <summary>Opens a course, leaving the member sign-in with 取消 as a user would.</summary>
-        private int OpenCourse(int courseId, out string seen)
-        {
-            int result = 0;
-            seen = Ui.Answer(DialogResult.No, () => result = (int)Ui.Call(_form, "SelectCourse", courseId),
-                f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
-            Ui.Settle(_form);
-            return result;
-        }
-
         private void ShowAllCourses()
         {
             Ui.Get<Panel>(_form, "panLeftHome").Controls.OfType<KryptonCheckButton>().First().Checked = true;
@@ -129,7 +119,7 @@ namespace ExamClient.Tests
         [Fact]
         public void TrialCourseOpensOnLearningCentreAndHomeButtonGoesBack()
         {
-            Assert.Equal(1, OpenCourse(1, out string seen));
+            Assert.Equal(1, Ui.OpenCourse(_form, 1, out string seen));
             Assert.True(Ui.Get<Panel>(_form, "panExam").Visible);
             Assert.NotNull(Ui.Get<MyCenterPanel>(_form, "panMyCenter"));
             Assert.Equal("重选课程", Ui.Get<KryptonButton>(_form, "btnHome").Text);
@@ -142,7 +132,7 @@ namespace ExamClient.Tests
         [Fact]
         public void UnregisteredCourseWithoutTrialIsRefused()
         {
-            Assert.Equal(-1, OpenCourse(2, out string seen));
+            Assert.Equal(-1, Ui.OpenCourse(_form, 2, out string seen));
             Assert.Contains("您还未注册", seen);
             Assert.False(Ui.Get<Panel>(_form, "panExam").Visible);
         }
@@ -150,7 +140,7 @@ namespace ExamClient.Tests
         [Fact]
         public void ModuleButtonsOpenTheirPanels()
         {
-            OpenCourse(1, out string seen);
+            Ui.OpenCourse(_form, 1, out _);
             KryptonCheckSet modules = Ui.Get<KryptonCheckSet>(_form, "kryptonCheckSet1");
             // The buttons fill the title bar down to the panels, so their captions are not covered.
             Assert.Equal(Ui.Get<Panel>(_form, "panExam").Top, modules.CheckButtons[2].Bottom);

@@ -48,9 +48,7 @@ namespace ExamClient.Tests
             Ui.Set(Ui.Program, "frmm", _form);
             Ui.Call(_form, "StartDownLoadBaseItemFromServer", (object)null);
             ((Form)_form).Show();
-            Ui.Answer(DialogResult.No, () => Ui.Call(_form, "SelectCourse", 1),
-                f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
-            Ui.Settle(_form);
+            Ui.OpenCourse(_form, 1, out _);
             _center = Ui.Get<MyCenterPanel>(_form, "panMyCenter");
             _test = _center.TestPanel;
         }

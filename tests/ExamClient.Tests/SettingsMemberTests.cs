@@ -84,11 +84,7 @@ namespace ExamClient.Tests
         /// <summary>Opens course 1, leaving the member dialog with 取消.</summary>
         private void OpenCourse()
         {
-            int result = 0;
-            Ui.Answer(DialogResult.OK, () => result = (int)Ui.Call(_form, "SelectCourse", 1),
-                f => { if (f.Name == "frmRegister") Ui.Click(f, "btnCancel_Click"); });
-            Ui.Settle(_form);
-            Assert.Equal(1, result);
+            Assert.Equal(1, Ui.OpenCourse(_form, 1, out _, DialogResult.OK));
         }
 
         private void Register(Form f)

@@ -57,6 +57,19 @@ namespace ExamClient.Tests
         }
 
         /// <summary>
+        /// Opens a course as a user does: leaves the member sign-in with 取消, answers the other dialogs with
+        /// <paramref name="answer"/> (their titles in <paramref name="seen"/>) and waits for the course download.
+        /// </summary>
+        public static int OpenCourse(TALVITOR.ExamClient.frmMain form, int courseId, out string seen, DialogResult answer = DialogResult.No)
+        {
+            int result = 0;
+            seen = Answer(answer, () => result = (int)Call(form, "SelectCourse", courseId),
+                f => { if (f.Name == "frmRegister") Click(f, "btnCancel_Click"); });
+            Settle(form);
+            return result;
+        }
+
+        /// <summary>
         /// Pumps the window until the course download that opening a course starts has ended, answering
         /// the message box it has the window show, so that the next steps of a test meet no late dialog.
         /// </summary>
