@@ -62,9 +62,9 @@ namespace ExamClient.Tests
             _dal.RememberMyDayCourse(subjectId);
         }
 
-        private string OpenModule(int index)
+        private string OpenModule(int index, DialogResult answer = DialogResult.OK, Action<Form> fill = null)
         {
-            return Ui.Answer(DialogResult.OK, () => Ui.Get<KryptonCheckSet>(_form, "kryptonCheckSet1").CheckButtons[index].Checked = true);
+            return Ui.Answer(answer, () => Ui.Get<KryptonCheckSet>(_form, "kryptonCheckSet1").CheckButtons[index].Checked = true, fill);
         }
 
         private SelectSubjectPanel List(int module, string field)
@@ -128,7 +128,7 @@ namespace ExamClient.Tests
             Collect(1003);
             new BaseData().ExecuteNonQuery("UPDATE subject_mark SET MarkDate = datetime('now', 'localtime', '-1810 minutes') WHERE Kind = 2");
             string tags = null;
-            string seen = Ui.Answer(DialogResult.Yes, () => OpenModule(5), f =>
+            string seen = OpenModule(5, DialogResult.Yes, f =>
             {
                 if (f.Name == "frmShowEbbinghaus")
                     tags = Ui.Get<Control>(f, "lblEbbinghausIndex0").Tag + " " + Ui.Get<Control>(f, "lblEbbinghausIndex1").Tag + " " + Ui.Get<Control>(f, "lblTotalCount").Text;

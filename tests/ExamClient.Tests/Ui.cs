@@ -87,8 +87,11 @@ namespace ExamClient.Tests
             Answer(DialogResult.OK, () =>
             {
                 // The end holds for a few turns of the loop, so that the message box it posts has shown.
-                for (int i = 0, calm = 0; i < 200 && calm < 3; i++)
+                // A slow machine gets two minutes; a box left to show later would wait for nobody.
+                DateTime deadline = DateTime.Now.AddMinutes(2);
+                for (int calm = 0; calm < 3; )
                 {
+                    Assert.True(DateTime.Now < deadline, "the course download did not end");
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
                     calm = done() ? calm + 1 : 0;
@@ -126,6 +129,7 @@ namespace ExamClient.Tests
         public static string Answer(DialogResult answer, Action action, Action<Form> fill = null)
         {
             string seen = string.Empty;
+            Exception failed = null;
             var answered = new System.Collections.Generic.HashSet<Form>();
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += delegate
@@ -138,10 +142,19 @@ namespace ExamClient.Tests
                     seen += f.Text + "|" + Texts(f) + "\n";
                     // Run outside the tick: the timer does not tick again until its handler returns,
                     // and a dialog that the fill opens must be answered too.
+                    // A fill that throws still closes its dialog, else the test would wait on it for ever;
+                    // the exception fails the test once the action returns.
                     f.BeginInvoke(new Action(delegate
                     {
-                        if (fill != null)
-                            fill(f);
+                        try
+                        {
+                            if (fill != null)
+                                fill(f);
+                        }
+                        catch (Exception e)
+                        {
+                            failed = failed ?? e;
+                        }
                         if (f.Visible && f.DialogResult == DialogResult.None)
                             f.DialogResult = answer;
                     }));
@@ -156,6 +169,8 @@ namespace ExamClient.Tests
             {
                 timer.Dispose();
             }
+            if (failed != null)
+                throw failed;
             return seen;
         }
 
