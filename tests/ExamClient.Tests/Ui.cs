@@ -46,7 +46,9 @@ namespace ExamClient.Tests
 
         /// <summary>
         /// Closes a main window the way the process end does: its timers stop before the form goes, so
-        /// no timer callback touches disposed controls from a pool thread.
+        /// no timer callback touches disposed controls from a pool thread. The fonts, images and
+        /// graphics the window leaves are finalized while this thread waits, so that the finalizer
+        /// thread does not run libgdiplus code while the next window draws.
         /// </summary>
         public static void CloseMain(TALVITOR.ExamClient.frmMain form)
         {
@@ -54,6 +56,8 @@ namespace ExamClient.Tests
                 Get<System.Threading.Timer>(form, t)?.Dispose();
             Settle(form);
             form.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>
