@@ -113,11 +113,16 @@ namespace ExamClient.Tests
             Until(() => !timer.IsAlive);
         }
 
-        /// <summary>Waits until the trial course's content is in, through the package (SingleCourseMode) or item by item.</summary>
+        /// <summary>
+        /// Waits until the trial course's content is in, through the package (SingleCourseMode) or item by item.
+        /// A package download has also removed its package and unpacked folder, which the next download reuses.
+        /// </summary>
         private void ContentDownloaded(bool package)
         {
+            string classInfo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Constant.ClassInfoFileName);
             Until(() => !_form.downloadingSubject && Count("SELECT COUNT(*) FROM subject WHERE TestClass<>''") == 7
-                && Count("SELECT COUNT(*) FROM course_sync WHERE Item='DownloadLog'") == (package ? 1 : 0));
+                && Count("SELECT COUNT(*) FROM course_sync WHERE Item='DownloadLog'") == (package ? 1 : 0)
+                && !File.Exists(Path.Combine(classInfo, Constant.CourseDownloadMap)) && !Directory.Exists(Path.Combine(classInfo, Constant.UnzippedFolder)));
         }
 
         private void OpenTrialCourseOnline(bool package)
