@@ -818,9 +818,9 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     MinClick(this, new EventArgs());
                 }
-                // Goes through the overriding setter. The emulated maximized bounds are kept while
-                // minimized.
-                WindowState = FormWindowState.Minimized;
+                // Only the base window is minimized, so the tracked state and the emulated
+                // maximized bounds are kept when it is restored from the taskbar.
+                base.WindowState = FormWindowState.Minimized;
                 return;
             }
             if (bIsMouseOverMax)
