@@ -182,10 +182,10 @@ namespace TALVITOR.ExamClient.Forms
             {
                 item.Width = 330;
             }
-            // Adding the current scroll offsets keeps the grid anchored to the top of the content
+            // Subtracting the current scroll offsets keeps the grid anchored to the top of the content
             // when the panel has been scrolled. With three columns, index 4 gives row 1, column 1,
-            // so x = 10 + 1 * (330 + 5) = 345 before the offset is added.
-            item.Location = new Point(10 + colIndex * (item.Width + 5) + this.HorizontalScroll.Value, 10 + rowIndex * (item.Height + 10) + this.VerticalScroll.Value);
+            // so x = 10 + 1 * (330 + 5) = 345 before the offset is subtracted.
+            item.Location = new Point(10 + colIndex * (item.Width + 5) - this.HorizontalScroll.Value, 10 + rowIndex * (item.Height + 10) - this.VerticalScroll.Value);
             if (isNewItem)
             {
                 this.Controls.Add(item);
