@@ -140,7 +140,11 @@ namespace TALVITOR.ExamClient.Forms
             try
             {
                 // An empty hint turns off all swapping, so the masking controlled by
-                // IsPasswordChar is never applied.
+                // IsPasswordChar is applied directly in that case.
+                if (this._passwordChar && this._textHint.Length == 0)
+                {
+                    this.Edit.PasswordChar = '*';
+                }
                 if (this._textHint.Length > 0)
                 {
                     if (this.Edit.Text.Equals(this._textHint))
