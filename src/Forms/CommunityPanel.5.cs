@@ -296,7 +296,7 @@ namespace TALVITOR.ExamClient.Forms
 
             // The "selected" column is removed before the grid is reinitialised and rebound, so it
             // is not carried into the rebound table.
-            if (dt != null)
+            if (dt != null && dt.Columns.Contains("selected"))
                 dt.Columns.Remove("selected");
 
             AppFun.InitDataGridView(DataList);
@@ -405,9 +405,9 @@ namespace TALVITOR.ExamClient.Forms
                         ok = true; break;
                     }
                 }
-                // Assigning DocumentText reloads the browser content, replacing what was written
-                // through Document.Write above.
-                if (!ok) this.ctAnnalysis.DocumentText += "<a id=\"aad\" style='DISPLAY:none;'></a>";
+                // The anchor is written into the open document, after what was written through
+                // Document.Write above.
+                if (!ok) this.ctAnnalysis.Document.Write("<a id=\"aad\" style='DISPLAY:none;'></a>");
             }
             else  //如果不是加入aad节点用于保存当前的所要见解结果
             {
