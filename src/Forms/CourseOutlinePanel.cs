@@ -367,13 +367,13 @@ namespace TALVITOR.ExamClient.Forms
                     return;
                 drId = TypeConvert.ToString(dr["Code"]);
                 // Compute runs over the whole outline table, not the tree. For next it takes the
-                // largest Code below the current one; otherwise the smallest Code above it. Rows
+                // smallest Code above the current one; otherwise the largest Code below it. Rows
                 // with CourseType 0 are never candidates. Under course type 0 with no logged-in
                 // user, the extra "ID=-1" filter normally leaves no match, so the move stops.
-                // Example: with codes 0101, 0102 and 0103 and 0102 selected, next gives 0101 and
-                // previous gives 0103.
-                condit = TypeConvert.ToString(tblOutline.Compute((next ? "MAX(" : "MIN(") + "Code)",
-                    "Code" + (next ? "<" : ">") + "'" + drId.Replace("'", "''") + "' AND CourseType<>0" +
+                // Example: with codes 0101, 0102 and 0103 and 0102 selected, next gives 0103 and
+                // previous gives 0101.
+                condit = TypeConvert.ToString(tblOutline.Compute((next ? "MIN(" : "MAX(") + "Code)",
+                    "Code" + (next ? ">" : "<") + "'" + drId.Replace("'", "''") + "' AND CourseType<>0" +
                     (_courseType == 0 && LoginInformation.LoginUserId <= 0 ? " AND ID=-1" : "")));
 
                 // An empty result means no neighbouring chapter qualifies, so the selection stays

@@ -87,6 +87,21 @@ namespace ExamClient.Tests
         }
 
         [Fact]
+        public void OutlinePagesForwardAndBackForASignedInLearner()
+        {
+            _db.ExecuteNonQuery("INSERT INTO outline (Id, CourseId, Code, Name, IsFree, ContentType, Content, CourseType) VALUES (12, 1, '02', '第二页', 1, 2, '<p>第二页内容</p>', 1)");
+            SignIn();
+            CourseOutlinePanel panel = Module<CourseOutlinePanel>(3, "panOutline");
+            TreeView tree = Ui.Get<TreeView>(panel, "tlOutline");
+
+            Ui.Click(panel, "btnNextPage_Click");
+            Assert.Same(tree.Nodes[1], tree.SelectedNode);
+            Assert.Equal("第二页内容", Ui.Get<Control>(panel, "wb").Text.Trim());
+            Ui.Click(panel, "btnPrePage_Click");
+            Assert.Same(tree.Nodes[0], tree.SelectedNode);
+        }
+
+        [Fact]
         public void VideoShowsLessonsAndPagesPastHiddenOnesOnATrialCourse()
         {
             _db.ExecuteNonQuery("INSERT INTO vedio (Id, CourseId, ParentId, Code, Name, HtmlContent, QuestionsType, Hide) VALUES "
