@@ -46,8 +46,8 @@ namespace TALVITOR.ExamClient.Forms
             DataGridViewAdvancedBorderStyle advancedBorderStyle,
             DataGridViewPaintParts paintParts)
         {
-            // Paint assumes a non-null value; an empty string counts as zero progress.
-            string strValue = value.ToString();
+            // A null value or an empty string counts as zero progress.
+            string strValue = value == null ? "" : value.ToString();
             if (strValue == "")
                 strValue = "0";
             //计算要显示的进度条的长度
@@ -92,9 +92,9 @@ namespace TALVITOR.ExamClient.Forms
                 return;
             }
 
-            // Without progress, the current row's text uses the selection colour; this needs a
-            // current row to exist.
-            if (this.DataGridView.CurrentRow.Index == rowIndex)
+            // Without progress, the current row's text uses the selection colour, when a
+            // current row exists.
+            if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex)
             {
                 g.DrawString(showValue, cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor),
                           cellBounds.X + 30, cellBounds.Y + 5);
