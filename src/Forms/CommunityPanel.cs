@@ -188,7 +188,7 @@ namespace TALVITOR.ExamClient.Forms
                     // needless redraws.
                     if (trNew["iChapterName"].ToString() != trOld["iChapterName"].ToString())
                     {
-                        TreeNode chapterNode = FindNode(tlChapter.TopNode, Convert.ToInt32(trNew["iChapterid"]));
+                        TreeNode chapterNode = FindNode(tlChapter.Nodes[0], Convert.ToInt32(trNew["iChapterid"]));
                         if (chapterNode != null)
                             chapterNode.Text = trNew["iChapterName"].ToString();
                     }

@@ -119,7 +119,13 @@ namespace TALVITOR.ExamClient.Forms
             {
                 foreach (DataRow dr in tblChapter.Select(condition, string.Empty))
                 {
-                    TreeNode node = FindNode(tlChapter.TopNode, TypeConvert.ToInt(dr[GetString(638)]));
+                    TreeNode node = null;
+                    foreach (TreeNode root in tlChapter.Nodes)
+                    {
+                        node = FindNode(root, TypeConvert.ToInt(dr[GetString(638)]));
+                        if (node != null)
+                            break;
+                    }
                     if (node != null)
                     {
                         node.Text = dr[GetString(1158)].ToString();
@@ -424,7 +430,7 @@ namespace TALVITOR.ExamClient.Forms
                         while (startPos2 != -1)
                         {
                             //统一处理区分4种情况的写法
-                            if (match == (char)0)
+                            if (match == (char)0 && startPos2 < len - 1)
                             {
                                 match = question[startPos2 + 1];
                                 switch (match)
