@@ -33,21 +33,15 @@ namespace TALVITOR.ExamClient.Forms
             }
             bool first = true;
             string subjectName = "";
-            // Rows must come grouped by SubjectName. A span with the previous subject's name is
-            // added only when a new name appears, and not for the first group.
+            // Rows must come grouped by SubjectName. A span with the subject's name is added
+            // before the first row of each group.
             foreach( DataRow dr in dtChapterList.Rows )
             {
                 string newSubjectName = dr["SubjectName"].ToString().Trim();
-                if( subjectName != newSubjectName )
+                if( first || subjectName != newSubjectName )
                 {
-                    if( !first )
-                    {
-                        chapterListPanel1.AddSpan( subjectName );
-                    }
-                    else
-                    {
-                        first = false;
-                    }
+                    chapterListPanel1.AddSpan( newSubjectName );
+                    first = false;
                     subjectName = newSubjectName;
                 }
                 // Rows with a ChapterID of zero or less still count for subject grouping, but are
