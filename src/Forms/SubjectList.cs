@@ -294,6 +294,7 @@ namespace TALVITOR.ExamClient.Forms
             {
                 newItem = this.Controls[alList.Count] as SubjectShowItem;
                 newItem.ShowAnswer = false;
+                newItem.NeedClear = false;
                 addCtrl = false;
             }
             else
@@ -403,17 +404,8 @@ namespace TALVITOR.ExamClient.Forms
             subjectItem.MyNoteText = dalHelper.GetSubjectMyNotetext(subjectId);
             subjectItem.SubjectType = (SubjectType)CL.Utility.TypeConvert.ToInt(dr["STID"]);
             subjectItem.Title = VariableHelper.DecryptToString(CL.Utility.TypeConvert.ToString(dr["Stitle"]));
-            // This raw Answer column value is used without decryption. An empty value falls back
-            // to the type's default name.
-            string answerTemp = (string)CL.Utility.TypeConvert.ToString(dr["Answer"]);
-            if (answerTemp.Length <= 0)
-            {
-                subjectItem.SubjectTypeTitle = AppFun.GetSubjectTypeName(subjectItem.SubjectType);
-            }
-            else
-            {
-                subjectItem.SubjectTypeTitle = answerTemp;
-            }
+            // The title is the type's default name; the raw Answer column value is never shown.
+            subjectItem.SubjectTypeTitle = AppFun.GetSubjectTypeName(subjectItem.SubjectType);
             subjectItem.SubjectScore = CL.Utility.TypeConvert.ToDecimal(dr["FScore"]);
             // A score of zero means none is stored, and the type's default score is used in its
             // place.

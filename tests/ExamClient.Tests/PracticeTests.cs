@@ -126,7 +126,9 @@ namespace ExamClient.Tests
         [Fact]
         public void PractiseShowsChapterQuestionsAndKeysMoveInSingleMode()
         {
-            Assert.Equal(new[] { 1001, 1002, 1003 }, Practise().Select(c => c.SubjectId).ToArray());
+            SubjectShowItem[] cards = Practise();
+            Assert.Equal(new[] { 1001, 1002, 1003 }, cards.Select(c => c.SubjectId).ToArray());
+            Assert.Contains("【" + TALVITOR.ExamClient.AppFun.GetSubjectTypeName(cards[0].SubjectType) + "】", Ui.Get<Control>(cards[0], "htmSubjectTitle").Text);
             Ui.Click(_test, "lnkSubjectMode_Click");
             Ui.Call(_form, "frmMain_KeyUp", _form, new KeyEventArgs(Keys.Add));
             Assert.Equal(1002, Cards().Single().SubjectId);
