@@ -63,7 +63,7 @@ namespace TALVITOR.ExamClient.Forms
                 tblList.Columns.Add("MyAnswer",typeof(string));
 
             // InitPages may hide this bar again when paging does not apply.
-            panPageNavigate.Visible = (tblList.Rows.Count > _pageSize);
+            panPageNavigate.Visible = (tblList != null && tblList.Rows.Count > _pageSize);
             InitPages();                     //重新初始化页导航相关按钮
         }
         public void InitSubjects(int chapterId)
@@ -86,6 +86,8 @@ namespace TALVITOR.ExamClient.Forms
             {
                 this.panPageNavigate.Visible = false;
                 this._pageCount = 1;
+                if (this.tblList != null)
+                    MoveToPage(_pageIndex);
                 return;
             }
             rowCount = this.tblList.Rows.Count;
