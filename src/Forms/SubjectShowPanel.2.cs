@@ -316,10 +316,10 @@ namespace TALVITOR.ExamClient.Forms
 
             #endregion
 
-            // A list kept from an earlier load is only sorted, not cleared, so types from that
-            // load stay in it.
+            // A list kept from an earlier load is cleared, so only types from this load stay in
+            // it.
             if (lstType != null)
-                lstType.Sort();
+                lstType.Clear();
             else
                 lstType = new List<SubjectType>();
 
