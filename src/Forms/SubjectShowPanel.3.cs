@@ -399,8 +399,11 @@ namespace TALVITOR.ExamClient.Forms
         private void btnGO_Click(object sender, EventArgs e)
         {
             int pageIndex;
-            // Text that is not a number throws here, because this handler has no catch.
-            pageIndex = Convert.ToInt32(cmbPage.Text);
+            // Text that is not a number is ignored.
+            if (!int.TryParse(cmbPage.Text, out pageIndex))
+            {
+                return;
+            }
             if (pageIndex < 1 || pageIndex > _pageCount)
             {
                 return;
@@ -415,6 +418,10 @@ namespace TALVITOR.ExamClient.Forms
                 // Any failure is swallowed, so stepping past the last or first question does
                 // nothing visible.
                 int nextIndex = _curSubjectIndex + 1;
+                if (nextIndex >= dvList.Count)
+                {
+                    return;
+                }
                 FetchSubjectByIndex(nextIndex, true);
             }
             catch
@@ -426,6 +433,10 @@ namespace TALVITOR.ExamClient.Forms
         {
             try
             {
+                if (_curSubjectIndex - 1 < 0)
+                {
+                    return;
+                }
                 FetchSubjectByIndex(_curSubjectIndex - 1, true);
             }
             catch

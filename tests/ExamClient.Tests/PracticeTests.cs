@@ -134,6 +134,9 @@ namespace ExamClient.Tests
             Assert.Equal(1002, Cards().Single().SubjectId);
             Ui.Call(_form, "frmMain_KeyUp", _form, new KeyEventArgs(Keys.Subtract));
             Assert.Equal(1001, Cards().Single().SubjectId);
+            Ui.Call(_form, "frmMain_KeyUp", _form, new KeyEventArgs(Keys.Subtract));
+            Find<KryptonCheckButton>(Cards().Single(), "btnAnswer1").PerformClick();
+            Assert.Equal("B", _test.SubjectShowPanel.SubjectDataTable.Rows.Find(1001L)["answer"]);
         }
 
         [Fact]
@@ -165,6 +168,9 @@ namespace ExamClient.Tests
             Ui.Click(panel, "btnMoveNext_Click");
             Assert.Equal(new[] { 1003, 1004 }, Cards().Select(c => c.SubjectId).ToArray());
             Ui.Get<KryptonComboBox>(panel, "cmbPage").Text = "4";
+            Ui.Click(panel, "btnGO_Click");
+            Assert.Equal(new[] { 1007 }, Cards().Select(c => c.SubjectId).ToArray());
+            Ui.Get<KryptonComboBox>(panel, "cmbPage").Text = "第一页";
             Ui.Click(panel, "btnGO_Click");
             Assert.Equal(new[] { 1007 }, Cards().Select(c => c.SubjectId).ToArray());
         }
