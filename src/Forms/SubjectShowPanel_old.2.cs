@@ -373,10 +373,9 @@ namespace TALVITOR.ExamClient.Forms
 
                         dr = dvList[dv_i].Row;
 
-                        // A question counts as answered when MYANSWER is non-empty. ISDONE is
-                        // converted directly, so it must hold a value for every row that reaches
-                        // here.
-                        SetGridCellStyle(row, column, (dr["MYANSWER"].ToString().Length > 0), Convert.ToBoolean(dr["ISDONE"]));
+                        // A question counts as answered when MYANSWER is non-empty. An empty
+                        // ISDONE counts as not done.
+                        SetGridCellStyle(row, column, (dr["MYANSWER"].ToString().Length > 0), dr["ISDONE"] != DBNull.Value && Convert.ToBoolean(dr["ISDONE"]));
                     }
 
                     dv_i++;
