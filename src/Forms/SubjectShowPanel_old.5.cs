@@ -223,9 +223,8 @@ namespace TALVITOR.ExamClient.Forms
         public SubjectShowItem GetCurSubjectInPanelView()
         {
             int i = 0;
-            // The last entry is never checked because the loop stops at Count-1; returns null when
-            // no entry has a real id and a non-negative index.
-            while(i < subjectList.Count-1)
+            // Returns null when no entry has a real id and a non-negative index.
+            while(i < subjectList.Count)
             {
                 if (subjectList[i].SubjectID != -1 && subjectList[i].SubjectIndex >= 0)
                 {
