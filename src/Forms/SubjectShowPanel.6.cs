@@ -124,6 +124,7 @@ namespace TALVITOR.ExamClient.Forms
             while (wb.ReadyState != WebBrowserReadyState.Complete)
             {
                 Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
             }
             // Clears the loaded page once it is complete, then hides the browser again.
             wb.DocumentText = string.Empty;

@@ -67,6 +67,7 @@ namespace TALVITOR.ExamClient.Forms
             while (wb.ReadyState != System.Windows.Forms.WebBrowserReadyState.Complete)
             {
                 Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
                 waitCount++;
                 if (waitCount > 1000)
                     break;
