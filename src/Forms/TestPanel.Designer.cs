@@ -124,7 +124,7 @@ namespace TALVITOR.ExamClient.Forms
             if (dalHelper == null)
             {
                 dalHelper = new CL.BLLClient.CourseHelper();
-                subjectShowPanel1.SetBottomInfo(string.Format("课程简介：{0}", EnCourseList.GetCourseInfoByCourseId(8250, 10)));
+                subjectShowPanel1.SetBottomInfo(string.Format("课程简介：{0}", EnCourseList.GetCourseInfoByCourseId(courseId, 10)));
             }
             _courseid = courseId;
             _courseType = courseType;
