@@ -183,9 +183,10 @@ namespace TALVITOR.ExamClient.Forms
                 subjectShowPanel1.Width = subjectShowPanel1.Width + panLeft.Width;
                 subjectShowPanel1.Left = subjectShowPanel1.Left - panLeft.Width;
                 panLeft.Visible = false;
-                // Adding the control to the form's Controls removes it from its current parent, so
-                // it now covers the whole client area.
+                // Adding the control to the form's Controls removes it from its current parent, and
+                // bringing it to the front lets it cover the whole client area.
                 f.Controls.Add(this);
+                this.BringToFront();
                 this.Location = new Point(0, 0);
                 this.Size = f.ClientSize;
                 this.PerformLayout();
