@@ -182,7 +182,6 @@ namespace TALVITOR.ExamClient.Forms
                     tlChapter.Nodes.Clear();
                 }
                 tlChapter.AddBindData((object)null, tblChapter, "Title", "ChapterId", "Level", "StyleFlag", false, true);
-                tlChapter.AddBindData((object)null, tblChapter, "Title", "ChapterId", "Level", "StyleFlag", false, true);
                 // Set after binding. LoadSubject depends on this key for Rows.Find by node tag.
                 tblChapter.PrimaryKey = new DataColumn[] { tblChapter.Columns["ChapterId"] };
                 if (tlChapter.Nodes.Count > 0)
@@ -331,6 +330,7 @@ namespace TALVITOR.ExamClient.Forms
                     panSelectMode.Size = new Size(subjectShowPanel1.Width, subjectShowPanel1.Height - panSubClass.Top);
                     panSelectMode.Visible = true;
                     panSelectMode.BringToFront();
+                    MessageBoxEx.Show("请选择具体章节进行测试或考试!");
                 }
                 else if (panSelectMode.Visible)
                 {
@@ -342,7 +342,6 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     LoadSubject(e.Node, true);
                 }
-                MessageBoxEx.Show("请选择具体章节进行测试或考试!");
             }
             catch (Exception ex)
             {
