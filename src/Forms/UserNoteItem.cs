@@ -552,9 +552,9 @@ namespace TALVITOR.ExamClient.Forms
                     }
                 case SubjectType.Judge:
                     {
-                        // Any Judge answer other than exactly "对" selects the second button,
-                        // including values with a trailing "." as produced by UpdateMyAnswer.
-                        if (this._myanswer == "对")
+                        // "对", with or without the trailing "." produced by UpdateMyAnswer,
+                        // selects the first button; any other Judge answer selects the second.
+                        if (this._myanswer.TrimEnd('.') == "对")
                         {
                             (this.lstAnswer[0] as KryptonCheckButton).Checked = true;
                             break;
