@@ -626,7 +626,7 @@ namespace TALVITOR.ExamClient.Paper
                 // GetSelectedChapter then returns nothing, so CreatePaper reports that no chapter
                 // is selected.
                 DataTable dt = dalCourse.LoadCourseChapter(_courseId, -1, false, districtType);
-                _includeChapterType1 = true;
+                _includeChapterType1 = this.rgSelectChapter1.Checked;
 
                 this.tlChapter.FillTreeNode("", dt, "章节", "ChapterId", "ParentId", false, true);
                 if (this.tlChapter.Nodes.Count > 0)
@@ -677,10 +677,10 @@ namespace TALVITOR.ExamClient.Paper
                 message.Append("ChapterType=0");
             }
 
-            // The type filter is added only when one of chkType0..chkType3 is unchecked. With all
-            // four checked, every type passes. chkType3 stands for both Blank and Discuss, so both
+            // The type filter is added only when one of chkType0..chkType5 is unchecked. With all
+            // six checked, every type passes. chkType3 stands for both Blank and Discuss, so both
             // ids are added together.
-            if (!(chkType0.Checked && chkType1.Checked && chkType2.Checked && chkType3.Checked))
+            if (!(chkType0.Checked && chkType1.Checked && chkType2.Checked && chkType3.Checked && chkType4.Checked && chkType5.Checked))
             {
                 StringBuilder sys = new StringBuilder();
                 if (chkType0.Checked)
@@ -698,6 +698,14 @@ namespace TALVITOR.ExamClient.Paper
                 if (chkType3.Checked)
                 {
                     sys.Append((sys.Length > 0 ? "," : "") + ((int)SubjectType.Blank).ToString() + "," + ((int)SubjectType.Discuss).ToString());
+                }
+                if (chkType4.Checked)
+                {
+                    sys.Append((sys.Length > 0 ? "," : "") + ((int)SubjectType.ShortSelect).ToString());
+                }
+                if (chkType5.Checked)
+                {
+                    sys.Append((sys.Length > 0 ? "," : "") + ((int)SubjectType.Multiple).ToString());
                 }
                 // The chapter and type conditions are joined with "and" only when both exist, so
                 // the filter may be empty, a single clause, or both.
@@ -838,9 +846,9 @@ namespace TALVITOR.ExamClient.Paper
                 CL.Utility.AppFun.ShowErrorMessage("请输入考试时间" + "", this.Text);
                 return;
             }
-            // Only chkType0 to chkType3 count here, which matches the types used in CreatePaper's
+            // Only chkType0 to chkType5 count here, which matches the types used in CreatePaper's
             // filter.
-            if (!chkType0.Checked && !chkType1.Checked && !chkType2.Checked && !chkType3.Checked)
+            if (!chkType0.Checked && !chkType1.Checked && !chkType2.Checked && !chkType3.Checked && !chkType4.Checked && !chkType5.Checked)
             {
                 CL.Utility.AppFun.ShowErrorMessage("请至少选择一种试题类型" + "", this.Text);
                 return;
@@ -850,11 +858,11 @@ namespace TALVITOR.ExamClient.Paper
             try
             {
                 CreatePaper();
-                // A zero id still reaches the OK result and the close below. Only an exception
-                // keeps the dialog open.
+                // A zero id keeps the dialog open, as an exception does.
                 if (_paperid == 0)
                 {
                     CL.Utility.AppFun.ShowErrorMessage("您选择的范围内没有相关的试题，建议您更换试题类型或重新选择章节范围！", "生产试卷");
+                    return;
                 }
             }
             catch (Exception ex)

@@ -49,7 +49,7 @@ namespace ExamClient.Tests
 
         /// <summary>
         /// Creates a paper through the panel's own create path (the one a registered course takes) with the
-        /// given question types ticked (chkType0–3) and time; returns what the dialogs showed.
+        /// given question types ticked (chkType0–5) and time; returns what the dialogs showed.
         /// </summary>
         private string CreatePaper(string minutes, params int[] types)
         {
@@ -58,7 +58,7 @@ namespace ExamClient.Tests
                 if (!(f is frmCreatePaper))
                     return;
                 Ui.Click(f, "btnAdvance_Click");
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < 6; i++)
                     Ui.Get<KryptonCheckBox>(f, "chkType" + i).Checked = types.Contains(i);
                 Ui.Get<KryptonTextBox>(f, "txtTime").Text = minutes;
                 Ui.Click(f, "btnEnter_Click");
