@@ -65,7 +65,8 @@ namespace TALVITOR.ExamClient.Paper
                     SetResultGridCellStyle(e.Row, false);
                     // A question counts as finished when it has an answer or has been marked
                     // correct.
-                    int errorcount = tblsubjects.Select(" UserInputAnser <> ''   OR isOptionComplete = true ").Length;
+                    string finishFilter = tblsubjects.Columns.Contains("isOptionComplete") ? " UserInputAnser <> ''   OR isOptionComplete = true " : " UserInputAnser <> '' ";
+                    int errorcount = tblsubjects.Select(finishFilter).Length;
 
                     int totalcount = tblsubjects.Rows.Count;
 
@@ -213,17 +214,17 @@ namespace TALVITOR.ExamClient.Paper
             lblTimeCaption.Text = "您的得分";
             lblTime.Text = totalscore.ToString() + "分";
 
+            if (timer != null)
+            {
+                timer.Enabled = false;
+            }
+
             // For any op type other than 0, answers are shown at once without the completion
             // dialog.
             if (_opType != 0)
             {
                 ShowAnswerAfterSumit();
                 return;
-            }
-
-            if (timer != null)
-            {
-                timer.Enabled = false;
             }
 
             frmCompletePaper frm = new frmCompletePaper(totalscore, _useTotalSecond);
