@@ -216,10 +216,9 @@ namespace TALVITOR.ExamClient.Paper
                 if (!item.Visible)
                     continue;
 
-                // This indexes the Krypton grid by the source column's position, but that grid is
-                // created here with no columns, so any visible column in ControlDGV makes this
-                // lookup throw.
-                DataGridViewColumn Column = kryptonDataGridView1.Columns[item.Index];
+                // This takes the source grid's own column at that position, so the settings below
+                // apply to ControlDGV.
+                DataGridViewColumn Column = ControlDGV.Columns[item.Index];
 
                 Column.Name = item.Name;
                 Column.HeaderText = item.HeaderText;
