@@ -306,9 +306,9 @@ namespace TALVITOR.ExamClient.Paper
                     this.DialogResult = DialogResult.OK;
                     this.Close();
                 }
-                // Only the Minutes and Seconds parts of the TimeSpan are shown, so whole hours
-                // drop out. For example, 3725 seconds shows as 02:05.
-                lblTime.Text = ts.Minutes.ToString().PadLeft(2, '0') + ":" + ts.Seconds.ToString().PadLeft(2, '0');
+                // The total minutes and the Seconds part of the TimeSpan are shown, so whole hours
+                // count as minutes. For example, 3725 seconds shows as 62:05.
+                lblTime.Text = ((int)ts.TotalMinutes).ToString().PadLeft(2, '0') + ":" + ts.Seconds.ToString().PadLeft(2, '0');
             }
         }
 
