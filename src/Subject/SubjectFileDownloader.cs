@@ -281,9 +281,9 @@ namespace TALVITOR.ExamClient.Subject
                         ent = zipStream.GetNextEntry();
                         continue;
                     }
-                    if (ent.Name.IndexOf(@"\") >= 0)
+                    if (ent.Name.IndexOf("/") >= 0)
                     {
-                        string entDir = ent.Name.Substring(0, ent.Name.LastIndexOf(@"\"));
+                        string entDir = ent.Name.Substring(0, ent.Name.LastIndexOf("/")).Replace("/", @"\");
                         System.IO.Directory.CreateDirectory(zipedFolder + @"\" + entDir + @"\");
                     }
                     // Entries with a zero CRC are not written out, but a root-level one is still
@@ -588,8 +588,12 @@ namespace TALVITOR.ExamClient.Subject
             }
             catch (Exception ex)
             {
-                // The exception is raised on a worker thread, and only its message is kept.
-                throw new Exception(ex.Message);
+                // A failure on the worker thread is reported and logged, and the download stops.
+                if (DownloaderStatusChanged != null)
+                    DownloaderStatusChanged(frmm, new DownloaderMessageEventArgs(90, 0));
+
+                AppFun.WriteErrorLogToFile("下载文件错误，原因：" + ex.ToString());
+                return;
             }
             finally
             {
