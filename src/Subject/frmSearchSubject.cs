@@ -205,9 +205,9 @@ namespace TALVITOR.ExamClient.Subject
                       SubjectPara.Replace("'", "''")), "", DataViewRowState.CurrentRows);
                     #endregion
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    AppFun.ShowErrorMessage(ex.Message, this.Text);
                 }
             }
             finally
