@@ -122,7 +122,7 @@ namespace TALVITOR.ExamClient
                                 // This is the ratio of the learner's total mock score to the
                                 // exam's full score.
                                 decimal tmprate = Ext.ToDecimal(drc["AllSimulation_score"]) / Ext.ToDecimal(drc["ExamScore"]);
-                                if (tmprate > 0)
+                                if (tmprate >= 1)
                                 {
                                     value.Append(Strings.tcOver);
                                 }
