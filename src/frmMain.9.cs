@@ -252,65 +252,70 @@ namespace TALVITOR.ExamClient
                             if (drimg["ImgData"] != System.DBNull.Value)
                             {
 
-                                // A height of 0 is the marker set in _initMessage. It means the
-                                // layout has not been applied yet, so the settings are read and
-                                // applied only once.
-                                if (this.picAD.Height == 0)
+                                // The picture box is laid out and filled on the UI thread,
+                                // through Invoke as the message label is.
+                                this.Invoke(new EventHandler(delegate
                                 {
-                                    CusSettingHelper cush = new CusSettingHelper();
-                                    int iPicTop = cush.GetIntValue(CusSetKey.ADPhotoMargin_Top, 247);
-                                    int iPicLeft = cush.GetIntValue(CusSetKey.ADPhotoMargin_Left, 8);
-                                    int iPicWidth = cush.GetIntValue(CusSetKey.ADPhotoSize_Width, 396);
-                                    int iPicHeight = cush.GetIntValue(CusSetKey.ADPhotoSize_Height, 71);
-                                    int iPicStyle = cush.GetIntValue(CusSetKey.ADPhotoPosition_Style, 0);
-                                    if (iPicStyle == 2)
+                                    // A height of 0 is the marker set in _initMessage. It means the
+                                    // layout has not been applied yet, so the settings are read and
+                                    // applied only once.
+                                    if (this.picAD.Height == 0)
                                     {
-                                        // Style 2 centres the picture across the form. For
-                                        // example, a form 1000 wide with a 396-wide picture gives
-                                        // left (1000-396)/2 = 302. Any result of 50 or less falls
-                                        // back to 200.
-                                        iPicLeft = (this.Width - iPicWidth) / 2;
-                                        if (iPicLeft <= 50)
+                                        CusSettingHelper cush = new CusSettingHelper();
+                                        int iPicTop = cush.GetIntValue(CusSetKey.ADPhotoMargin_Top, 247);
+                                        int iPicLeft = cush.GetIntValue(CusSetKey.ADPhotoMargin_Left, 8);
+                                        int iPicWidth = cush.GetIntValue(CusSetKey.ADPhotoSize_Width, 396);
+                                        int iPicHeight = cush.GetIntValue(CusSetKey.ADPhotoSize_Height, 71);
+                                        int iPicStyle = cush.GetIntValue(CusSetKey.ADPhotoPosition_Style, 0);
+                                        if (iPicStyle == 2)
                                         {
-                                            iPicLeft = 200;
+                                            // Style 2 centres the picture across the form. For
+                                            // example, a form 1000 wide with a 396-wide picture gives
+                                            // left (1000-396)/2 = 302. Any result of 50 or less falls
+                                            // back to 200.
+                                            iPicLeft = (this.Width - iPicWidth) / 2;
+                                            if (iPicLeft <= 50)
+                                            {
+                                                iPicLeft = 200;
+                                            }
+                                        }
+                                        this.picAD.Location = new Point(iPicLeft, iPicTop);
+                                        this.picAD.Size = new Size(iPicWidth, iPicHeight);
+                                        // Style 1 keeps the picture pinned to the top-right when the
+                                        // form resizes. Any other positive style centres the image
+                                        // inside the box and anchors only to the top. Style 0 keeps
+                                        // the default anchoring.
+                                        if (iPicStyle > 0)
+                                        {
+                                            if (iPicStyle == 1)
+                                            {
+                                                this.picAD.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
+                                            }
+                                            else
+                                            {
+                                                this.picAD.SizeMode = PictureBoxSizeMode.CenterImage;
+                                                this.picAD.Anchor = ((AnchorStyles)(AnchorStyles.Top));
+                                            }
                                         }
                                     }
-                                    this.picAD.Location = new Point(iPicLeft, iPicTop);
-                                    this.picAD.Size = new Size(iPicWidth, iPicHeight);
-                                    // Style 1 keeps the picture pinned to the top-right when the
-                                    // form resizes. Any other positive style centres the image
-                                    // inside the box and anchors only to the top. Style 0 keeps
-                                    // the default anchoring.
-                                    if (iPicStyle > 0)
+
+                                    // The picture box Text holds the click-through link for this
+                                    // image. picAD_Click reads it, and an empty value means no link.
+                                    this.picAD.Text = DALUtil.GetNullableStr(drimg["ImgUrl2"]);
+                                    this.picAD.Image = FileHelper.ByteToImage((byte[])drimg["ImgData"]);
+
+
+                                    // The hand cursor shows the user that the picture can be clicked,
+                                    // and only when a link is present.
+                                    if (this.picAD.Text.Length > 0)
                                     {
-                                        if (iPicStyle == 1)
-                                        {
-                                            this.picAD.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
-                                        }
-                                        else
-                                        {
-                                            this.picAD.SizeMode = PictureBoxSizeMode.CenterImage;
-                                            this.picAD.Anchor = ((AnchorStyles)(AnchorStyles.Top));
-                                        }
+                                        this.picAD.Cursor = Cursors.Hand;
                                     }
-                                }
-
-                                // The picture box Text holds the click-through link for this
-                                // image. picAD_Click reads it, and an empty value means no link.
-                                this.picAD.Text = DALUtil.GetNullableStr(drimg["ImgUrl2"]);
-                                this.picAD.Image = FileHelper.ByteToImage((byte[])drimg["ImgData"]);
-
-
-                                // The hand cursor shows the user that the picture can be clicked,
-                                // and only when a link is present.
-                                if (this.picAD.Text.Length > 0)
-                                {
-                                    this.picAD.Cursor = Cursors.Hand;
-                                }
-                                else
-                                {
-                                    this.picAD.Cursor = Cursors.Default;
-                                }
+                                    else
+                                    {
+                                        this.picAD.Cursor = Cursors.Default;
+                                    }
+                                }));
                             }
                         }
                     }
@@ -348,8 +353,8 @@ namespace TALVITOR.ExamClient
                 Process process;
                 string curaddr = (string)(sender as Control).Tag;
                 // The link is taken from the sender's Tag, not from its text. It is opened only
-                // when it contains "<" and also passes IsWebLink.
-                if (curaddr.Length > 0 && curaddr.IndexOf("<") != -1 && IsWebLink(curaddr))
+                // when it contains no "<" and also passes IsWebLink.
+                if (curaddr.Length > 0 && curaddr.IndexOf("<") == -1 && IsWebLink(curaddr))
                 {
                     process = new Process();
                     process.StartInfo.FileName = curaddr;
