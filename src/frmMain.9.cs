@@ -146,7 +146,7 @@ namespace TALVITOR.ExamClient
                 return;
             // With no course chosen, messages pause while the simulation message panel is visible.
             // With a course chosen, they pause while the test count panel is visible.
-            if (_curCourseId == 0)
+            if (_curCourseId <= 0)
             {
                 if (this.panMsgOfSimulation.Visible)
                     return;

@@ -57,7 +57,7 @@ namespace TALVITOR.ExamClient
                 {
                     // With a course open, the notice goes to the system message label and the
                     // panels are left as they are.
-                    if (_curCourseId != 0)
+                    if (_curCourseId > 0)
                     {
                         lblSystemMsg.Text = TypeConvert.ToString(drmsg["Msg"]);
                         lblSystemMsg.Tag = VariableHelper.DecryptToString(drmsg["ID"]);
