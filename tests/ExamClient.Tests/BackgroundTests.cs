@@ -19,7 +19,7 @@ using Xunit;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Jobs MS1, MS2, BG1–BG6: the main window started as Program starts it (showing it runs
+    /// Messages and background work: the main window started as Program starts it (showing it runs
     /// frmMain_Shown and its timers) on a fresh local database, against the stand-in host
     /// (stubs/server/start.sh must be running) or, offline, a closed port.
     /// </summary>

@@ -15,7 +15,7 @@ using Control = System.Windows.Forms.Control;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Jobs V1, V2, V4, B1, B2, X1 and X2 on the sample catalogue (stubs/server/start.sh must be
+    /// Outline, videos, look-up and history exchange on the sample catalogue (stubs/server/start.sh must be
     /// running): the trial course 1 allows no paid outline pages, hidden videos or history exchange.
     /// </summary>
     [Collection("LocalDatabase")]

@@ -8,7 +8,7 @@ using Xunit;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Job S1: Program.InitDBConnection opens the local database file named by FileHelper.
+    /// Program.InitDBConnection opens the local database file named by FileHelper.
     /// </summary>
     [Collection("LocalDatabase")]
     public class DataLayerTests

@@ -15,7 +15,7 @@ using Control = System.Windows.Forms.Control;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Jobs L1, L2, L4, L6, F1 and F2 on the trial course 计算机基础 of the stand-in host. Answers and
+    /// Question lists and filters on the trial course 计算机基础 of the stand-in host. Answers and
     /// marks are recorded through the CourseHelper calls the practice panel and question card make.
     /// </summary>
     [Collection("LocalDatabase")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Jobs S1–S7 and C1–C6: the main window on a fresh local database, with the catalogue synced
+    /// The main window on a fresh local database, with the catalogue synced
     /// from the stand-in host (stubs/server/start.sh must be running).
     /// </summary>
     [Collection("LocalDatabase")]

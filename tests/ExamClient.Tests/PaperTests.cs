@@ -16,7 +16,7 @@ using Xunit;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Jobs E1–E7 and PA1–PA2: mock papers on the trial course 1 (计算机基础), opened from the main window's
+    /// Mock papers on the trial course 1 (计算机基础), opened from the main window's
     /// 自主选练 module, with the catalogue synced from the stand-in host (stubs/server/start.sh must be running).
     /// </summary>
     [Collection("LocalDatabase")]

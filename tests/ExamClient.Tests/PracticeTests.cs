@@ -16,7 +16,7 @@ using Xunit;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Jobs P1–P17: learning centre and chapter practice of the trial course 1 (chapter 101: 1001
+    /// Learning centre and chapter practice of the trial course 1 (chapter 101: 1001
     /// single, 1002 multi, 1003 fill-in; chapter 102: 1004 judge … 1007), fresh local database.
     /// </summary>
     [Collection("LocalDatabase")]

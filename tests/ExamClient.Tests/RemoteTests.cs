@@ -9,8 +9,8 @@ using Xunit;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Job M1 and the licence answer against the stand-in download host (stubs/server/start.sh
-    /// must be running); each test on a fresh local database. BG1–BG6: BackgroundTests.
+    /// Member sign-up and the licence answer against the stand-in download host (stubs/server/start.sh
+    /// must be running); each test on a fresh local database.
     /// </summary>
     [Collection("LocalDatabase")]
     public class RemoteTests : IDisposable

@@ -17,8 +17,8 @@ using Xunit;
 namespace ExamClient.Tests
 {
     /// <summary>
-    /// Jobs ST1–ST4 and M1–M5 from the main window, against the stand-in host (stubs/server/start.sh
-    /// must be running). ST5 has no entry: no option-menu item "8" is built.
+    /// Settings and members from the main window, against the stand-in host (stubs/server/start.sh
+    /// must be running). No option-menu item "8" is built.
     /// </summary>
     [Collection("LocalDatabase")]
     public class SettingsMemberTests : IDisposable
