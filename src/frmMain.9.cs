@@ -333,7 +333,7 @@ namespace TALVITOR.ExamClient
             try
             {
                 Process process;
-                string curaddr = (string)this.picAD.Text;//ShowNextPhotoAD()里面赋值...
+                string curaddr = this.picAD.Text;//ShowNextPhotoAD()里面赋值...
                 // Only an absolute http or https address is opened, through the shell's default
                 // handler. Anything else is ignored.
                 if (curaddr.Length > 0 && IsWebLink(curaddr))

@@ -106,11 +106,11 @@ namespace TALVITOR.ExamClient.Forms
         {
             get
             {
-                return (Font)this.Edit.Font;
+                return this.Edit.Font;
             }
             set
             {
-                this.Edit.Font = (Font)value;
+                this.Edit.Font = value;
             }
         }
 

@@ -310,7 +310,7 @@ namespace TALVITOR.ExamClient.Forms
                     return;
                 }
 
-                strName = (string)lnk.Name;
+                strName = lnk.Name;
 
                 if (strName.Length == 0)
                 {
