@@ -29,25 +29,25 @@ namespace TALVITOR.ExamClient
                     string name = (string)helper.GetValue("LabelFontName");
                     if (name.Length > 0)
                     {
-                        int num = CommUtil.ToInt(helper.GetValue("LabelFontSize"));
+                        int fontSize = CommUtil.ToInt(helper.GetValue("LabelFontSize"));
                         // A stored size of 6 or less, including a missing value that converts to
                         // 0, falls back to 11 points.
-                        if (num <= 6)
+                        if (fontSize <= 6)
                         {
-                            num = 11;
+                            fontSize = 11;
                         }
-                        Program.SubjectFont = new Font(name, (float)num);
-                        int num2 = CommUtil.ToInt(helper.GetValue("LabelBackColor"));
+                        Program.SubjectFont = new Font(name, fontSize);
+                        int backColor = CommUtil.ToInt(helper.GetValue("LabelBackColor"));
                         // A stored colour of 0 means unset; the default colour is kept. Because of
                         // this, a fully transparent black (ARGB 0) can never be chosen.
-                        if (num2 != 0)
+                        if (backColor != 0)
                         {
-                            Program.SubjectBackColor = Color.FromArgb(num2);
+                            Program.SubjectBackColor = Color.FromArgb(backColor);
                         }
-                        int num3 = CommUtil.ToInt(helper.GetValue("LabelForeColor"));
-                        if (num3 != 0)
+                        int foreColor = CommUtil.ToInt(helper.GetValue("LabelForeColor"));
+                        if (foreColor != 0)
                         {
-                            Program.SubjectForeColor = Color.FromArgb(num3);
+                            Program.SubjectForeColor = Color.FromArgb(foreColor);
                         }
                     }
                     Program.SubjectCloseInvoice = ((string)helper.GetValue("CloseInvoice") == "是");
@@ -70,16 +70,16 @@ namespace TALVITOR.ExamClient
                         // (79, 21).
                         base.DrawTitle = (this._drawCaption = false);
                         this.picLogo.Top = 15;
-                        this.picLogo.Left = 0x53;
+                        this.picLogo.Left = 83;
                     }
                     else
                     {
                         base.DrawTitle = (this._drawCaption = true);
-                        this.picLogo.Top = 0x15;
-                        this.picLogo.Left = 0x4f;
+                        this.picLogo.Top = 21;
+                        this.picLogo.Left = 79;
                     }
-                    string text = (string)helper.GetValue("LogoPictureType");
-                    if (text == "是")
+                    string logoPictureType = (string)helper.GetValue("LogoPictureType");
+                    if (logoPictureType == "是")
                     {
                         CourseHelper courseHelper = new CourseHelper(helper.Connection);
                         byte[] buffer = (byte[])courseHelper.GetMediaFileContent("examContentLogo", "jpg");
@@ -88,20 +88,20 @@ namespace TALVITOR.ExamClient
                             // The logo may be at most the class-button height minus 5, capped at
                             // 300. With no stored height that is 247 - 5 = 242; a stored 400 gives
                             // 395, capped to 300.
-                            int num4 = CommUtil.ToInt(helper.GetValue("ClassButtonHeight"), 247) - 5;
-                            if (num4 > 300)
+                            int maxLogoHeight = CommUtil.ToInt(helper.GetValue("ClassButtonHeight"), 247) - 5;
+                            if (maxLogoHeight > 300)
                             {
-                                num4 = 300;
+                                maxLogoHeight = 300;
                             }
-                            Image image = (Image)ImageUtil.BytesToImage(buffer);
-                            if ((image != null) && (image.Height > num4))
+                            Image image = ImageUtil.BytesToImage(buffer);
+                            if ((image != null) && (image.Height > maxLogoHeight))
                             {
                                 // Only images taller than the limit are resized; the original is
                                 // disposed once its replacement exists, so the control owns
                                 // exactly one image.
-                                Image image2 = CommUtil.ChangeImgPixelsSize(image, num4, Color.Transparent);
+                                Image resized = CommUtil.ChangeImgPixelsSize(image, maxLogoHeight, Color.Transparent);
                                 image.Dispose();
-                                image = image2;
+                                image = resized;
                             }
                             this.picLogo.Image = image;
                         }
@@ -109,8 +109,7 @@ namespace TALVITOR.ExamClient
                         buffer = (byte[])courseHelper.GetMediaFileContent("examContentLogo", "png");
                         if (buffer != null)
                         {
-                            Image image3 = (Image)ImageUtil.BytesToImage(buffer);
-                            this.picLogoRight.Image = image3;
+                            this.picLogoRight.Image = ImageUtil.BytesToImage(buffer);
                         }
                     }
                     string relatedLink = (string)helper.GetValue("HomePage");
@@ -119,10 +118,10 @@ namespace TALVITOR.ExamClient
                         this.lnkHomePage.Text = relatedLink;
                         this.lblHomePage.Tag = relatedLink;
                     }
-                    string str4 = (string)helper.GetValue("QQ");
-                    if (str4.Length > 0)
+                    string qq = (string)helper.GetValue("QQ");
+                    if (qq.Length > 0)
                     {
-                        this.btnServiceQQ.Tag = str4;
+                        this.btnServiceQQ.Tag = qq;
                     }
                     else
                     {
@@ -163,26 +162,26 @@ namespace TALVITOR.ExamClient
             // 0.
             this.CreateCourseClassButton("{$=327|涆\\", 0, Properties.Resources.CourseClassAll, 0);
             DataTable allCourseClass = this._courseHelper.Query();
-            DataTable table2 = this._courseHelper.GetDataTable("|色лl禨H0屣\"p5آp5警2KI5無Hm偸M蹳徐17Ibc楣H\"為\"`撙aa孰a1`抃HJp!6J!僠5負Ih37IaHa*5");
+            DataTable classIcons = this._courseHelper.GetDataTable("|色лl禨H0屣\"p5آp5警2KI5無Hm偸M蹳徐17Ibc楣H\"為\"`撙aa孰a1`抃HJp!6J!僠5負Ih37IaHa*5");
             // The keyed column lets Rows.Find look up each class's icon by its id.
-            table2.PrimaryKey = new DataColumn[] { table2.Columns["{_$=86/86_$128128"] };
-            int num2 = 1;
+            classIcons.PrimaryKey = new DataColumn[] { classIcons.Columns["{_$=86/86_$128128"] };
+            int index = 1;
             foreach (DataRow row in allCourseClass.Rows)
             {
                 Image img = null;
                 int classId = CommUtil.ToInt(row["|0弭L合楛ɑ"]);
                 // A class with no icon row or a null icon gets the default image.
-                DataRow row2 = (DataRow)table2.Rows.Find(classId);
-                if ((row2 != null) && (row2["\x00a7081.0±У"] != DBNull.Value))
+                DataRow iconRow = classIcons.Rows.Find(classId);
+                if ((iconRow != null) && (iconRow["\x00a7081.0±У"] != DBNull.Value))
                 {
-                    img = (Image)ImageUtil.BytesToImage((byte[])row2["\x00a7081.0±У"]);
+                    img = ImageUtil.BytesToImage((byte[])iconRow["\x00a7081.0±У"]);
                 }
                 else
                 {
                     img = Properties.Resources.CourseClassDefault;
                 }
                 // Indexes start at 1 because slot 0 holds the all-classes button.
-                this.CreateCourseClassButton(CommUtil.ToString(row["|0弭L合楛Ȋa"]), classId, img, num2++);
+                this.CreateCourseClassButton(CommUtil.ToString(row["|0弭L合楛Ȋa"]), classId, img, index++);
             }
             if (this._lstCourseClass.Count > 0)
             {
@@ -244,21 +243,21 @@ namespace TALVITOR.ExamClient
             // panel as it was.
             try
             {
-                KryptonCheckButton obj2 = sender as KryptonCheckButton;
+                KryptonCheckButton checkedButton = sender as KryptonCheckButton;
                 // Only the newly checked button acts. Unchecking the others re-enters this handler
                 // with Checked false, which does nothing, so the buttons behave like a radio
                 // group.
-                if (obj2.Checked)
+                if (checkedButton.Checked)
                 {
-                    foreach (KryptonCheckButton button2 in this._lstCourseClass)
+                    foreach (KryptonCheckButton button in this._lstCourseClass)
                     {
-                        if (button2.Checked && (button2 != obj2))
+                        if (button.Checked && (button != checkedButton))
                         {
-                            button2.Checked = false;
+                            button.Checked = false;
                         }
                     }
-                    int num = CommUtil.ToInt(obj2.Tag);
-                    this.CreateCourseSubClass(num);
+                    int classId = CommUtil.ToInt(checkedButton.Tag);
+                    this.CreateCourseSubClass(classId);
                 }
             }
             catch

@@ -209,7 +209,7 @@ namespace TALVITOR.ExamClient.Forms
                 }
             }
 
-            int num1 = 6;
+            int left = 6;
             if (this._imgFlagNormal != null)
             {
                 Image image;
@@ -223,15 +223,15 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     image = this._imgFlagNormal;
                 }
-                e.Graphics.DrawImage(image, new Point(num1, (this.Height - image.Height) / 2));
-                num1 += image.Width + 6;
+                e.Graphics.DrawImage(image, new Point(left, (this.Height - image.Height) / 2));
+                left += image.Width + 6;
             }
 
             // Edit is repositioned on every paint: 6 pixels of left padding, then the icon and 6
             // more, leaving 3 on the right. A 16-pixel icon puts the text at 28 and makes it Width
             // - 31 wide.
-            this.Edit.Left = num1;
-            this.Edit.Width = this.Width - num1 - 3;
+            this.Edit.Left = left;
+            this.Edit.Width = this.Width - left - 3;
             this.Edit.Top = (this.Height - this.Edit.Height) / 2;
         }
 
