@@ -48,7 +48,7 @@ namespace TALVITOR.ExamClient
                         }
                         // Index rotation: with 3 rows and the index at 2, it becomes 3, wraps to
                         // 0, and row 0 is shown next.
-                        int num = showSimulationlogIndex;
+                        int oldIndex = showSimulationlogIndex;
                         showSimulationlogIndex++;
 
                         if (showSimulationlogIndex >= tblSimulationlog.Rows.Count)
@@ -57,7 +57,7 @@ namespace TALVITOR.ExamClient
                         }
 
                         //如果是同一条说明没有变化
-                        if (num == showSimulationlogIndex)
+                        if (oldIndex == showSimulationlogIndex)
                         {
                             // With a single row the index always wraps back to its old value, so
                             // the label is left as it is rather than redrawn.

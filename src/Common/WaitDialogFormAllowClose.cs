@@ -51,32 +51,32 @@ namespace TALVITOR.ExamClient.Common
             int transparent = (transparencyColor.A << 24) | (transparencyColor.R << 16) | (transparencyColor.G << 8) | transparencyColor.B;
             BitmapData data = bitmap.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             IntPtr scan0 = data.Scan0;
-            int num2 = (int) bounds.Height;
-            int num = (int) bounds.Width;
+            int height = (int) bounds.Height;
+            int width = (int) bounds.Width;
             // Stride is in bytes, so dividing by 4 gives the number of 32-bit pixels per row,
             // which is the step used to index each row.
             int stride = data.Stride / 4;
-            int length = num * num2;
+            int length = width * height;
             int[] pixels = new int[length];
             Marshal.Copy(scan0, pixels, 0, length);
             bitmap.UnlockBits(data);
             GraphicsPath path = new GraphicsPath();
-            for (int num3 = 0; num3 < num2; num3++)
+            for (int y = 0; y < height; y++)
             {
                 int x = 0;
-                while (x < num)
+                while (x < width)
                 {
                     // Each horizontal run of non-transparent pixels becomes one rectangle one
                     // pixel high. For example, if pixels 3 to 7 of row 10 are opaque, the
                     // rectangle is (3, 10, 5, 1).
-                    if (pixels[(stride * num3) + x] != transparent)
+                    if (pixels[(stride * y) + x] != transparent)
                     {
                         int start = x;
-                        while ((x < num) && (pixels[(stride * num3) + x] != transparent))
+                        while ((x < width) && (pixels[(stride * y) + x] != transparent))
                         {
                             x++;
                         }
-                        path.AddRectangle(new Rectangle(start, num3, x - start, 1));
+                        path.AddRectangle(new Rectangle(start, y, x - start, 1));
                     }
                     // Steps past the transparent pixel that ended the run, or past a transparent
                     // pixel where no run started.

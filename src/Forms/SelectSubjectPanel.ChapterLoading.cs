@@ -168,12 +168,12 @@ namespace TALVITOR.ExamClient.Forms
                 // count text of chapters already in the list is pushed, and the data source and
                 // scroll position are left as they are.
                 DataRow[] items = tblChapter.Select(error, string.Empty);
-                int num = 0;
-                while (num < items.Length)
+                int index = 0;
+                while (index < items.Length)
                 {
-                    DataRow item = items[num];
+                    DataRow item = items[index];
                     tlChapterList.RefreshData(Convert.ToInt32(item["ChapterId"]), item["ChapterNotDoneCount"].ToString());
-                    num++;
+                    index++;
                 }
                 return;
             }

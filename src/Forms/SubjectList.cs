@@ -540,12 +540,12 @@ namespace TALVITOR.ExamClient.Forms
             int i = index;//被操作的试题编号
             // Removing the last control needs no shifting. Otherwise each following control takes
             // the position of the one before it, closing the gap.
-            bool flag = i < this.Controls.Count - 1;
+            bool shift = i < this.Controls.Count - 1;
             //如果结尾题目被删除前试题
             if (i == this.Controls.Count - 1)
             {
                 // When the last control is removed, i is stepped back one. The shift loop is
-                // skipped in that case anyway, because flag is false.
+                // skipped in that case anyway, because shift is false.
                 i--;
             }
             //记录被操作的试题指针
@@ -555,7 +555,7 @@ namespace TALVITOR.ExamClient.Forms
             // is not raised.
             tempCtrl = this.Controls[index];
             //当存在被操作题目时
-            if (flag)
+            if (shift)
             {
                 int j = this.Controls.Count - 1;//循环最大变量
                 //将后面的题目往前移动

@@ -66,12 +66,12 @@ namespace TALVITOR.ExamClient.Paper
                     // A question counts as finished when it has an answer or has been marked
                     // correct.
                     string finishFilter = tblsubjects.Columns.Contains("isOptionComplete") ? " UserInputAnser <> ''   OR isOptionComplete = true " : " UserInputAnser <> '' ";
-                    int errorcount = tblsubjects.Select(finishFilter).Length;
+                    int finishcount = tblsubjects.Select(finishFilter).Length;
 
                     int totalcount = tblsubjects.Rows.Count;
 
-                    lblFinishCount.Text = errorcount.ToString() + "道";
-                    lblUndoCount.Text = (totalcount - errorcount).ToString() + "道";
+                    lblFinishCount.Text = finishcount.ToString() + "道";
+                    lblUndoCount.Text = (totalcount - finishcount).ToString() + "道";
 
                     RefreshSubjectTypeCount(Convert.ToInt32(e.Row["Stem"]));
 
