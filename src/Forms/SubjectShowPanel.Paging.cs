@@ -415,8 +415,8 @@ namespace TALVITOR.ExamClient.Forms
         {
             try
             {
-                // Any failure is swallowed, so stepping past the last or first question does
-                // nothing visible.
+                // Stepping past the last or first question does nothing, and so leaves the
+                // loaded question and its answer handlers in place; any other failure is swallowed.
                 int nextIndex = _curSubjectIndex + 1;
                 if (nextIndex >= dvList.Count)
                 {
