@@ -222,8 +222,9 @@ namespace TALVITOR.ExamClient.Forms
                     //操作完成，锁定答题区
                     foreach (Control cl in lstAnswer)
                     {
+                        // The chosen option stays checked and enabled, so it keeps its checked look.
                         if (cl is KryptonCheckButton && ((KryptonCheckButton)cl).Checked)
-                            ((KryptonCheckButton)cl).Checked = false;
+                            cl.Enabled = true;
                         else
                             cl.Enabled = false;
                     }
@@ -233,7 +234,7 @@ namespace TALVITOR.ExamClient.Forms
                     //重新作答
                     foreach (Control cl in lstAnswer)
                     {
-                        ((KryptonCheckButton)cl).Checked = true;
+                        ((KryptonCheckButton)cl).Checked = false;
                         cl.Enabled = true;
                     }
                 }
@@ -305,9 +306,10 @@ namespace TALVITOR.ExamClient.Forms
                 // The first answer control stands for the whole list: if its Enabled state already
                 // matches the target, the rest is assumed to match too and nothing is touched.
                 if (lstAnswer[0].Enabled == enable) return;
-                // In single choice the checked option stays enabled and only its Checked state
-                // follows the target, so the option the user picked is never greyed out.
-                if (_subjectType == SubjectType.SingleChoice)
+                // In single choice and judge questions the checked option stays enabled and only
+                // its Checked state follows the target, so the option the user picked is never
+                // greyed out.
+                if (_subjectType == SubjectType.SingleChoice || _subjectType == SubjectType.JudgeChoice)
                 {
                     foreach (Control ctl in lstAnswer)
                     {

@@ -159,6 +159,24 @@ namespace ExamClient.Tests
         }
 
         [Fact]
+        public void FinishingLocksTheChosenOptionRedoClearsItAndJudgeAnswersTurnReadOnly()
+        {
+            SubjectShowItem[] cards = Practise("101,102");
+            Find<KryptonCheckButton>(cards[0], "btnAnswer1").PerformClick();
+            cards[0].Finish = true;
+            Assert.True(Find<KryptonCheckButton>(cards[0], "btnAnswer1").Checked);
+            Assert.False(Find<KryptonCheckButton>(cards[0], "btnAnswer0").Enabled);
+            Assert.Equal("B", cards[0].MyAnswer);
+            Ui.Call(cards[0], "DoRedoAnswer");
+            Assert.Equal("", cards[0].MyAnswer);
+            Assert.DoesNotContain(Ui.Get<KryptonPanel>(cards[0], "panFun").Controls.OfType<KryptonCheckButton>(), b => b.Checked);
+
+            cards[3].ShowTime = CL.Entity.SubjectShowTime.SubjectBringAnswer;
+            Assert.False(Find<KryptonCheckButton>(cards[3], "btnAnswer0").Enabled);
+            Assert.False(Find<KryptonCheckButton>(cards[3], "btnAnswer1").Enabled);
+        }
+
+        [Fact]
         public void PagingButtonsAndGoMoveThroughPages()
         {
             Practise("101,102");
