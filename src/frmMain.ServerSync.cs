@@ -43,6 +43,13 @@ namespace TALVITOR.ExamClient
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckAppVersion(bool auto)
         {
+            // The online-check timer calls this from a pool thread; the message box and closing
+            // the form run on the window's thread, and the caller waits for them.
+            if (InvokeRequired)
+            {
+                Invoke(new Action<bool>(CheckAppVersion), auto);
+                return;
+            }
             try
             {
                 CL.BLLClient.SerialCodeRHelper serialCodeHelper = new CL.BLLClient.SerialCodeRHelper();
@@ -68,7 +75,7 @@ namespace TALVITOR.ExamClient
                                     break;
                                 }
                             }
-                            if (isUpToDate)
+                            if (!isUpToDate)
                             {
                                 SystemLog.Log(SystemLog.eLOGLEVEL.DEBUG, string.Format("新版本知识库已发布{0},开始自动更新", ds.Tables[0].Rows[0]["updatetime"]));
                                 SystemLog.ShowTextMessageBox(string.Format("{0}", "新版本已经发布,点击关闭按钮退出系统,然后再次登录即可自动更新!"), false);

@@ -156,7 +156,7 @@ namespace ExamClient.Tests
         }
 
         [Fact]
-        public void UpdateCheckNeedsTheHostAndClosesOnlyWhenNoListedReleaseIsNewer()
+        public void UpdateCheckNeedsTheHostAndClosesOnlyWhenAListedReleaseIsNewer()
         {
             string cfg = Path.GetTempFileName();
             Ui.Set(Ui.Program, "_downloadcfgpath", cfg);
@@ -165,14 +165,27 @@ namespace ExamClient.Tests
             Assert.Contains("当前未连接到网络", Ui.Answer(DialogResult.OK, () => Ui.Call(_form, "MenuItem_Click", check, EventArgs.Empty)));
 
             Ui.Set(Ui.Program, "IsOnline", true);
-            File.WriteAllText(cfg, "<cfg><item><updatetime>2999-01-01</updatetime></item></cfg>");
+            File.WriteAllText(cfg, "<cfg><item><updatetime>2000-01-01</updatetime></item></cfg>");
             Assert.Equal("", Ui.Answer(DialogResult.OK, () => Ui.Call(_form, "MenuItem_Click", check, EventArgs.Empty)));
             Assert.False(_form.IsDisposed);
 
-            File.WriteAllText(cfg, "<cfg><item><updatetime>2000-01-01</updatetime></item></cfg>");
+            File.WriteAllText(cfg, "<cfg><item><updatetime>2999-01-01</updatetime></item></cfg>");
             Assert.Contains("新版本已经发布", Ui.Answer(DialogResult.OK, () => Ui.Call(_form, "MenuItem_Click", check, EventArgs.Empty)));
             Assert.Equal(DialogResult.Retry, _form.DialogResult);
             Assert.True(_form.IsDisposed);
+
+            // Offline at the start, the online check's timer finds the release and closes the window.
+            Ui.Set(Ui.Program, "IsOnline", false);
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Start();
+                Until(() => _form.IsDisposed);
+            }
+            finally
+            {
+                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+            }
             File.Delete(cfg);
         }
 
