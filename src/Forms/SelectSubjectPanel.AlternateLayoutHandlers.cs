@@ -94,8 +94,9 @@ namespace TALVITOR.ExamClient.Forms
                 {
                     DataView dv = subjectAllTable.DefaultView;
                     // Only rows in the Added state are read. Unchanged or modified rows of
-                    // subjectAllTable are ignored.
+                    // subjectAllTable are ignored, and so are rows of the other types.
                     dv.RowStateFilter = DataViewRowState.Added;
+                    dv.RowFilter = "SubjectType = '" + subjectTypes[i] + "'";
 
                     foreach( DataRowView drv in dv )
                     {

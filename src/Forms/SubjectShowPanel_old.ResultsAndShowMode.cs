@@ -51,9 +51,9 @@ namespace TALVITOR.ExamClient.Forms
 			else
 			{
 				panSubjectIndex.Visible = false;
-				// Paged mode attaches the row-change handler; single mode detaches it again, and a
-				// repeated switch to paged mode adds it once more.
-				tblList.RowChanged += new DataRowChangeEventHandler(tblsubjects_RowChanged);
+				// Paged mode has no index labels, so the row-change handler that single mode
+				// attaches is removed again.
+				tblList.RowChanged -= new DataRowChangeEventHandler(tblsubjects_RowChanged);
 				InitPages();
 			}
 		}
@@ -80,8 +80,8 @@ namespace TALVITOR.ExamClient.Forms
 
 				BuildSubjectsIndexLabel();
 				// In single mode the index labels track completion, so the row-change handler that
-				// paged mode attaches is removed here.
-				tblList.RowChanged -= new DataRowChangeEventHandler(tblsubjects_RowChanged);
+				// recolours them and updates the counts is attached here.
+				tblList.RowChanged += new DataRowChangeEventHandler(tblsubjects_RowChanged);
 			}
 
             panSubjectIndex.Visible = true;

@@ -175,11 +175,12 @@ namespace TALVITOR.ExamClient.Forms
                 this.grid.DataSource = bindingSource;
             }
 
-            // Rows are added first and then the first _tmpPageSize rows are given web cells, so
-            // rows left over from an earlier call are reused by index.
+            // Rows are added first, to the bound table and numbered from 1, and then the first
+            // _tmpPageSize rows are given web cells, so rows left over from an earlier call are
+            // reused by index.
             for (int i = 0; i < this._tmpPageSize; i++)
             {
-                this.grid.Rows.Add();
+                this.tblSubjectIndex.Rows.Add(this.tblSubjectIndex.Rows.Count + 1);
             }
 
             for (int i = 0; i < this._tmpPageSize; i++)
@@ -265,8 +266,8 @@ namespace TALVITOR.ExamClient.Forms
 
         private void BindingSource_AddingNew(object sender, AddingNewEventArgs e)
         {
-            // With 4 rows already in the table, the new object is 5.
-            e.NewObject = this.tblSubjectIndex.Rows.Count + 1;
+            // The table's view creates the row; with 4 rows already in the table, it starts as 5.
+            this.tblSubjectIndex.Columns[0].DefaultValue = this.tblSubjectIndex.Rows.Count + 1;
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
@@ -361,7 +362,7 @@ namespace TALVITOR.ExamClient.Forms
             int i_numberIndex = ConvertHelper.ConvertObjectToInt32(cell.Tag, 0);
 
             this._curSubjectIndex = i_numberIndex - 1;
-            btnGO_Click(btnGO, e);
+            FetchSubjectByIndex(this._curSubjectIndex, true);
         }
 
         private void grid_MouseMove(object sender, MouseEventArgs e)
@@ -372,7 +373,8 @@ namespace TALVITOR.ExamClient.Forms
             // The current row's band starts at (row index - first displayed row) × row height.
             // With row 5, first displayed row 2 and height 30, the band is 90 to 120. Pointer
             // positions outside that band return early.
-            if ((e.X < 0) || (e.Y < (cell.RowIndex - dataGridView.FirstDisplayedScrollingRowIndex) * Consts.Miniure_Size_SubjectListPanelRow || e.Y > ((cell.RowIndex - dataGridView.FirstDisplayedScrollingRowIndex) * Consts.Miniure_Size_SubjectListPanelRow + Consts.Miniure_Size_SubjectListPanelRow)))
+            // With no current cell, as in an empty list, there is no band to test.
+            if ((cell == null) || (e.X < 0) || (e.Y < (cell.RowIndex - dataGridView.FirstDisplayedScrollingRowIndex) * Consts.Miniure_Size_SubjectListPanelRow || e.Y > ((cell.RowIndex - dataGridView.FirstDisplayedScrollingRowIndex) * Consts.Miniure_Size_SubjectListPanelRow + Consts.Miniure_Size_SubjectListPanelRow)))
             {
                 return;
             }

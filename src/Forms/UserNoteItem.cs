@@ -795,6 +795,7 @@ namespace TALVITOR.ExamClient.Forms
             this.Controls.Add(btnWriteLog);
             this.Controls.Add(btnRemember);
             this.Controls.Add(btnShowAnswer);
+            this.Controls.Add(btnRedo);
         }
 
         /// <summary>
@@ -1086,9 +1087,7 @@ namespace TALVITOR.ExamClient.Forms
                     && !this.btnShowAnswer.IsDisposed)
                 {
                     // The function buttons are placed right to left from the right edge with a 2
-                    // px gap, in the reverse of the order they should read. btnRedo is positioned
-                    // here, but BuildFunctionButton never adds it to Controls, so the position has
-                    // no visible effect.
+                    // px gap, in the reverse of the order they should read.
                     int top = y + 4;
                     int left = this.Width - this.btnErrorRecovery.Width - 4;
                     btnErrorRecovery.Location = new Point(left, top);
